@@ -1,0 +1,28 @@
+namespace AlroVex.SI.API
+{
+    /// <summary>
+    /// Enumerated type, for floating licence acquisition states
+    /// </summary>
+    internal enum enumSIFloatingLicenseAcquisitionStates
+    {
+        /// <summary>
+        /// The license acquiring
+        /// </summary>
+        LicenseAcquiring,
+
+        /// <summary>
+        /// The license acquired
+        /// </summary>
+        LicenseAcquired,
+
+        /// <summary>
+        /// The license lost
+        /// </summary>
+        LicenseLost,
+
+        /// <summary>
+        /// The license error
+        /// </summary>
+        LicenseError
+    }
+}

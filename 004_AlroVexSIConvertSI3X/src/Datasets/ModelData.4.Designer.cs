@@ -1,0 +1,333 @@
+namespace AlroVex.SI.Convert.SI3X.Datasets {
+    
+    
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    [global::System.Serializable()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
+    [global::System.Xml.Serialization.XmlRootAttribute("ModelData")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+    public partial class ModelData : global::System.Data.DataSet {
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public partial class tblDefaultsIntersectionTypeSpecificDataTable : global::System.Data.TypedTableBase<tblDefaultsIntersectionTypeSpecificRow> {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+            private void InitClass() {
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnparentmodel = new global::System.Data.DataColumn("parentmodel", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnparentmodel);
+                this.columnintersectiontype = new global::System.Data.DataColumn("intersectiontype", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnintersectiontype);
+                this.columnTitle = new global::System.Data.DataColumn("Title", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTitle);
+                this.columnSubtitle = new global::System.Data.DataColumn("Subtitle", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSubtitle);
+                this.columnIntersec_ID = new global::System.Data.DataColumn("Intersec_ID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIntersec_ID);
+                this.columnIntersec_Description = new global::System.Data.DataColumn("Intersec_Description", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIntersec_Description);
+                this.columnSignal_Control_Type = new global::System.Data.DataColumn("Signal_Control_Type", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSignal_Control_Type);
+                this.columnOverride_Sat_Flow_Estim = new global::System.Data.DataColumn("Override_Sat_Flow_Estim", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOverride_Sat_Flow_Estim);
+                this.columnCycle_Time_Option = new global::System.Data.DataColumn("Cycle_Time_Option", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCycle_Time_Option);
+                this.columnCycle_Time = new global::System.Data.DataColumn("Cycle_Time", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCycle_Time);
+                this.columnCycle_Rounding = new global::System.Data.DataColumn("Cycle_Rounding", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCycle_Rounding);
+                this.columnCycle_Max = new global::System.Data.DataColumn("Cycle_Max", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCycle_Max);
+                this.columnVar_Cycle_Lower_Specified = new global::System.Data.DataColumn("Var_Cycle_Lower_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVar_Cycle_Lower_Specified);
+                this.columnVar_Cycle_Lower = new global::System.Data.DataColumn("Var_Cycle_Lower", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVar_Cycle_Lower);
+                this.columnVar_Cycle_Upper = new global::System.Data.DataColumn("Var_Cycle_Upper", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVar_Cycle_Upper);
+                this.columnVar_Cycle_Increment = new global::System.Data.DataColumn("Var_Cycle_Increment", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVar_Cycle_Increment);
+                this.columnGreen_Split_Priority = new global::System.Data.DataColumn("Green_Split_Priority", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGreen_Split_Priority);
+                this.columnPhase_Time = new global::System.Data.DataColumn("Phase_Time", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPhase_Time);
+                this.columnNo_Appr_Lanes = new global::System.Data.DataColumn("No_Appr_Lanes", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNo_Appr_Lanes);
+                this.columnNo_Exit_Lanes = new global::System.Data.DataColumn("No_Exit_Lanes", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNo_Exit_Lanes);
+                this.columnPed_Crossing = new global::System.Data.DataColumn("Ped_Crossing", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPed_Crossing);
+                this.columnPed_Crossing_Dist_Specified = new global::System.Data.DataColumn("Ped_Crossing_Dist_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPed_Crossing_Dist_Specified);
+                this.columnPed_Crossing_Dist = new global::System.Data.DataColumn("Ped_Crossing_Dist", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPed_Crossing_Dist);
+                this.columnVolume_Total_LV = new global::System.Data.DataColumn("Volume_Total_LV", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolume_Total_LV);
+                this.columnVolume_HV_veh = new global::System.Data.DataColumn("Volume_HV_veh", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolume_HV_veh);
+                this.columnPercent_HV = new global::System.Data.DataColumn("Percent_HV", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPercent_HV);
+                this.columnLane_Width = new global::System.Data.DataColumn("Lane_Width", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLane_Width);
+                this.columnBasic_Sat_Flow = new global::System.Data.DataColumn("Basic_Sat_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBasic_Sat_Flow);
+                this.columnxp_1 = new global::System.Data.DataColumn("xp_1", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnxp_1);
+                this.columnxp_Uninterrupted = new global::System.Data.DataColumn("xp_Uninterrupted", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnxp_Uninterrupted);
+                this.columnApp_Dist_Veh = new global::System.Data.DataColumn("App_Dist_Veh", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnApp_Dist_Veh);
+                this.columnApp_Dist_Ped = new global::System.Data.DataColumn("App_Dist_Ped", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnApp_Dist_Ped);
+                this.columnSpeed_Veh = new global::System.Data.DataColumn("Speed_Veh", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSpeed_Veh);
+                this.columnSpeed_Ped = new global::System.Data.DataColumn("Speed_Ped", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSpeed_Ped);
+                this.columnCrossing_Speed_Ped = new global::System.Data.DataColumn("Crossing_Speed_Ped", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCrossing_Speed_Ped);
+                this.columnMedian_Exists = new global::System.Data.DataColumn("Median_Exists", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMedian_Exists);
+                this.columnGrade = new global::System.Data.DataColumn("Grade", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGrade);
+                this.columnBuses_Stopping_Specified = new global::System.Data.DataColumn("Buses_Stopping_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBuses_Stopping_Specified);
+                this.columnBuses_Stopping = new global::System.Data.DataColumn("Buses_Stopping", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBuses_Stopping);
+                this.columnParking_Man_Specified = new global::System.Data.DataColumn("Parking_Man_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParking_Man_Specified);
+                this.columnParking_Man = new global::System.Data.DataColumn("Parking_Man", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParking_Man);
+                this.columnSL_Green_Const = new global::System.Data.DataColumn("SL_Green_Const", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSL_Green_Const);
+                this.columnLane_Util_Specified = new global::System.Data.DataColumn("Lane_Util_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLane_Util_Specified);
+                this.columnLane_Util = new global::System.Data.DataColumn("Lane_Util", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLane_Util);
+                this.columnLane_Length = new global::System.Data.DataColumn("Lane_Length", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLane_Length);
+                this.columnFree_Queue = new global::System.Data.DataColumn("Free_Queue", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFree_Queue);
+                this.columnHV_Equiv_Gap_Acceptance = new global::System.Data.DataColumn("HV_Equiv_Gap_Acceptance", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHV_Equiv_Gap_Acceptance);
+                this.columnHV_Equiv_AWSC = new global::System.Data.DataColumn("HV_Equiv_AWSC", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHV_Equiv_AWSC);
+                this.columnLT_Crit_Gap = new global::System.Data.DataColumn("LT_Crit_Gap", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLT_Crit_Gap);
+                this.columnThru_Crit_Gap = new global::System.Data.DataColumn("Thru_Crit_Gap", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnThru_Crit_Gap);
+                this.columnRT_Crit_Gap = new global::System.Data.DataColumn("RT_Crit_Gap", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRT_Crit_Gap);
+                this.columnTOR_Crit_Gap = new global::System.Data.DataColumn("TOR_Crit_Gap", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTOR_Crit_Gap);
+                this.columnSlip_Crit_Gap = new global::System.Data.DataColumn("Slip_Crit_Gap", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSlip_Crit_Gap);
+                this.columnLT_Foll_Hdwy = new global::System.Data.DataColumn("LT_Foll_Hdwy", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLT_Foll_Hdwy);
+                this.columnThru_Foll_Hdwy = new global::System.Data.DataColumn("Thru_Foll_Hdwy", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnThru_Foll_Hdwy);
+                this.columnRT_Foll_Hdwy = new global::System.Data.DataColumn("RT_Foll_Hdwy", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRT_Foll_Hdwy);
+                this.columnTOR_Foll_Hdwy = new global::System.Data.DataColumn("TOR_Foll_Hdwy", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTOR_Foll_Hdwy);
+                this.columnSlip_Foll_Hdwy = new global::System.Data.DataColumn("Slip_Foll_Hdwy", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSlip_Foll_Hdwy);
+                this.columnLT_End_Departures = new global::System.Data.DataColumn("LT_End_Departures", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLT_End_Departures);
+                this.columnRT_End_Departures = new global::System.Data.DataColumn("RT_End_Departures", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRT_End_Departures);
+                this.columnTOR_End_Departures = new global::System.Data.DataColumn("TOR_End_Departures", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTOR_End_Departures);
+                this.columnSlip_End_Departures = new global::System.Data.DataColumn("Slip_End_Departures", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSlip_End_Departures);
+                this.columnMinimum_Departures = new global::System.Data.DataColumn("Minimum_Departures", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMinimum_Departures);
+                this.columnLT_Perc_Exit_Flow = new global::System.Data.DataColumn("LT_Perc_Exit_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLT_Perc_Exit_Flow);
+                this.columnThru_Perc_Exit_Flow = new global::System.Data.DataColumn("Thru_Perc_Exit_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnThru_Perc_Exit_Flow);
+                this.columnRT_Perc_Exit_Flow = new global::System.Data.DataColumn("RT_Perc_Exit_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRT_Perc_Exit_Flow);
+                this.columnTOR_Perc_Exit_Flow = new global::System.Data.DataColumn("TOR_Perc_Exit_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTOR_Perc_Exit_Flow);
+                this.columnSlip_Perc_Exit_Flow = new global::System.Data.DataColumn("Slip_Perc_Exit_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSlip_Perc_Exit_Flow);
+                this.columnIsland_Diam = new global::System.Data.DataColumn("Island_Diam", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsland_Diam);
+                this.columnCirc_Width = new global::System.Data.DataColumn("Circ_Width", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCirc_Width);
+                this.columnCirc_Lanes = new global::System.Data.DataColumn("Circ_Lanes", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCirc_Lanes);
+                this.columnExtra_Bunching = new global::System.Data.DataColumn("Extra_Bunching", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExtra_Bunching);
+                this.columnRou_Environment = new global::System.Data.DataColumn("Rou_Environment", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_Environment);
+                this.columnRou_Entry_Circ_Adj = new global::System.Data.DataColumn("Rou_Entry_Circ_Adj", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_Entry_Circ_Adj);
+                this.columnRou_Max_Neg_Speed = new global::System.Data.DataColumn("Rou_Max_Neg_Speed", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_Max_Neg_Speed);
+                this.columnStart_Loss_Veh = new global::System.Data.DataColumn("Start_Loss_Veh", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStart_Loss_Veh);
+                this.columnStart_Loss_Ped = new global::System.Data.DataColumn("Start_Loss_Ped", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStart_Loss_Ped);
+                this.columnMin_Disp_Green_Specified = new global::System.Data.DataColumn("Min_Disp_Green_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMin_Disp_Green_Specified);
+                this.columnMax_Disp_Green_Specified = new global::System.Data.DataColumn("Max_Disp_Green_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMax_Disp_Green_Specified);
+                this.columnMax_Disp_Green = new global::System.Data.DataColumn("Max_Disp_Green", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMax_Disp_Green);
+                this.columnAct_Max_Green_Major = new global::System.Data.DataColumn("Act_Max_Green_Major", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAct_Max_Green_Major);
+                this.columnAct_Max_Green_Minor = new global::System.Data.DataColumn("Act_Max_Green_Minor", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAct_Max_Green_Minor);
+                this.columnAct_Gap_Setting_Major = new global::System.Data.DataColumn("Act_Gap_Setting_Major", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAct_Gap_Setting_Major);
+                this.columnAct_Gap_Setting_Minor = new global::System.Data.DataColumn("Act_Gap_Setting_Minor", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAct_Gap_Setting_Minor);
+                this.columnAct_Det_Zone_Len_Major = new global::System.Data.DataColumn("Act_Det_Zone_Len_Major", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAct_Det_Zone_Len_Major);
+                this.columnAct_Det_Zone_Len_Minor = new global::System.Data.DataColumn("Act_Det_Zone_Len_Minor", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAct_Det_Zone_Len_Minor);
+                this.columnMovement_Type = new global::System.Data.DataColumn("Movement_Type", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMovement_Type);
+                this.columnNon_Actuated = new global::System.Data.DataColumn("Non_Actuated", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNon_Actuated);
+                this.columnTurn_On_Red = new global::System.Data.DataColumn("Turn_On_Red", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTurn_On_Red);
+                this.columnUndetected = new global::System.Data.DataColumn("Undetected", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUndetected);
+                this.columnCoordination_Method = new global::System.Data.DataColumn("Coordination_Method", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoordination_Method);
+                this.columnArrival_Type = new global::System.Data.DataColumn("Arrival_Type", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnArrival_Type);
+                this.columnPerc_Arr_During_Grn = new global::System.Data.DataColumn("Perc_Arr_During_Grn", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPerc_Arr_During_Grn);
+                this.columnPed_Arriv_Flow = new global::System.Data.DataColumn("Ped_Arriv_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPed_Arriv_Flow);
+                this.columnStaged_Vols_Tied = new global::System.Data.DataColumn("Staged_Vols_Tied", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStaged_Vols_Tied);
+                this.columnMov_Const_Sat_Flow = new global::System.Data.DataColumn("Mov_Const_Sat_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMov_Const_Sat_Flow);
+                this.columnPed_Sat_Flow = new global::System.Data.DataColumn("Ped_Sat_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPed_Sat_Flow);
+                this.columnLV_Queue_Space = new global::System.Data.DataColumn("LV_Queue_Space", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLV_Queue_Space);
+                this.columnHV_Queue_Space = new global::System.Data.DataColumn("HV_Queue_Space", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHV_Queue_Space);
+                this.columnPed_Queue_Space = new global::System.Data.DataColumn("Ped_Queue_Space", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPed_Queue_Space);
+                this.columnNegn_Radius_Specified = new global::System.Data.DataColumn("Negn_Radius_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNegn_Radius_Specified);
+                this.columnNegn_Radius = new global::System.Data.DataColumn("Negn_Radius", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNegn_Radius);
+                this.columnNegn_Speed_Specified = new global::System.Data.DataColumn("Negn_Speed_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNegn_Speed_Specified);
+                this.columnNegn_Speed = new global::System.Data.DataColumn("Negn_Speed", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNegn_Speed);
+                this.columnNegn_Distance_Specified = new global::System.Data.DataColumn("Negn_Distance_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNegn_Distance_Specified);
+                this.columnNegn_Distance = new global::System.Data.DataColumn("Negn_Distance", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNegn_Distance);
+                this.columnStop_Speed = new global::System.Data.DataColumn("Stop_Speed", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStop_Speed);
+                this.columnFrwy_Speed = new global::System.Data.DataColumn("Frwy_Speed", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFrwy_Speed);
+                this.columnFrwy_Lane_Width = new global::System.Data.DataColumn("Frwy_Lane_Width", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFrwy_Lane_Width);
+                this.columnFreeway_Basic_Sat_Flow = new global::System.Data.DataColumn("Freeway_Basic_Sat_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreeway_Basic_Sat_Flow);
+                this.columnFreeway_Grade = new global::System.Data.DataColumn("Freeway_Grade", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreeway_Grade);
+                this.columnFreeway_Util_Specified = new global::System.Data.DataColumn("Freeway_Util_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreeway_Util_Specified);
+                this.columnFreeway_Util = new global::System.Data.DataColumn("Freeway_Util", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreeway_Util);
+                this.columnMedian_Width = new global::System.Data.DataColumn("Median_Width", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMedian_Width);
+                this.columnYellow_Time = new global::System.Data.DataColumn("Yellow_Time", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnYellow_Time);
+                this.columnAll_Red_Time = new global::System.Data.DataColumn("All_Red_Time", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAll_Red_Time);
+                this.columnExtra_Start_Loss = new global::System.Data.DataColumn("Extra_Start_Loss", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnExtra_Start_Loss);
+                this.columnEnd_Gain_Veh = new global::System.Data.DataColumn("End_Gain_Veh", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEnd_Gain_Veh);
+                this.columnEnd_Gain_Ped = new global::System.Data.DataColumn("End_Gain_Ped", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEnd_Gain_Ped);
+                this.columnMin_Disp_Green_Veh = new global::System.Data.DataColumn("Min_Disp_Green_Veh", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMin_Disp_Green_Veh);
+                this.columnMin_Disp_Green_Ped = new global::System.Data.DataColumn("Min_Disp_Green_Ped", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMin_Disp_Green_Ped);
+                this.columnDownst_Distance_Specified = new global::System.Data.DataColumn("Downst_Distance_Specified", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDownst_Distance_Specified);
+                this.columnDownst_Distance_Veh = new global::System.Data.DataColumn("Downst_Distance_Veh", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDownst_Distance_Veh);
+                this.columnDownst_Distance_Ped = new global::System.Data.DataColumn("Downst_Distance_Ped", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDownst_Distance_Ped);
+                this.columnFreeway_No_Appr_Lanes = new global::System.Data.DataColumn("Freeway_No_Appr_Lanes", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreeway_No_Appr_Lanes);
+                this.columnFreeway_No_Exit_Lanes = new global::System.Data.DataColumn("Freeway_No_Exit_Lanes", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreeway_No_Exit_Lanes);
+                this.columnRou_Urban_Compact = new global::System.Data.DataColumn("Rou_Urban_Compact", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_Urban_Compact);
+                this.columnRou_Equal_Capacity_Method = new global::System.Data.DataColumn("Rou_Equal_Capacity_Method", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_Equal_Capacity_Method);
+                this.columnRou_FHWA_Approach_Half_Width = new global::System.Data.DataColumn("Rou_FHWA_Approach_Half_Width", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_FHWA_Approach_Half_Width);
+                this.columnRou_FHWA_Flare_Length = new global::System.Data.DataColumn("Rou_FHWA_Flare_Length", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_FHWA_Flare_Length);
+                this.columnRou_FHWA_Entry_Radius_User = new global::System.Data.DataColumn("Rou_FHWA_Entry_Radius_User", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_FHWA_Entry_Radius_User);
+                this.columnRou_FHWA_Entry_Angle = new global::System.Data.DataColumn("Rou_FHWA_Entry_Angle", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_FHWA_Entry_Angle);
+                this.columnRou_FHWA_Entry_Radius = new global::System.Data.DataColumn("Rou_FHWA_Entry_Radius", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_FHWA_Entry_Radius);
+                this.columnTurn_Adjustment = new global::System.Data.DataColumn("Turn_Adjustment", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTurn_Adjustment);
+                this.columnTurn_Radius = new global::System.Data.DataColumn("Turn_Radius", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTurn_Radius);
+                this.columnMin_Disp_Green_Specified_Dummy = new global::System.Data.DataColumn("Min_Disp_Green_Specified_Dummy", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMin_Disp_Green_Specified_Dummy);
+                this.columnMin_Disp_Green_Dummy = new global::System.Data.DataColumn("Min_Disp_Green_Dummy", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMin_Disp_Green_Dummy);
+                this.columnMax_Disp_Green_Specified_Dummy = new global::System.Data.DataColumn("Max_Disp_Green_Specified_Dummy", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMax_Disp_Green_Specified_Dummy);
+                this.columnMax_Disp_Green_Dummy = new global::System.Data.DataColumn("Max_Disp_Green_Dummy", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMax_Disp_Green_Dummy);
+                this.columnNegn_Radius_Option = new global::System.Data.DataColumn("Negn_Radius_Option", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNegn_Radius_Option);
+                this.columnMajor_Crit_Gap = new global::System.Data.DataColumn("Major_Crit_Gap", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMajor_Crit_Gap);
+                this.columnMajor_Foll_Hdwy = new global::System.Data.DataColumn("Major_Foll_Hdwy", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMajor_Foll_Hdwy);
+                this.columnMajor_Perc_Exit_Flow = new global::System.Data.DataColumn("Major_Perc_Exit_Flow", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMajor_Perc_Exit_Flow);
+                this.columnAlt_Model_Cap_Zero_Flow = new global::System.Data.DataColumn("Alt_Model_Cap_Zero_Flow", typeof(float), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAlt_Model_Cap_Zero_Flow);
+                this.columnAlt_Model_Cap_Zero_Flow_User = new global::System.Data.DataColumn("Alt_Model_Cap_Zero_Flow_User", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAlt_Model_Cap_Zero_Flow_User);
+                this.columnRou_FHWA_Grade_Separated = new global::System.Data.DataColumn("Rou_FHWA_Grade_Separated", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRou_FHWA_Grade_Separated);
+                this.columnID.AutoIncrement = true;
+                this.columnID.AllowDBNull = false;
+                this.columnTitle.MaxLength = 80;
+                this.columnSubtitle.MaxLength = 80;
+                this.columnIntersec_ID.MaxLength = 10;
+                this.columnIntersec_Description.MaxLength = 1073741823;
+                this.columnHV_Equiv_AWSC.DefaultValue = ((float)(0));
+            }
+        }
+    }
+}
+
+
+#pragma warning restore 1591

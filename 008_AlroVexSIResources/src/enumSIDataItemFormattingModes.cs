@@ -1,0 +1,12 @@
+namespace AlroVex.SI.Resources
+{
+    /// <summary>
+    /// Rounding modes for displayed values; the shown code gives no rule for how each one rounds.
+    /// </summary>
+    public enum enumSIDataItemFormattingModes
+    {
+        ActualPrecision,
+        MinimumPrecision,
+        MaximumPrecision,
+    }
+}
