@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.ComponentModel;
-using AlroVex.SI.Generic;
 using System.Runtime.Serialization;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;

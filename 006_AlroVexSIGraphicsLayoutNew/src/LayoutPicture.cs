@@ -9,7 +9,6 @@ namespace AlroVex.SI.Graphics.Layout.New
     using AlroVex.SI.Data;
     using AlroVex.SI.Graphics.Layout.New;
     using AlroVex.SI.Graphics.Layout.New.RoundaboutComponents;
-    using AlroVex.SI.Graphics.Utils;
 
     using Point = System.Windows.Point;
     using Rect = System.Windows.Rect;

@@ -1,6 +1,4 @@
 using System.Windows;
-using AlroVex.SI.Mathematics;
-using AlroVex.SI.Graphics.Layout.Predicates;
 
 namespace AlroVex.SI.Graphics.Layout.New
 {

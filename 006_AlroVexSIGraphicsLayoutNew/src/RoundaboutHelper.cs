@@ -1,4 +1,3 @@
-using AlroVex.SI.Graphics.Layout.New.Roundabout;
 using System;
 using System.Collections.Generic;
 using System.Linq;

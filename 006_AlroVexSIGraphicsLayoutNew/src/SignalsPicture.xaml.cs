@@ -1,5 +1,4 @@
 using AlroVex.SI.Data;
-using AlroVex.SI.Geometry;
 using AlroVex.SI.Graphics.Layout.New.Arrows;
 using AlroVex.SI.Graphics.Layout.New.SignalsComponents;
 using System;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Media;
 
 using AlroVex.SI.Data;
-using AlroVex.SI.Graphics.Utils;
 
 namespace AlroVex.SI.Graphics.Layout.New
 {

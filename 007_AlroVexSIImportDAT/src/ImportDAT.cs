@@ -10,6 +10,7 @@ using AlroVex.SI.Import.DAT.Properties;
 
 namespace AlroVex.SI.Import.DAT
 {
+    using Convert = System.Convert;
     /// <summary>
     /// DAT File Import Class
     /// </summary>

@@ -34,7 +34,7 @@ namespace AlroVex.SI.UI.Controls
             string siteType = string.Empty;
 
             string resourceKey = "enumIntersectionType_" +
-                Convert.ToString(Site.Sitetype);
+                System.Convert.ToString(Site.Sitetype);
 
             siteType = TryFindResource(resourceKey) as string;
 

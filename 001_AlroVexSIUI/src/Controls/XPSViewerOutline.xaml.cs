@@ -113,7 +113,7 @@ namespace AlroVex.SI.UI.Controls
 
                 if (match.Groups.Count > 2)
                 {
-                    var pageNumber = Convert.ToInt32(match.Groups[1].Value) - 1;
+                    var pageNumber = System.Convert.ToInt32(match.Groups[1].Value) - 1;
 
                     DocumentPage dp =
                         (this.documentViewer1.Document as FixedDocumentSequence).DocumentPaginator.GetPage(pageNumber);
@@ -175,7 +175,7 @@ namespace AlroVex.SI.UI.Controls
                     var items = from x in xdoc.GetElementsByTagName("OutlineEntry").Cast<XmlElement>()
                                 select new OutlineItem
                                 {
-                                    Level = Convert.ToInt32(x.Attributes["OutlineLevel"].Value),
+                                    Level = System.Convert.ToInt32(x.Attributes["OutlineLevel"].Value),
                                     Description = x.Attributes["Description"].Value,
                                     Target = x.Attributes["OutlineTarget"].Value
                                 };

@@ -1,6 +1,5 @@
 using System.Windows;
 
-using AlroVex.SIDRAAPP40.Classes;
 using AlroVex.SI.UI.Controls;
 using AlroVex.SI.UI.TabItems;
 using System.Windows.Media;

@@ -9,7 +9,6 @@ namespace AlroVex.SI.UI.Reports
     using System.Windows.Media;
 
     using AlroVex.SI.Data;
-    using AlroVex.SI.UI.BravaRio;
 
     #region Report
     /// <summary>

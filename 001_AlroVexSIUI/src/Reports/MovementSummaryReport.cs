@@ -7,8 +7,6 @@ using System.Windows.Media;
 using System.Windows.Controls;
 
 using AlroVex.SI.Data;
-using AlroVex.SI.Calculations.EntryAnalysis;
-using AlroVex.SI.DataAccess;
 using AlroVex.SI.Graphics;
 using AlroVex.SI.UI.Classes;
 using AlroVex.SI.UI.Properties;

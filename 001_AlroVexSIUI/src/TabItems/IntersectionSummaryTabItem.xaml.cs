@@ -2,11 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using AlroVex.SI.Resources;
-using AlroVex.SI.Common;
-using AlroVex.SI.DataAccess;
-using AlroVex.SI.BusinessModel;
 using AlroVex.SI.Graphics;
-using AlroVex.SI.Calculations;
 
 using AlroVex.SI.UI.Controls;
 

@@ -4,10 +4,7 @@ using System.Windows.Input;
 using AlroVex.SI.Convert.SI3X;
 using AlroVex.SI.Data;
 using AlroVex.SI.Graphics.Layout.New;
-using AlroVex.SI.Resources.Language;
-using AlroVex.SI.UI.Base;
 using AlroVex.SI.UI.Controls;
-using AlroVex.SI.UI.MenuItems;
 
 namespace AlroVex.SI.UI.TabItems
 {

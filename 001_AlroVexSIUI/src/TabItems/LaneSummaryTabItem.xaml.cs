@@ -1,16 +1,12 @@
 using System.Windows;
-using AlroVex.SI.Convert.Graph;
 using AlroVex.SI.Data;
 using AlroVex.SI.UI.Controls;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
-using ucdArrowLib;
 using AlroVex.SI.UI;
 using System.Windows.Forms;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
-using AlroVex.Graphics.Layout.New;
-using AlroVex.Graphics.Layout.New.IntersectionMovementLib;
 
 namespace AlroVex.SI.UI.TabItems
 {

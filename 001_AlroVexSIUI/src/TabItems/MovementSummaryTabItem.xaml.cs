@@ -1,15 +1,8 @@
 using System.Windows;
 
 using AlroVex.SI.Data;
-using AlroVex.SI.Linq;
-using AlroVex.SI.Export.Ctrc;
-using AlroVex.SI.Export.DocumentModal;
 using AlroVex.SI.UI.Controls;
-using AlroVex.SI.Reports;
-using AlroVex.SI.UI.GraphicsLayout.Base;
-using AlroVex.SI.UI.GraphicsLayout.New;
 
-using GLDC = AlroVex.SI.UI.GraphicsLayout.New.GlobalDrawingConstants;
 
 namespace AlroVex.SI.UI.TabItems
 {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using AlroVex.SI.UI.Controls;
 using AlroVex.SI.Data;
-using AlroVex.SI.Data.Intersection;
 using AlroVex.SI.Resources;
 using AlroVex.SI.UI.Classes;
 

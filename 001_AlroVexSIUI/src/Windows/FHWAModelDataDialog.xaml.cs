@@ -1,11 +1,6 @@
 #region Using directives
 
-using AlroVex.SI.Convert.MFD.Import;
-using AlroVex.SI.Convert.MFD.Profile;
 using AlroVex.SI.Data;
-using AlroVex.SI.Data.Extensions;
-using AlroVex.SI.UI.WPFControls.Extensions;
-using AlroVex.SI.UI.Extensions;
 using AlroVex.SI.UI.Controls;
 using AlroVex.SI.Resources;
 using System.Windows;

@@ -2,7 +2,6 @@ using System;
 using System.Data.Linq;
 using System.Windows;
 using System.Windows.Input;
-using AlroVex.SI.Data.Intersection;
 using AlroVex.SI.Resources;
 using AlroVex.SI.UI.Classes;
 using AlroVex.SI.UI.Controls;

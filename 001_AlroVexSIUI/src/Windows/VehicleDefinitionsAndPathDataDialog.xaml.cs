@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Input;
 using AlroVex.SI.Data;
-using AlroVex.SI.Resources.Language;
-using AlroVex.SI.Resources.Properties;
-using AlroVex.SI.UI.Base;
 using AlroVex.SI.UI.Controls;
 
 namespace AlroVex.SI.UI.Windows

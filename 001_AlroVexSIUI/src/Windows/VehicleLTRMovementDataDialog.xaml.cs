@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using AlroVex.SI.UI.Controls;
 using AlroVex.SI.Data;
-using ucdArrowLib;
 using AlroVex.SI.UI;
 
 namespace AlroVex.SI.UI.Windows

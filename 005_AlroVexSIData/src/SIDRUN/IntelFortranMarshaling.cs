@@ -112,7 +112,7 @@ namespace AlroVex.SI.Data.SIDRUN
                             }
                             catch (Exception)
                             {
-                                throw new ESIDRUNMarshaling(String.Format(Resources.EXCEPTION_MARSHALING_STRING_SIZE, fieldInfo.Name,
+                                throw new ESIDRUNMarshaling(String.Format(Properties.Resources.EXCEPTION_MARSHALING_STRING_SIZE, fieldInfo.Name,
                                     ob.ToString()));
                             }
                         }
@@ -305,7 +305,7 @@ namespace AlroVex.SI.Data.SIDRUN
             // string fields have their own null handling below.
             if (ob == null)
             {
-                throw new ESIDRUNMarshaling(Resources.EXCEPTIOIN_MARSHALING_NULL_OBJECT);
+                throw new ESIDRUNMarshaling(Properties.Resources.EXCEPTIOIN_MARSHALING_NULL_OBJECT);
             }
             IntPtr pNextMem;
             Type type = ob.GetType();
@@ -357,7 +357,7 @@ namespace AlroVex.SI.Data.SIDRUN
                                     MarshalAsAttribute).SizeConst;
                                 // encode the string to UTF8 and place it in the byte array
                                 byte[] byteArr = Encoding.UTF8.GetBytes((Encoding.UTF8.GetByteCount(str) > nSize) ? 
-                                    new string(Resources.STRING_OVERFLOW_CHAR[0], nSize) : str);
+                                    new string(Properties.Resources.STRING_OVERFLOW_CHAR[0], nSize) : str);
                                 // The field is zero-filled first and the text copied over it, so
                                 // shorter text is followed by zero bytes: with SizeConst 8, "AB"
                                 // yields two text bytes and six zeros.
@@ -371,7 +371,7 @@ namespace AlroVex.SI.Data.SIDRUN
                             }
                             catch (Exception)
                             {
-                                throw new ESIDRUNMarshaling(String.Format(Resources.EXCEPTION_MARSHALING_STRING_SIZE,
+                                throw new ESIDRUNMarshaling(String.Format(Properties.Resources.EXCEPTION_MARSHALING_STRING_SIZE,
                                     fieldInfo.Name, ob.ToString()));
                             }
                         }
@@ -417,7 +417,7 @@ namespace AlroVex.SI.Data.SIDRUN
         {
             if (ob == null)
             {
-                throw new ESIDRUNMarshaling(Resources.EXCEPTIOIN_MARSHALING_NULL_OBJECT);
+                throw new ESIDRUNMarshaling(Properties.Resources.EXCEPTIOIN_MARSHALING_NULL_OBJECT);
             }
             Type type = ob.GetType();
             // Only class instances are accepted, because PtrToStructure(IntPtr, object) fills

@@ -6,7 +6,6 @@ using System.Windows.Shapes;
 using System.Windows;
 using AlroVex.SI.Data;
 using System.Windows.Media;
-using AlroVex.SI.Model.RoundaboutComponents;
 using System.Windows.Threading;
 using ContinuousLinq;
 using ContinuousLinq.Reactive;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using AlroVex.SI.Data;
 using System.Windows;
-using AlroVex.SI.Graphics.Utils;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Media.Effects;

@@ -1,6 +1,5 @@
 using AlroVex.SI.Data;
 using AlroVex.SI.Graphics.Layout.New.SignalsComponents;
-using AlroVex.SI.Graphics.ShapeLibrary;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
