@@ -12,7 +12,12 @@ namespace AlroVex.Licensing
         Floating = 1,
         Unlimited = 2,
         Workshop = 3,
-        Internal = 4
+        Internal = 4,
+        SSLicenseTypeFloating = Floating,
+        /// <summary>
+        /// A type that no licence is stored with, for a file whose type cannot be read.
+        /// </summary>
+        SSLicenseTypeUndetectable = -1
     }
 
     /// <summary>
@@ -33,5 +38,28 @@ namespace AlroVex.Licensing
         Network = 11,
         Academic = 12,
         UnlimitedReadOnly = 13
+    }
+
+    /// <summary>
+    /// The licence status the licence server reports in its info check; any other value is not
+    /// activated.
+    /// </summary>
+    public enum enumSSLicenseStatus : int
+    {
+        Activated = 1
+    }
+
+    /// <summary>
+    /// Read from the registry value LicensingMethod (0 when missing). The application names the
+    /// values Fixed, Floating and Custom; the API names the same values SSLicensingMethod*.
+    /// </summary>
+    public enum enumSSLicensingMethod : int
+    {
+        Fixed = 0,
+        Floating = 1,
+        Custom = 2,
+        SSLicensingMethodLocked = Fixed,
+        SSLicensingMethodFloating = Floating,
+        SSLicensingMethodCustom = Custom
     }
 }

@@ -1,9 +1,9 @@
-namespace AlroVex.SI.API
+namespace AlroVex.Licensing
 {
     /// <summary>
     /// Enumerated type, for floating licence acquisition states
     /// </summary>
-    internal enum enumSIFloatingLicenseAcquisitionStates
+    public enum enumSIFloatingLicenseAcquisitionStates
     {
         /// <summary>
         /// The license acquiring
