@@ -16,6 +16,11 @@ namespace AlroVex.Licensing
     /// </summary>
     public static class SILicensing
     {
+        /// <summary>
+        /// The installation's key under HKEY_LOCAL_MACHINE, read here and written by the
+        /// application when the licensing settings change.
+        /// </summary>
+        public static readonly string SI5_REGISTRY_KEY = @"Software\MIMEVIA SOLUTIONS\MIMEVIA INTERSECTION 5.0";
         private static readonly string SI5_LICENSE_PASSWORD = "<LICENSE_FILE_PASSWORD>";
         private static readonly string SI5_FLOATING_LICENSE_FILE_FILTER = "EVMEVIK_v5_lic_floating_*.lf";
         private static readonly string SI5_FLOATING_LICENSE_SEMAPHORE_PREFIX = "sema";
@@ -99,7 +104,7 @@ namespace AlroVex.Licensing
         /// </summary>
         public static void ReadRegistryData()
         {
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\MIMEVIA SOLUTIONS\MIMEVIA INTERSECTION 5.0"))
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(SI5_REGISTRY_KEY))
             {
                 try
                 {
