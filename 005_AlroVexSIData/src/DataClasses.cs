@@ -16,6 +16,27 @@ namespace AlroVex.SI.Data {
 		[DataContract()]
 		public partial class Lane : IApplyToIntersection, IApplyToLeg, IApplyToDirection, INotifyPropertyChanging, INotifyPropertyChanged
 		{
+			/// <summary>
+			/// LaneApproach.Type under the names of the .DAT import (values of enumSILaneTypes).
+			/// </summary>
+			public enum Types
+			{
+				Normal = enumSILaneTypes.Normal,
+				Slip = enumSILaneTypes.SlipLane,
+				SignalisedSlip = enumSILaneTypes.SignalisedSlipLane,
+				Continuous = enumSILaneTypes.ContinuousLane,
+			}
+
+			/// <summary>
+			/// Shortlane_type: no short lane, a marked short lane, or one marked with a stop zone
+			/// (parking).
+			/// </summary>
+			public enum ShortlaneTypes
+			{
+				NoShortlane = 0,
+				ShortlaneMarked = enumSIShortLaneTypes.SHORT_LANE,
+				ShortlaneMarkedStopZone = enumSIShortLaneTypes.Parking,
+			}
 		
 			private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
@@ -932,6 +953,14 @@ namespace AlroVex.SI.Data {
 		[DataContract()]
 		public partial class Site_signalised : INotifyPropertyChanging, INotifyPropertyChanged
 		{
+			/// <summary>
+			/// Controltype: fixed time or actuated.
+			/// </summary>
+			public enum Controltypes
+			{
+				Fixed = enumSIControlType.FIXEDTIME,
+				Actuated = 1,
+			}
 		
 			private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		

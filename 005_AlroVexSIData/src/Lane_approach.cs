@@ -428,12 +428,28 @@ namespace AlroVex.SI.Data {
 
         public IEnumerable<Movement_vehicle_ltr> MappedMovements {
             get {
-                // Movements are matched by name: a turn belongs to this lane when its designation
-                // name appears in the discipline name. For example LT contains L and T, so left
-                // and through movements from this leg's orientation are returned, and right
-                // movements are not.
+                // A turn belongs to this lane when the discipline carries it. For example LT
+                // carries L and T, so left and through movements from this leg's orientation are
+                // returned, and right movements are not.
                 return Lane.Leg.Site.Movement_vehicle_ltrs_exists.Where(row => row.Origin == Lane.Leg.Orientation &&
-                     ((enumSILaneDisciplines)Discipline).ToString().IndexOf(((enumSITurnDesignations)row.Turn_designation).ToString()) >= 0);
+                     CarriesTurn(row.Turn_designation));
+            }
+        }
+
+        /// <summary>
+        /// Whether the discipline carries the given turn designation. The discipline enum has
+        /// alias names, so its name cannot be matched against the turn's name.
+        /// </summary>
+        public bool CarriesTurn(int turndesignation) {
+            switch ((enumSITurnDesignations)turndesignation) {
+                case enumSITurnDesignations.L:
+                    return HasDisciplineLeft;
+                case enumSITurnDesignations.T:
+                    return HasDisciplineThrough;
+                case enumSITurnDesignations.R:
+                    return HasDisciplineRight;
+                default:
+                    return false;
             }
         }
 

@@ -20,6 +20,15 @@ namespace AlroVex.SI.Data
     [DataContract]
     public class Movement_vehicle_ltr : INotifyPropertyChanging, INotifyPropertyChanged, IApplyToIntersection, IApplyToLeg
     {
+        /// <summary>
+        /// Signcontrol_slip under the names of the .DAT import (values of enumSITurnTypes).
+        /// </summary>
+        public enum Signcontrol_slip_types
+        {
+            FromAifGive = enumSITurnTypes.Slip,
+            FromAifSign = enumSITurnTypes.SignalisedSlip,
+        }
+
         //================================================================
         // Construction, destruction, serialisation
         //================================================================
@@ -724,12 +733,11 @@ namespace AlroVex.SI.Data
         public string StringOriginTurn => $"{Application.Current.TryFindResource($"enumMovementOrigin_{Origin}")} - {GetTurnDesignationLongString(Turn_designation)}";
 
         /// <summary>
-        /// First throws if no leg has an orientation equal to Origin. A lane matches when the turn
-        /// designation's enum name appears anywhere in the lane discipline's enum name, so one
-        /// discipline can match several turns.
+        /// First throws if no leg has an orientation equal to Origin. A lane matches when its
+        /// discipline carries this turn, so one discipline can match several turns.
         /// </summary>
         public IEnumerable<Lane> MappedApproachLanes => Site.Legs.First(leg => leg.Orientation == Origin).SortedApproachLanes.Where(
-            lane => (((enumSILaneDisciplines)lane.LaneApproach.Discipline).ToString().IndexOf(((enumSITurnDesignations)Turn_designation).ToString()) >= 0));
+            lane => lane.LaneApproach.CarriesTurn(Turn_designation));
 
         #endregion
 

@@ -22,6 +22,15 @@ namespace AlroVex.SI.Data
     [global::System.Data.Linq.Mapping.TableAttribute(Name = "movement_vehicle_ltr_signalised")]
     public class Movement_vehicle_ltr_signalised : IApplyToIntersection, IApplyToLeg, INotifyPropertyChanging, INotifyPropertyChanged
     {
+        /// <summary>
+        /// Coordination_type: 0 takes the arrival type, 1 the percentage arriving during green.
+        /// </summary>
+        public enum Coordination_types
+        {
+            SelfDefined = 0,
+            Percentage = 1,
+        }
+
         private int _Movement_vehicle_ltr_signalised_id;
         private int _Movement_vehicle_ltr_id;
         private float _Critical_gap;

@@ -17,6 +17,16 @@ namespace AlroVex.SI.Data
 	[DataContract]
 	public partial class Movement_vehicle_ltr_signcontrolled : INotifyPropertyChanging, INotifyPropertyChanged, IApplyToIntersection, IApplyToLeg
 	{
+		/// <summary>
+		/// Sign_control under the names of the .DAT import (values of enumSITurnPriorityTypes).
+		/// </summary>
+		public enum Signcontrol_types
+		{
+			MajorRoad = enumSITurnPriorityTypes.Defaulttype,
+			GiveWay = enumSITurnPriorityTypes.Giveway,
+			Stop = enumSITurnPriorityTypes.Stop,
+		}
+
 		
 		/// <summary>
 		/// One shared instance. Every PropertyChanging event carries an empty property name, so

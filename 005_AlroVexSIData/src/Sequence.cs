@@ -21,6 +21,16 @@ namespace AlroVex.SI.Data
     public class Sequence : INotifyPropertyChanging, INotifyPropertyChanged
     {
         /// <summary>
+        /// Cycle_time_optimisation under the names of the .DAT import (values of
+        /// enumSICycleTimeOption).
+        /// </summary>
+        public enum Optimisation_types
+        {
+            None = enumSICycleTimeOption.MINIMUM,
+            Cycletime = enumSICycleTimeOption.OPTIMUM,
+        }
+
+        /// <summary>
         /// One shared instance serves every change notification, so PropertyChanging never names
         /// the property that is about to change.
         /// </summary>

@@ -39,6 +39,33 @@ namespace AlroVex.SI.Data
 
         #endregion
 
+        #region Enumerations
+
+        /// <summary>
+        /// Sitetype under the names of the .DAT import (values of enumSIIntersectionTypes).
+        /// </summary>
+        public enum Sitetypes
+        {
+            Signalised_TwoWay = enumSIIntersectionTypes.Signalised,
+            RoundaboutTwoWay = enumSIIntersectionTypes.Roundabout,
+            GiveWay_TwoWayGive = enumSIIntersectionTypes.GivewayYield,
+            StopSign_TwoWayStop = enumSIIntersectionTypes.TwoWayStop,
+            StopSign_AllWayStop = enumSIIntersectionTypes.AllWayStop,
+            Signalised_SPUI = enumSIIntersectionTypes.SPUI,
+            FreewayTwoWay = enumSIIntersectionTypes.SPUI,
+        }
+
+        /// <summary>
+        /// Units (values of enumSIUnits).
+        /// </summary>
+        public enum UnitsTypes
+        {
+            Metric = enumSIUnits.Metric,
+            USCustomary = enumSIUnits.USCustomary,
+        }
+
+        #endregion
+
         #region Events
 
         public event ListChangedEventHandler LegsChanged;

@@ -38,7 +38,7 @@ namespace AlroVex.SI.Data
             // Initialize runs before the copy so the association field is already in its default
             // state when the model values arrive.
             Initialize();
-            AlroVex.SI.Reflector.ObjectReflector.Copy(typeof(Model_sitemodelparameters_awsc), typeof(Sitemodelparameters_awsc), ModelSitemodelparametersAWSC, this, true);
+            ObjectReflector.Copy(typeof(Model_sitemodelparameters_awsc), typeof(Sitemodelparameters_awsc), ModelSitemodelparametersAWSC, this, true);
         }
 
         /// <summary>
