@@ -1,0 +1,152 @@
+using System;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using AlroVex.SI.Data;
+using AlroVex.SI.Data.SIDRUN;
+using Xunit;
+
+namespace AlroVex.SI.Tests
+{
+    /// <summary>
+    /// The project file (the blank database the program embeds, the constructor that adds the
+    /// project row, the version check and the custom model table made on opening) and the unit
+    /// conversion the engine's data passes through.
+    /// </summary>
+    public class DataTests : IDisposable
+    {
+        private readonly string _path = Path.Combine(Path.GetTempPath(), "datatests-" + Guid.NewGuid() + ".sip");
+
+        public void Dispose()
+        {
+            File.Delete(_path);
+        }
+
+        private SqlCeConnection Connection()
+        {
+            return new SqlCeConnection("Data Source=" + _path);
+        }
+
+        /// <summary>
+        /// A new project file as the program makes it: the blank database written out, then the
+        /// project row added by the constructor that takes the project's name.
+        /// </summary>
+        private void CreateProjectFile(string name)
+        {
+            SIProjectDB.CreateEmptyDB(_path);
+            using (var connection = Connection())
+            {
+                new SIProjectDB(connection, name).Dispose();
+            }
+        }
+
+        [Fact]
+        public void NewProjectFileReopensWithItsProjectRow()
+        {
+            CreateProjectFile("Corner of Main and First");
+
+            using (var connection = Connection())
+            using (var db = new SIProjectDB(connection))
+            {
+                Assert.Equal(new[] { "Corner of Main and First" }, db.ExecuteQuery<string>("SELECT name FROM project").ToArray());
+                Assert.Equal(SIProjectDB.MaxSupportedVersionID, db.ExecuteQuery<int>("SELECT version_id FROM version").Single());
+            }
+        }
+
+        [Fact]
+        public void FileOfANewerVersionIsRefused()
+        {
+            CreateProjectFile("Newer");
+            using (var connection = Connection())
+            using (var db = new SIProjectDB(connection, true))
+            {
+                db.ExecuteCommand("UPDATE version SET version_id = {0}", SIProjectDB.MaxSupportedVersionID + 1);
+            }
+
+            using (var connection = Connection())
+            {
+                var e = Assert.Throws<Exception>(() => new SIProjectDB(connection));
+                Assert.Equal(AlroVex.SI.Data.Properties.Resources.EXCEPTION_VERSION_NOT_SUPPORTED, e.Message);
+            }
+        }
+
+        [Fact]
+        public void FileWithoutTheCustomModelTableGetsItOnOpening()
+        {
+            CreateProjectFile("Older");
+            const string count = "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'repository_model_custom'";
+            using (var connection = Connection())
+            using (var db = new SIProjectDB(connection, true))
+            {
+                db.ExecuteCommand("DROP TABLE repository_model_custom");
+                Assert.Equal(0, db.ExecuteQuery<int>(count).Single());
+            }
+
+            using (var connection = Connection())
+            using (var db = new SIProjectDB(connection))
+            {
+                Assert.Equal(1, db.ExecuteQuery<int>(count).Single());
+                Assert.Empty(db.Repository_model_customs.ToList());
+            }
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        public struct LaneInFeet
+        {
+            [UnitConversion(enumSIUnits.USCustomary, enumSIUnits.Metric, enumConversionTypes.FeetToMetres)]
+            public float Width;
+
+            public float Grade;
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        public struct LaneCount
+        {
+            [UnitConversion(enumSIUnits.USCustomary, enumSIUnits.Metric, enumConversionTypes.FeetToMetres)]
+            public int Lanes;
+        }
+
+        private static IntPtr ToNative<T>(T value)
+        {
+            IntPtr pointer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(T)));
+            Marshal.StructureToPtr(value, pointer, false);
+            return pointer;
+        }
+
+        [Fact]
+        public void MarkedFieldsAreConvertedInPlaceAndBack()
+        {
+            IntPtr pointer = ToNative(new LaneInFeet { Width = 12f, Grade = 3f });
+            try
+            {
+                UnitConversion.ConvertStructureFields(typeof(LaneInFeet), pointer);
+                var metric = (LaneInFeet)Marshal.PtrToStructure(pointer, typeof(LaneInFeet));
+
+                Assert.Equal(3.6576f, metric.Width, 4);
+                Assert.Equal(3f, metric.Grade);
+                Assert.Equal(12f, metric.Width.ConvertUnits(enumConversionTypes.MetresToFeet), 4);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(pointer);
+            }
+        }
+
+        [Fact]
+        public void MarkedFieldOfAnotherTypeThanFloatIsRefused()
+        {
+            IntPtr pointer = ToNative(new LaneCount { Lanes = 2 });
+            try
+            {
+                var e = Assert.Throws<ESIDRUNUnitConversion>(() => UnitConversion.ConvertStructureFields(typeof(LaneCount), pointer));
+                Assert.Equal(AlroVex.SI.Data.Properties.Resources.EXCEPTION_UNIT_CONVERSION_UNSUPPORTED_TYPE, e.Message);
+                Assert.Equal(2, ((LaneCount)Marshal.PtrToStructure(pointer, typeof(LaneCount))).Lanes);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(pointer);
+            }
+        }
+    }
+}
