@@ -18,6 +18,15 @@ namespace AlroVex.SI.Graphics.Layout.New
             South, SouthEast, East, NorthEast, North, NorthWest, West, SouthWest
         }
 
+        /// <summary>
+        /// The lane's LaneMovType codes that a signal-controlled slip lane reads: Left is the
+        /// give-way slip (1) and UTurn the stop slip (4).
+        /// </summary>
+        public enum MovementType
+        {
+            Left = 1, UTurn = 4
+        }
+
         public const double FEET_TO_METERS = 0.3048;
         public const double PIXELS_PER_METER = 10;
 
@@ -70,6 +79,11 @@ namespace AlroVex.SI.Graphics.Layout.New
     }
 
 
+
+    public static class Consts
+    {
+        public const double _DEG_TO_RAD = Math.PI / 180;
+    }
 
     public static class LegDirectionExtensions
     {

@@ -217,7 +217,7 @@ namespace AlroVex.SI.Graphics.Layout.New
         /// Each curve is widened with a 1-unit pen and the two areas are intersected; every
         /// resulting figure is one crossing blob, and its bounds centre stands for the point.
         /// </summary>
-        public static Point[] GetGeometryIntersectionPoints(Geometry g1, Geometry g2, LegUnitVectors unitVectors, bool? debug)
+        public static Point[] GetGeometryIntersectionPoints(Geometry g1, Geometry g2, LegUnitVectors unitVectors, bool? debug = null)
         {
             Geometry outline1 = g1.GetWidenedPathGeometry(new Pen(Brushes.Black, 1), .0001, ToleranceType.Absolute);
             Geometry outline2 = g2.GetWidenedPathGeometry(new Pen(Brushes.Black, 1), .0001, ToleranceType.Absolute);

@@ -127,7 +127,7 @@ namespace AlroVex.SI.Graphics.Layout.New
             roundabout.VehicleType = vehicleType;
 
             // Sort legs by direction to begin with
-            var legs = roundabout.Legs.OrderBy(ri => (int)ri.Direction).ToList();
+            var legs = roundabout.Legs.Cast<RoundaboutLeg>().OrderBy(ri => (int)ri.Direction).ToList();
 
             // Needs the legs sorted by direction so that legs[i-1] is the neighbour one compass
             // step round.
@@ -261,7 +261,7 @@ namespace AlroVex.SI.Graphics.Layout.New
 
             #endregion
 
-            var legs = roundabout.Legs.OrderBy(ri => (int)ri.Direction).ToList();
+            var legs = roundabout.Legs.Cast<RoundaboutLeg>().OrderBy(ri => (int)ri.Direction).ToList();
             
             #region - Pre calculate lane markings
             // Every leg is prepared before drawing starts, so RenderLeg can use NextLeg's lane
@@ -777,17 +777,17 @@ namespace AlroVex.SI.Graphics.Layout.New
         /// </summary>
         private void CalculateOriginAndBounds()
         {
-            double maxX = Math.Max(roundabout.Legs.Max(l => l.KerbLeftLineStart.X),
-                                   roundabout.Legs.Max(l => l.KerbRightLineStart.X));
-            double maxY = Math.Max(roundabout.Legs.Max(l => l.KerbLeftLineStart.Y),
-                                   roundabout.Legs.Max(l => l.KerbRightLineStart.Y));
+            double maxX = Math.Max(roundabout.Legs.Cast<RoundaboutLeg>().Max(l => l.KerbLeftLineStart.X),
+                                   roundabout.Legs.Cast<RoundaboutLeg>().Max(l => l.KerbRightLineStart.X));
+            double maxY = Math.Max(roundabout.Legs.Cast<RoundaboutLeg>().Max(l => l.KerbLeftLineStart.Y),
+                                   roundabout.Legs.Cast<RoundaboutLeg>().Max(l => l.KerbRightLineStart.Y));
             // minX and minY take the larger of the two minima, so only the smaller extent of the
             // two kerb lines is used; the spacing clamp below still keeps the circle inside the
             // picture.
-            double minX = Math.Max(roundabout.Legs.Min(l => l.KerbLeftLineStart.X),
-                                   roundabout.Legs.Min(l => l.KerbRightLineStart.X));
-            double minY = Math.Max(roundabout.Legs.Min(l => l.KerbLeftLineStart.Y),
-                                   roundabout.Legs.Min(l => l.KerbRightLineStart.Y));
+            double minX = Math.Max(roundabout.Legs.Cast<RoundaboutLeg>().Min(l => l.KerbLeftLineStart.X),
+                                   roundabout.Legs.Cast<RoundaboutLeg>().Min(l => l.KerbRightLineStart.X));
+            double minY = Math.Max(roundabout.Legs.Cast<RoundaboutLeg>().Min(l => l.KerbLeftLineStart.Y),
+                                   roundabout.Legs.Cast<RoundaboutLeg>().Min(l => l.KerbRightLineStart.Y));
 
             // This size is used to make room for the margin on the Graph
             double margin = 0;
@@ -799,7 +799,7 @@ namespace AlroVex.SI.Graphics.Layout.New
             minX -= margin;
             minY -= margin;
 
-            double spacingX = roundabout.Legs.Max(l => l.R1) * 10;
+            double spacingX = roundabout.Legs.Cast<RoundaboutLeg>().Max(l => l.R1) * 10;
             double spacingY = IncludeMargin ? 60 : 0;
 
             // Example: largest R1 of 40 with margin gives 400 + 60 = 460, so the canvas spans at
@@ -872,13 +872,13 @@ namespace AlroVex.SI.Graphics.Layout.New
 
                 switch (Site.Sitetype)
                 {
-                    case enumSIIntersectionTypes.Stop:
+                    case (int)enumSIIntersectionTypes.Stop:
                         imageName = "drawingStopIcon";
                         break;
-                    case enumSIIntersectionTypes.Giveway:
+                    case (int)enumSIIntersectionTypes.Giveway:
                         imageName = "drawingGiveWayIcon";
                         break;
-                    case enumSIIntersectionTypes.Pedestrian:
+                    case (int)enumSIIntersectionTypes.Pedestrian:
                         if (Site.IsSignals)
                         {
                             imageName = "drawingPedestrianSignalisedIcon";
@@ -888,16 +888,16 @@ namespace AlroVex.SI.Graphics.Layout.New
                             imageName = "drawingPedestrianIcon";
                         }
                         break;
-                    case enumSIIntersectionTypes.Roundabout:
+                    case (int)enumSIIntersectionTypes.Roundabout:
                         imageName = "drawingRoundaboutIcon";
                         break;
-                    case enumSIIntersectionTypes.RoundaboutWithMetering:
+                    case (int)enumSIIntersectionTypes.RoundaboutWithMetering:
                         imageName = "drawingRoundaboutMeteringIcon";
                         break;
-                    case enumSIIntersectionTypes.Signals:
+                    case (int)enumSIIntersectionTypes.Signals:
                         imageName = "drawingSignalIcon";
                         break;
-                    case enumSIIntersectionTypes.TUC:
+                    case (int)enumSIIntersectionTypes.TUC:
                         if (Site.IsSignals)
                         {
                             imageName = "drawingFreewaySignalisedIcon";
@@ -907,7 +907,7 @@ namespace AlroVex.SI.Graphics.Layout.New
                             imageName = "drawingFreewayIcon";
                         }
                         break;
-                    case enumSIIntersectionTypes.MovConstTUC:
+                    case (int)enumSIIntersectionTypes.MovConstTUC:
                         imageName = "drawingStopIcon";
                         break;
                     default:

@@ -9,7 +9,7 @@ namespace AlroVex.SI.Graphics.Layout.New
   {
     public ShapeBuilder(bool debug) : this(new Point(), new Point(), debug) { }
 
-    public ShapeBuilder(Point origin, Point startPoint, bool debug)
+    public ShapeBuilder(Point origin, Point startPoint = default(Point), bool debug = false)
     {
       // All points are stored absolute: each call adds its origin or centre to the given point.
       startPoint = startPoint + (Vector) origin;

@@ -125,10 +125,10 @@ namespace AlroVex.SI.Graphics.Layout.New
                     // TWO_WAY and Stop share a branch; inside it TWO_WAY gets the give-way icon
                     // and Stop the stop icon. Site types not listed here leave SiteTypeImage at
                     // whatever it was before.
-                    if (Site.Sitetype == enumSIIntersectionTypes.Stop || Site.Sitetype == enumSIIntersectionTypes.TWO_WAY)
+                    if (Site.Sitetype == (int)enumSIIntersectionTypes.Stop || Site.Sitetype == (int)enumSIIntersectionTypes.TWO_WAY)
                     {
                         //Give way icon
-                        if (Site.Sitetype == enumSIIntersectionTypes.TWO_WAY)
+                        if (Site.Sitetype == (int)enumSIIntersectionTypes.TWO_WAY)
                         {
                             SiteTypeImage = CustomResources.GetCustomImage("drawingGiveWayIcon");
                         }
@@ -137,7 +137,7 @@ namespace AlroVex.SI.Graphics.Layout.New
                             SiteTypeImage = CustomResources.GetCustomImage("drawingStopIcon");
                         }
                     }
-                    else if (Site.Sitetype == enumSIIntersectionTypes.Pedestrian)
+                    else if (Site.Sitetype == (int)enumSIIntersectionTypes.Pedestrian)
                     {
                         //Pedestrian icon
                         if (Site.IsSignals)
@@ -149,22 +149,22 @@ namespace AlroVex.SI.Graphics.Layout.New
                             SiteTypeImage = CustomResources.GetCustomImage("drawingPedestrianIcon");
                         }
                     }
-                    else if (Site.Sitetype == enumSIIntersectionTypes.Roundabout)
+                    else if (Site.Sitetype == (int)enumSIIntersectionTypes.Roundabout)
                     {
                         //Roundabout icon
                         SiteTypeImage = CustomResources.GetCustomImage("drawingRoundaboutIcon");
                     }
-                    else if (Site.Sitetype == enumSIIntersectionTypes.RestrictedEntry)
+                    else if (Site.Sitetype == (int)enumSIIntersectionTypes.RestrictedEntry)
                     {
                         //Roundabout metering icon
                         SiteTypeImage = CustomResources.GetCustomImage("drawingRoundaboutMeteringIcon");
                     }
-                    else if (Site.Sitetype == enumSIIntersectionTypes.Traffic_Light)
+                    else if (Site.Sitetype == (int)enumSIIntersectionTypes.Traffic_Light)
                     {
                         //signal icon
                         SiteTypeImage = CustomResources.GetCustomImage("drawingSignalIcon");
                     }
-                    else if (Site.Sitetype == enumSIIntersectionTypes.Freeway)
+                    else if (Site.Sitetype == (int)enumSIIntersectionTypes.Freeway)
                     {
                         //Freeway icon
                         if (Site.IsSignals)
@@ -176,7 +176,7 @@ namespace AlroVex.SI.Graphics.Layout.New
                             SiteTypeImage = CustomResources.GetCustomImage("drawingFreewayIcon");
                         }
                     }
-                    else if (Site.Sitetype == enumSIIntersectionTypes.Priority)
+                    else if (Site.Sitetype == (int)enumSIIntersectionTypes.Priority)
                     {
                         //Stop icon
                         SiteTypeImage = CustomResources.GetCustomImage("drawingStopIcon");

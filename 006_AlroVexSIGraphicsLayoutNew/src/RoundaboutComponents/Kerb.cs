@@ -77,7 +77,7 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
         {
             // Legs are visited in direction order so that each is paired with the previous one,
             // the first being paired with the last to close the ring.
-            var orderedLegs = Roundabout.Legs.OrderBy(l => (int)l.Direction).ToList();
+            var orderedLegs = Roundabout.Legs.Cast<RoundaboutLeg>().OrderBy(l => (int)l.Direction).ToList();
 
             ShapeBuilder builder = new ShapeBuilder(origin, new Point(), true);
 

@@ -132,7 +132,7 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
 
                 if (intersections.Length == 1)
                 {
-                    var width = Lane.Width;
+                    double width = Lane.Width;
                     if (Leg.Roundabout.Units == enumSIUnits.Feet)
                     {
                         // Converts feet to metres, since the scale is 10 units per metre. Half the
@@ -162,7 +162,7 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
                 }
                 else if (intersections1.Length == 1)
                 {
-                    var width = Lane.Width;
+                    double width = Lane.Width;
                     if (Leg.Roundabout.Units == enumSIUnits.Feet)
                     {
                         width *= 0.3048;
@@ -187,25 +187,25 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
 
             switch (Lane.LaneApproach.Discipline)
             {
-                case enumSILaneDisciplines.LeftLane:
+                case (int)enumSILaneDisciplines.LeftLane:
                     this.Arrow = new LeftArrow();
                     break;
-                case enumSILaneDisciplines.LeftRightLane:
+                case (int)enumSILaneDisciplines.LeftRightLane:
                     this.Arrow = new LeftRightArrow();
                     break;
-                case enumSILaneDisciplines.LeftThroughRightLane:
+                case (int)enumSILaneDisciplines.LeftThroughRightLane:
                     this.Arrow = new LeftThroughRightArrow();
                     break;
-                case enumSILaneDisciplines.LeftThroughLane:
+                case (int)enumSILaneDisciplines.LeftThroughLane:
                     this.Arrow = new LeftThroughArrow();
                     break;
-                case enumSILaneDisciplines.RightLane:
+                case (int)enumSILaneDisciplines.RightLane:
                     this.Arrow = new RightArrow();
                     break;
-                case enumSILaneDisciplines.ThroughLane:
+                case (int)enumSILaneDisciplines.ThroughLane:
                     this.Arrow = new ThroughArrow();
                     break;
-                case enumSILaneDisciplines.ThroughRightLane:
+                case (int)enumSILaneDisciplines.ThroughRightLane:
                     this.Arrow = new ThroughRightArrow();
                     break;
                 default: throw new InvalidOperationException(Lane.LaneApproach.Discipline + " is not a valid discipline");

@@ -1137,6 +1137,12 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
             }
         }
 
+        /// <summary>
+        /// The leg has no outline of its own: its splitter island, lane lines and stop line each
+        /// carry their own shape.
+        /// </summary>
+        public override PathGeometry Shape { get { return null; } }
+
         public PathGeometry StopLine { get; set; }
         public FrameworkElement MeteringIconImage { get; private set; }
 

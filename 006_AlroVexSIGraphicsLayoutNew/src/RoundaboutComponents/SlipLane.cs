@@ -256,7 +256,7 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
             {
                 // The arrow sits halfway across the lane entry; shared lanes get no arrow.
                 var arrowPos = entrySlipStart + (corner - entrySlipStart) / 2;
-                var ld = new LaneDiscipline((enumSILaneDisciplines)Lane.LaneApproach.Discipline, Leg.Roundabout.DriveOnLeft, Leg.EntrySlipStartAngle);
+                var ld = new SignalsComponents.LaneDiscipline((enumSILaneDisciplines)Lane.LaneApproach.Discipline, Leg.Roundabout.DriveOnLeft, Leg.EntrySlipStartAngle);
                 ld.Position(origin, Leg.Roundabout.DriveOnLeft, arrowPos, Leg.UnitVectors);
                 Arrow = ld.Arrow;
             }

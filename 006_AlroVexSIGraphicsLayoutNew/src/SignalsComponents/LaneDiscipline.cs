@@ -136,7 +136,7 @@ namespace AlroVex.SI.Graphics.Layout.New.SignalsComponents
         /// Same placement as the other overload, but side of road and vectors are passed in because
         /// Lane may be null.
         /// </summary>
-        public void Position(Point origin, bool driveOnLeft, Point laneCentre, LegUnitVectors unitVectors, bool atStopLine)
+        public void Position(Point origin, bool driveOnLeft, Point laneCentre, LegUnitVectors unitVectors, bool atStopLine = false)
         {
             Point placement = laneCentre + (Vector)(origin);
             if (atStopLine)

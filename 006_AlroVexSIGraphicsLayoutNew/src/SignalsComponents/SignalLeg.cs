@@ -204,8 +204,8 @@ namespace AlroVex.SI.Graphics.Layout.New.SignalsComponents
         {
             // Model values are metres; the factor 10 converts them to drawing units, so a 25 m leg
             // is 250 units long.
-            LegCentreEnd = DistanceFromCentre * 10 * UnitVectors.Outwards;
-            LegCentreStart = (DistanceFromCentre + LEG_LENGTH) * 10 * UnitVectors.Outwards;
+            LegCentreEnd = (Point)(DistanceFromCentre * 10 * UnitVectors.Outwards);
+            LegCentreStart = (Point)((DistanceFromCentre + LEG_LENGTH) * 10 * UnitVectors.Outwards);
 
             // Only normal lanes and shared slips count towards the road edge at the stop line;
             // separate slip lanes are drawn by their lanes.
