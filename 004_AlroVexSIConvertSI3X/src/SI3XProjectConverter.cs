@@ -8,8 +8,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
-using System.Windows;
-using System.Windows.Threading;
 using ICSharpCode.SharpZipLib.BZip2;
 using AlroVex.SI.Data;
 using AlroVex.SI.Convert.SI3X.Datasets;
@@ -26,6 +24,7 @@ namespace AlroVex.SI.Convert.SI3X
         public string currentmodelsignature;
         private SIProjectDB _dbProject;
         private float _importedGrowthRate;
+        private SynchronizationContext _context;
 
         public event ConversionCompleteHandler ConversionComplete;
         public event AsyncCompletedEventHandler ConversionError;
@@ -37,6 +36,9 @@ namespace AlroVex.SI.Convert.SI3X
         {
             try
             {
+                // The events are raised on the caller's context (the UI thread's dispatcher in the
+                // application), or on the worker thread where the caller has no context.
+                _context = SynchronizationContext.Current ?? new SynchronizationContext();
                 ThreadStart ts = delegate { DoConversion(); };
                 var thread = new Thread(ts) { Priority = ThreadPriority.Highest };
                 thread.Start();
@@ -48,17 +50,17 @@ namespace AlroVex.SI.Convert.SI3X
         protected virtual void OnConversionComplete(EventArgs e)
         {
             if (ConversionComplete != null)
-                Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => ConversionComplete(this, e)));
+                _context.Send(state => ConversionComplete(this, e), null);
         }
         protected virtual void OnConversionError(AsyncCompletedEventArgs e)
         {
             if (ConversionError != null)
-                Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => ConversionError(this, e)));
+                _context.Send(state => ConversionError(this, e), null);
         }
         protected virtual void OnConversionProgress(ConversionProgressEventArgs e)
         {
             if (ConversionProgress != null)
-                Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => ConversionProgress(this, e)));
+                _context.Send(state => ConversionProgress(this, e), null);
         }
 
         private void DoConversion()

@@ -6460,8 +6460,8 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
             
             /// <summary>
-            /// The base handling runs first; the handler in tblModelRowChangingEvent is called only when it is set, and
-            /// it receives the row cast to tblModelRow.
+            /// The base handling runs first; the handler in tblModelRowChangingEvent is called only
+            /// when it is set, and it receives the row cast to tblModelRow.
             /// </summary>
             [DebuggerNonUserCode()]
             protected override void OnRowChanging(DataRowChangeEventArgs e) {
@@ -6472,7 +6472,8 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
             
             /// <summary>
-            /// Same pattern as OnRowChanging: the base runs first, then tblModelRowDeletedEvent is called only when set.
+            /// Same pattern as OnRowChanging: the base runs first, then tblModelRowDeletedEvent is called
+            /// only when set.
             /// </summary>
             [DebuggerNonUserCode()]
             protected override void OnRowDeleted(DataRowChangeEventArgs e) {
@@ -6483,7 +6484,8 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
             
             /// <summary>
-            /// Same pattern as OnRowChanging: the base runs first, then tblModelRowDeletingEvent is called only when set.
+            /// Same pattern as OnRowChanging: the base runs first, then tblModelRowDeletingEvent is called
+            /// only when set.
             /// </summary>
             [DebuggerNonUserCode()]
             protected override void OnRowDeleting(DataRowChangeEventArgs e) {
