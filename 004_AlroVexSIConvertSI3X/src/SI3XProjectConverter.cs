@@ -8,6 +8,8 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using System.Windows;
+using System.Windows.Threading;
 using ICSharpCode.SharpZipLib.BZip2;
 using AlroVex.SI.Data;
 using AlroVex.SI.Convert.SI3X.Datasets;
@@ -24,7 +26,6 @@ namespace AlroVex.SI.Convert.SI3X
         public string currentmodelsignature;
         private SIProjectDB _dbProject;
         private float _importedGrowthRate;
-        private SynchronizationContext _context;
 
         public event ConversionCompleteHandler ConversionComplete;
         public event AsyncCompletedEventHandler ConversionError;
@@ -36,9 +37,6 @@ namespace AlroVex.SI.Convert.SI3X
         {
             try
             {
-                // The events are raised on the caller's context (the UI thread's dispatcher in the
-                // application), or on the worker thread where the caller has no context.
-                _context = SynchronizationContext.Current ?? new SynchronizationContext();
                 ThreadStart ts = delegate { DoConversion(); };
                 var thread = new Thread(ts) { Priority = ThreadPriority.Highest };
                 thread.Start();
@@ -50,17 +48,17 @@ namespace AlroVex.SI.Convert.SI3X
         protected virtual void OnConversionComplete(EventArgs e)
         {
             if (ConversionComplete != null)
-                _context.Send(state => ConversionComplete(this, e), null);
+                Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => ConversionComplete(this, e)));
         }
         protected virtual void OnConversionError(AsyncCompletedEventArgs e)
         {
             if (ConversionError != null)
-                _context.Send(state => ConversionError(this, e), null);
+                Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => ConversionError(this, e)));
         }
         protected virtual void OnConversionProgress(ConversionProgressEventArgs e)
         {
             if (ConversionProgress != null)
-                _context.Send(state => ConversionProgress(this, e), null);
+                Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => ConversionProgress(this, e)));
         }
 
         private void DoConversion()
