@@ -71,7 +71,7 @@ namespace Syncfusion.Windows.Chart
             {
                 Rect bounds = new Rect(size);
                 dc.DrawRectangle(Brushes.White, null, bounds);
-                dc.DrawRectangle(new VisualBrush(this) { Stretch = Stretch.None, AlignmentX = AlignmentX.Left, AlignmentY = AlignmentY.Top }, null, bounds);
+                dc.DrawRectangle(new VisualBrush(this) { Viewbox = bounds, ViewboxUnits = BrushMappingMode.Absolute }, null, bounds);
             }
 
             string extension = Path.GetExtension(fileName).ToLowerInvariant();

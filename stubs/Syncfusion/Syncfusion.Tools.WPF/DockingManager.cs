@@ -227,6 +227,7 @@ namespace Syncfusion.Windows.Tools.Controls
             {
                 case DockState.Document:
                     TabItem tab = new TabItem { Header = NewHeader(element), Content = element };
+                    tab.PreviewMouseDown += (sender, e) => ActiveWindow = element;
                     _hosts[element] = tab;
                     _documents.Items.Add(tab);
                     break;
