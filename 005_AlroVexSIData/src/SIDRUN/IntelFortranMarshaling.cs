@@ -159,12 +159,12 @@ namespace AlroVex.SI.Data.SIDRUN
             // byte 8.
             foreach (Object ob in a)
             {
-                MarshalManagedObjectToFortran(new IntPtr(pArrayMem.ToInt32() + Marshal.SizeOf(type) * counter++), 
+                MarshalManagedObjectToFortran(new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(type) * counter++), 
                                               ref pElementMem, ob, doconversions);
             }
             // Leaves pArrayMem just past this array's data, so the next array in the graph is
             // packed directly behind it.
-            pArrayMem = new IntPtr(pArrayMem.ToInt32() + Marshal.SizeOf(type) * a.Length);
+            pArrayMem = new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(type) * a.Length);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace AlroVex.SI.Data.SIDRUN
                 }
                 a.SetValue(Marshal.PtrToStructure(pArrayData, typeElement), indices);
                 // The caller's pointer ends just past the last element read.
-                pArrayData = new IntPtr(pArrayData.ToInt32() + Marshal.SizeOf(typeElement));
+                pArrayData = new IntPtr(pArrayData.ToInt64() + Marshal.SizeOf(typeElement));
             }
         }
 
@@ -284,7 +284,7 @@ namespace AlroVex.SI.Data.SIDRUN
             }
 
             // return address of next available native memory location
-            return new IntPtr(ptr.ToInt32() + Marshal.SizeOf(ob));
+            return new IntPtr(ptr.ToInt64() + Marshal.SizeOf(ob));
         }
         
         /// <summary>
@@ -333,12 +333,12 @@ namespace AlroVex.SI.Data.SIDRUN
                         // apply unit conversions if required (not applicable on marshaling back to CLR from native memory)
                         UnitConversion.ConvertStructureFields(type, pNativeMem);
                     }
-                    pNextMem = new IntPtr(pNativeMem.ToInt32() + Marshal.SizeOf(type));
+                    pNextMem = new IntPtr(pNativeMem.ToInt64() + Marshal.SizeOf(type));
                 }
                 else
                 {
                     // marshal more complex structure
-                    pNextMem = new IntPtr(pNativeMem.ToInt32());
+                    pNextMem = new IntPtr(pNativeMem.ToInt64());
                     // Fields are written back to back, without padding, in the order GetFields
                     // returns them, so that order has to match the native layout.
                     foreach (FieldInfo fieldInfo in type.GetFields())
@@ -367,7 +367,7 @@ namespace AlroVex.SI.Data.SIDRUN
                                 Marshal.Copy(byteArr, 0, pNextMem, byteArr.Length);
                                 // Strings always advance by SizeConst, the same amount
                                 // GetNativeObjectSize counts.
-                                pNextMem = new IntPtr(pNextMem.ToInt32() + nSize);
+                                pNextMem = new IntPtr(pNextMem.ToInt64() + nSize);
                             }
                             catch (Exception)
                             {
@@ -439,12 +439,12 @@ namespace AlroVex.SI.Data.SIDRUN
                     // Fills the existing instance rather than creating one, so the caller keeps
                     // its reference.
                     Marshal.PtrToStructure(pNativeMem, ob);
-                    return new IntPtr(pNativeMem.ToInt32() + Marshal.SizeOf(ob));
+                    return new IntPtr(pNativeMem.ToInt64() + Marshal.SizeOf(ob));
                 }
                 else
                 {
                     // marshal more complex structure
-                    IntPtr pNextMem = new IntPtr(pNativeMem.ToInt32());
+                    IntPtr pNextMem = new IntPtr(pNativeMem.ToInt64());
                     foreach (FieldInfo fieldInfo in type.GetFields())
                     {
                         if (fieldInfo.FieldType == typeof(string))
@@ -476,7 +476,7 @@ namespace AlroVex.SI.Data.SIDRUN
                             // marshal primitive value type
                             Object o = Marshal.PtrToStructure(pNextMem, fieldInfo.FieldType);
                             fieldInfo.SetValue(ob, o);
-                            pNextMem = new IntPtr(pNextMem.ToInt32() + Marshal.SizeOf(fieldInfo.FieldType));
+                            pNextMem = new IntPtr(pNextMem.ToInt64() + Marshal.SizeOf(fieldInfo.FieldType));
                         }
                         else
                         {
@@ -517,7 +517,7 @@ namespace AlroVex.SI.Data.SIDRUN
         {
             FortranArrayDescriptor faDescriptor = (FortranArrayDescriptor)Marshal.PtrToStructure(
                 pNativeData, typeof(FortranArrayDescriptor));
-            IntPtr pArrayMem = new IntPtr(pNativeData.ToInt32() + Marshal.SizeOf(typeof(FortranArrayDescriptor)));
+            IntPtr pArrayMem = new IntPtr(pNativeData.ToInt64() + Marshal.SizeOf(typeof(FortranArrayDescriptor)));
             // if the array is not allocated, just return a null array
             if ((faDescriptor.flags & 1) == 0)
             {
@@ -529,7 +529,7 @@ namespace AlroVex.SI.Data.SIDRUN
                 // always, the data pointer will be at the wrong position.  Hence special case here.
                 if (typeElement == typeof(SIDRUNGraphOutput))
                 {
-                    pArrayMem = new IntPtr(pArrayMem.ToInt32() + Marshal.SizeOf(typeof(FortranArrayDimensionDescriptor)));
+                    pArrayMem = new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(typeof(FortranArrayDimensionDescriptor)));
                 }
                 return pArrayMem;
             }
@@ -543,7 +543,7 @@ namespace AlroVex.SI.Data.SIDRUN
                 FortranArrayDimensionDescriptor fadDimensionDescriptor = (FortranArrayDimensionDescriptor)
                         Marshal.PtrToStructure(pArrayMem, typeof(FortranArrayDimensionDescriptor));
                 lengths[d] = fadDimensionDescriptor.elements;
-                pArrayMem = new IntPtr(pArrayMem.ToInt32() + Marshal.SizeOf(typeof(FortranArrayDimensionDescriptor)));
+                pArrayMem = new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(typeof(FortranArrayDimensionDescriptor)));
             }
 
             // create the array
@@ -590,7 +590,7 @@ namespace AlroVex.SI.Data.SIDRUN
             Marshal.StructureToPtr(fad, pAddress, false);
             // Dimension descriptors follow the descriptor directly, one per rank, matching the
             // size from GetNativeObjectSize.
-            IntPtr pDimensionMem = new IntPtr(pAddress.ToInt32() + Marshal.SizeOf(typeof(FortranArrayDescriptor)));
+            IntPtr pDimensionMem = new IntPtr(pAddress.ToInt64() + Marshal.SizeOf(typeof(FortranArrayDescriptor)));
 
             // construct an array dimension descriptor for each of the dimensions in the array
             for (int d = a.Rank - 1; d >= 0; d--)
@@ -613,7 +613,7 @@ namespace AlroVex.SI.Data.SIDRUN
 
                 // write the array dimension descriptor
                 Marshal.StructureToPtr(fadd, pDimensionMem, false);
-                pDimensionMem = new IntPtr(pDimensionMem.ToInt32() + Marshal.SizeOf(typeof(FortranArrayDimensionDescriptor)));
+                pDimensionMem = new IntPtr(pDimensionMem.ToInt64() + Marshal.SizeOf(typeof(FortranArrayDimensionDescriptor)));
             }
 
             // serialize the array data to the native array space

@@ -82,7 +82,7 @@ namespace AlroVex.SI.Data.SIDRUN
 
             //Use the copy function to copy from the class and save the arrays to the end of the 
             //define memory space
-            IntPtr pNetEnd = new IntPtr(_pNativeMem.ToInt32() + iTotalStructureSize);
+            IntPtr pNetEnd = new IntPtr(_pNativeMem.ToInt64() + iTotalStructureSize);
             // pNetEnd is passed by ref so the copier can move it past each array it writes. The
             // last argument is true only when site.irrev_units equals 1. The cast requires
             // ManagedObj to be a SIDRUNInput.
