@@ -32,7 +32,7 @@ namespace AlroVex.SI.Resources
         private float _Followup_headway_right;
         private float _Followup_headway_slip;
         private float _Critical_gap_slip;
-        private int _Hv_equivalent;
+        private float _Hv_equivalent;
         private int _Exit_flow_left;
         private int _Exit_flow_through;
         private int _Exit_flow_right;
@@ -293,9 +293,9 @@ namespace AlroVex.SI.Resources
             }
         }
         
-        [Column(Name="hv_equivalent", Storage="_Hv_equivalent", DbType="Int NOT NULL")]
+        [Column(Name="hv_equivalent", Storage="_Hv_equivalent", DbType="Real NOT NULL")]
         [DataMember(Order=13)]
-        public int Hv_equivalent
+        public float Hv_equivalent
         {
             get
             {

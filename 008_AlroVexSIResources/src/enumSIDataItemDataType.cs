@@ -6,6 +6,6 @@ namespace AlroVex.SI.Resources
     public enum enumSIDataItemDataType
     {
         Integer,
-        Floatingpoint,
+        Float,
     }
 }

@@ -8,5 +8,9 @@ namespace AlroVex.SI.Resources
         ActualPrecision,
         MinimumPrecision,
         MaximumPrecision,
+        /// <summary>
+        /// The item's display precision, without units (where units stand once in a column header).
+        /// </summary>
+        NoUnit,
     }
 }

@@ -27,5 +27,9 @@ namespace AlroVex.SI.Resources
         CO2_Total,
         Cost_Total,
         Delay_WorstMovement,
+        PercQueueVsPhaseTime,
+        AverageSpeedVsPhaseTime,
+        FuelVsPhaseTime,
+        CostVsPhaseTime,
     }
 }

@@ -1,0 +1,211 @@
+using System;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Runtime.Serialization;
+
+namespace AlroVex.SI.Resources
+{
+    /// <summary>
+    /// Flow scale analysis defaults (Flowscale).
+    /// </summary>
+    [Table(Name="model_flowscale")]
+    [DataContract]
+    public partial class Model_flowscale : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+        private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+        private int _Model_flowscale_id;
+        private int _Model_analysi_id;
+        private int _Target;
+        private float _Lower;
+        private float _Upper;
+        private float _Inc;
+        private EntityRef<Model_analysi> _Model_analysi;
+
+        public Model_flowscale()
+        {
+            this.Initialize();
+        }
+
+        [Column(Name="model_flowscale_id", Storage="_Model_flowscale_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+        [DataMember(Order=1)]
+        public int Model_flowscale_id
+        {
+            get
+            {
+                return this._Model_flowscale_id;
+            }
+            set
+            {
+                if ((this._Model_flowscale_id != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Model_flowscale_id = value;
+                    this.SendPropertyChanged("Model_flowscale_id");
+                }
+            }
+        }
+
+        [Column(Name="model_analysi_id", Storage="_Model_analysi_id", DbType="Int NOT NULL")]
+        [DataMember(Order=2)]
+        public int Model_analysi_id
+        {
+            get
+            {
+                return this._Model_analysi_id;
+            }
+            set
+            {
+                if ((this._Model_analysi_id != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Model_analysi_id = value;
+                    this.SendPropertyChanged("Model_analysi_id");
+                }
+            }
+        }
+
+        [Column(Name="target", Storage="_Target", DbType="Int NOT NULL")]
+        [DataMember(Order=3)]
+        public int Target
+        {
+            get
+            {
+                return this._Target;
+            }
+            set
+            {
+                if ((this._Target != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Target = value;
+                    this.SendPropertyChanged("Target");
+                }
+            }
+        }
+
+        [Column(Name="lower", Storage="_Lower", DbType="Real NOT NULL")]
+        [DataMember(Order=4)]
+        public float Lower
+        {
+            get
+            {
+                return this._Lower;
+            }
+            set
+            {
+                if ((this._Lower != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Lower = value;
+                    this.SendPropertyChanged("Lower");
+                }
+            }
+        }
+
+        [Column(Name="upper", Storage="_Upper", DbType="Real NOT NULL")]
+        [DataMember(Order=5)]
+        public float Upper
+        {
+            get
+            {
+                return this._Upper;
+            }
+            set
+            {
+                if ((this._Upper != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Upper = value;
+                    this.SendPropertyChanged("Upper");
+                }
+            }
+        }
+
+        [Column(Name="inc", Storage="_Inc", DbType="Real NOT NULL")]
+        [DataMember(Order=6)]
+        public float Inc
+        {
+            get
+            {
+                return this._Inc;
+            }
+            set
+            {
+                if ((this._Inc != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Inc = value;
+                    this.SendPropertyChanged("Inc");
+                }
+            }
+        }
+
+        [Association(Name="Model_analysi_Model_flowscale", Storage="_Model_analysi", ThisKey="Model_analysi_id", OtherKey="Model_analysi_id", IsForeignKey=true, DeleteOnNull=true)]
+        public Model_analysi Model_analysi
+        {
+            get
+            {
+                return this._Model_analysi.Entity;
+            }
+            set
+            {
+                Model_analysi previousValue = this._Model_analysi.Entity;
+                if (((previousValue != value)
+                            || (this._Model_analysi.HasLoadedOrAssignedValue == false)))
+                {
+                    this.SendPropertyChanging();
+                    if ((previousValue != null))
+                    {
+                        this._Model_analysi.Entity = null;
+                        previousValue.Model_flowscales.Remove(this);
+                    }
+                    this._Model_analysi.Entity = value;
+                    if ((value != null))
+                    {
+                        value.Model_flowscales.Add(this);
+                        this._Model_analysi_id = value.Model_analysi_id;
+                    }
+                    else
+                    {
+                        this._Model_analysi_id = default(int);
+                    }
+                    this.SendPropertyChanged("Model_analysi");
+                }
+            }
+        }
+
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private void Initialize()
+        {
+            this._Model_analysi = default(EntityRef<Model_analysi>);
+        }
+
+        [OnDeserializing()]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public void OnDeserializing(StreamingContext context)
+        {
+            this.Initialize();
+        }
+    }
+}

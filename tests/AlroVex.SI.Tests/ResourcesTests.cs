@@ -1,0 +1,156 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using AlroVex.SI.Resources;
+using Xunit;
+
+namespace AlroVex.SI.Tests
+{
+    /// <summary>
+    /// The resources layer as the program uses it, over the resources database the build ships next
+    /// to the assemblies.
+    /// </summary>
+    public class ResourcesTests
+    {
+        [Fact]
+        public void NewSiteGetsItsModelAndTemplate()
+        {
+            // The model a new site is built from, found by the signature the user settings hold.
+            var model = SIResourceManager.GetModel(SIResourceManager.StandardLeftModel.Signature);
+            Assert.False(model.Usermodel);
+            Assert.True(model.ModelSite.Driveonleft);
+            Assert.Equal(130f, model.ModelSiteParameters.MPWRHV);
+            Assert.NotNull(model.ModelSiteParameters.ModelSitemodelparametersSignalised);
+            Assert.NotNull(model.ModelSiteParameters.ModelSitemodelparametersRoundabout);
+            Assert.NotNull(model.ModelSettings.Model_modelsetting_roundabouts.First().Model_modelsetting_roundabout_nchrp572s.FirstOrDefault());
+            Assert.NotNull(model.ModelAnalysis);
+            Assert.NotNull(model.ModelCost);
+            Assert.NotNull(model.ModelLeg.ModelLegRoundabout.ModelLegRoundaboutNCHRP572);
+            // The lane and movement rows reach their model back, as the 005 constructors read it.
+            Assert.Same(model, model.ModelLane.ModelLaneApproach.Model_lane.Model);
+            Assert.NotNull(model.ModelLane.ModelLaneApproach.ModelLaneApproachSignalised);
+            Assert.Same(model, model.ModelMovementVehicleLTR.ModelMovementVehicleLTRSignalised.Model_movement_vehicle_ltr.Model);
+            Assert.NotNull(model.ModelMovementVehicleLTR.ModelMovementVehicleLTRSigncontrolled);
+            Assert.NotNull(model.ModelMovementVehicleOD);
+            Assert.NotNull(model.ModelMovementPed);
+            Assert.NotSame(model.ModelPhase, model.ModelPhaseMeteredRoundabout);
+            Assert.True(model.ModelSequenceMeteredRoundabout.Meteredroundabout);
+            Assert.NotNull(model.ModelSequence.ModelSequenceActuatedSignal);
+            Assert.NotNull(model.ModelMeteredRoundabout);
+            Assert.Equal("1", model.GetVehicleMovementID(0, 0));
+            Assert.Equal("3", SIResourceManager.StandardRightModel.GetVehicleMovementID(0, 0));
+
+            // The template of a metered roundabout: its legs with lanes, its movements, its sequence.
+            var template = SIResourceManager.GetTemplateBySiteType(7);
+            Assert.Same(template, SIResourceManager.GetTemplate(template.Template_site_id));
+            Assert.Equal(1, template.Sitecontroltype);
+            Assert.Equal(4, template.Template_legs.Count);
+            Assert.All(template.Template_legs, leg => Assert.Equal(1, leg.numTemplateApproachLanes));
+            Assert.Same(template, template.Template_legs.First().Template_lane_approaches.First().Template_leg.Template_site);
+            Assert.Equal(12, template.Template_movement_vehicle_ltrs.Count);
+            Assert.Equal(8, template.Template_movement_peds.Count);
+            Assert.Single(template.Template_sequences);
+            Assert.NotNull(template.NewLegTemplate);
+            Assert.Null(template.TemplateFreeway);
+        }
+
+        [Fact]
+        public void StringLookup()
+        {
+            Assert.Equal("East", SIResourceManager.GetStringResource("enumLegOrientation_2"));
+            Assert.Equal("East", SIResourceManager.StandardLeftModel.GetLegName(2));
+            // A key that does not exist gives null, as TryFindResource does.
+            Assert.Null(SIResourceManager.GetStringResource("noSuchStringResourceKey"));
+            Assert.Null(SIResourceManager.GetStringResource(null));
+        }
+
+        [Fact]
+        public void NumericDataItemsFollowTheBaseModel()
+        {
+            var width = SIResourceManager.GetNumericDataItem("numericdataitem_lane_width");
+            Assert.Equal("unitstring_M", SIResourceManager.GetRangeItem(width, 1, 0).Units_resource);
+            Assert.Equal("unitstring_Ft", SIResourceManager.GetRangeItem(width, 5, 0).Units_resource);
+            Assert.Null(SIResourceManager.GetNumericDataItem("numericdataitem_no_such_item"));
+
+            Assert.Equal(3.5.ToString("F1") + " m",
+                SIResourceManager.GetFormattedNumericDataItemString(3.5f, "numericdataitem_lane_width", 1, 0, enumSIDataItemFormattingModes.MaximumPrecision));
+            Assert.Equal(12.0.ToString("F1"),
+                SIResourceManager.GetFormattedNumericDataItemString(12f, "numericdataitem_lane_width", 5, 0, enumSIDataItemFormattingModes.NoUnit));
+            Assert.Equal("95 %",
+                SIResourceManager.GetFormattedNumericDataItemString(95, "numericdataitem_percentile_queue", 1, 0, enumSIDataItemFormattingModes.ActualPrecision));
+        }
+    }
+
+    [CollectionDefinition("Resources database writes", DisableParallelization = true)]
+    public class ResourcesDatabaseWrites
+    {
+    }
+
+    /// <summary>
+    /// The jobs that write to the resources database; each leaves it as it found it.
+    /// </summary>
+    [Collection("Resources database writes")]
+    public class ResourcesDatabaseWriteTests
+    {
+        [Fact]
+        public void CloneAndDeleteModel()
+        {
+            var system = SIResourceManager.NewZealandModel;
+            var clone = SIResourceManager.CloneModel(system.Signature);
+            try
+            {
+                Assert.True(clone.Usermodel);
+                Assert.NotEqual(system.Signature, clone.Signature);
+                Assert.NotEqual(system.Model_id, clone.Model_id);
+                Assert.True(SIResourceManager.HasCommonAncestorModel(system.Signature, clone.Signature));
+                Assert.False(SIResourceManager.HasCommonAncestorModel(SIResourceManager.StandardRightModel.Signature, clone.Signature));
+                Assert.Same(clone, SIResourceManager.GetModel(clone.Signature));
+
+                // The copy is in the database with all its rows.
+                var stored = SIResourceManager.Context.Model_sites.Single(i => i.Model_id == clone.Model_id);
+                Assert.True(stored.Nzrule);
+                Assert.Equal(2, SIResourceManager.Context.Model_phases.Count(i => i.Model_id == clone.Model_id));
+                Assert.Equal(system.ModelSiteParameters.Model_sitemodelparameters_awscs.Count, clone.ModelSiteParameters.Model_sitemodelparameters_awscs.Count);
+            }
+            finally
+            {
+                SIResourceManager.DeleteModel(clone.Signature);
+            }
+            Assert.Null(SIResourceManager.GetModel(clone.Signature));
+            Assert.Equal(0, SIResourceManager.Context.Model_sites.Count(i => i.Model_id == clone.Model_id));
+            Assert.Equal(0, SIResourceManager.Context.Model_movement_vehicle_ltr_signaliseds.Count(i => i.Model_movement_vehicle_ltr_id == clone.Model_id));
+
+            // System models stay.
+            SIResourceManager.DeleteModel(system.Signature);
+            Assert.Same(system, SIResourceManager.GetModel(system.Signature));
+        }
+
+        [Fact]
+        public void SiteAddedToTemplatesComesBackAndItsRemovalCanBeTakenBack()
+        {
+            var signature = SIResourceManager.StandardLeftModel.Signature;
+            var xml = Encoding.UTF8.GetBytes("<Site><Name>Template site</Name></Site>");
+            SIResourceManager.AddUserTemplate("Template site", "A site", (int)enumSITemplateTypes.Roundabout, signature, true, new MemoryStream(xml));
+            var site = SIResourceManager.RepositorySites.Single(i => i.Title == "Template site");
+            try
+            {
+                Assert.True(SIResourceManager.HasUserRepositorySites(signature));
+                var stream = (MemoryStream)SIResourceManager.GetDecompressedRepositorySiteStream(site.Site_object);
+                Assert.Equal(xml, stream.ToArray());
+
+                // Removing it and cancelling leaves it in the repository and the database.
+                SIResourceManager.RepositorySites.Remove(site);
+                SIResourceManager.SubmitUserTemplateChanges(true);
+                SIResourceManager.Context.SubmitChanges();
+                Assert.Contains(site, SIResourceManager.RepositorySites);
+                Assert.Equal(1, SIResourceManager.Context.Repository_sites.Count(i => i.Title == "Template site"));
+            }
+            finally
+            {
+                SIResourceManager.RepositorySites.Remove(site);
+                SIResourceManager.SubmitUserTemplateChanges(false);
+            }
+            Assert.Equal(0, SIResourceManager.Context.Repository_sites.Count(i => i.Title == "Template site"));
+        }
+    }
+}
