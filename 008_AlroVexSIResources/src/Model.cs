@@ -650,9 +650,9 @@ namespace AlroVex.SI.Resources
         }
 
         /// <summary>
-        /// The name a new leg gets: the compass name of its orientation (0 = north, clockwise in
-        /// 45 degree steps). The naming rule is not recorded anywhere in the program, so this one is
-        /// plain and the same for both drive sides.
+        /// The name a new leg gets: the compass name of its orientation (enumSICompassPointType).
+        /// The naming rule is not recorded anywhere in the program, so this one is plain and the same
+        /// for both drive sides.
         /// </summary>
         public string GetLegName(int orientation)
         {
@@ -660,9 +660,9 @@ namespace AlroVex.SI.Resources
         }
 
         /// <summary>
-        /// The ID of a vehicle movement: three numbers per orientation (0 = north, clockwise),
-        /// numbered from the kerb-side turn, so left, through, right where vehicles drive on the
-        /// left and right, through, left where they drive on the right. For example the north
+        /// The ID of a vehicle movement: three numbers per orientation (enumSICompassPointType,
+        /// south = 0), numbered from the kerb-side turn, so left, through, right where vehicles drive
+        /// on the left and right, through, left where they drive on the right. For example the south
         /// approach gives 1, 2, 3 and the east approach 7, 8, 9. The rule is not recorded anywhere in
         /// the program; this is a plain one for each drive side.
         /// </summary>
@@ -673,7 +673,7 @@ namespace AlroVex.SI.Resources
         }
 
         /// <summary>
-        /// The ID of a pedestrian movement: P and the orientation number (north = 1, clockwise), with
+        /// The ID of a pedestrian movement: P and the orientation number plus one (south = 1), with
         /// B for the second stage of a staged crossing, e.g. P1 and P1B. Plain, and the same for both
         /// drive sides, since the rule is not recorded anywhere in the program.
         /// </summary>

@@ -729,21 +729,23 @@ INSERT INTO model_sitemodelparameters_awsc (model_sitemodelparameters_awsc_id, m
     (5, 5, 1950, 11.5, 23, 42.7, 0.85, 0.98),
     (6, 6, 1950, 3.5, 7, 13, 0.85, 0.98);
 
+-- Level of service method: enumSILOSMethods (0 Delay_HCM, 3 Delay_RTA_NSW, 4 HCM2010); the US models use the
+-- NCHRP 572 roundabout capacity model (capacity_model 1).
 INSERT INTO model_modelsetting (model_modelsetting_id, model_id, level_of_service_method, level_of_service_target, performance_measure, percentile_queue, hours_per_year, gap_acceptance_capacity, gap_acceptance_hvmethod) VALUES
     (1, 1, 0, 3, 0, 95, 600, 0, 0),
     (2, 2, 0, 3, 0, 95, 600, 0, 0),
     (3, 3, 0, 3, 0, 95, 600, 0, 0),
-    (4, 4, 1, 3, 0, 95, 600, 0, 0),
-    (5, 5, 1, 3, 0, 95, 600, 0, 0),
-    (6, 6, 0, 3, 0, 95, 600, 0, 0);
+    (4, 4, 4, 3, 0, 95, 600, 0, 0),
+    (5, 5, 4, 3, 0, 95, 600, 0, 0),
+    (6, 6, 3, 3, 0, 95, 600, 0, 0);
 
 INSERT INTO model_modelsetting_roundabout (model_modelsetting_roundabout_id, model_modelsetting_id, los_method, fhwa_2000_model, naasra_1986_model, german_model, hcm_2000_model, capacity_model) VALUES
     (1, 1, 0, 0, 0, 0, 0, 0),
     (2, 2, 0, 0, 0, 0, 0, 0),
     (3, 3, 0, 0, 0, 0, 0, 0),
-    (4, 4, 1, 0, 0, 0, 0, 1),
-    (5, 5, 1, 0, 0, 0, 0, 1),
-    (6, 6, 0, 0, 0, 0, 0, 0);
+    (4, 4, 4, 0, 0, 0, 0, 1),
+    (5, 5, 4, 0, 0, 0, 0, 1),
+    (6, 6, 3, 0, 0, 0, 0, 0);
 
 INSERT INTO model_modelsetting_roundabout_fhwa (model_modelsetting_roundabout_fhwa_id, model_modelsetting_roundabout_id, urban_compact) VALUES
     (1, 1, 0),
@@ -1107,7 +1109,7 @@ INSERT INTO model_fuelemissionparameter (model_fuelemissionparameter_id, model_i
 -- Site templates, one for each kind of site; template_site_id = the New Site command number = sitetype
 -- (enumSIIntersectionTypes: 0 Signalised, 1 Roundabout, 2 GivewayYield, 3 TwoWayStop, 4 AllWayStop,
 -- 5 SPUI, 6 Pedcrossing, 7 RoundaboutMetered); sitecontroltype 0 Signals, 1 Roundabout, 2 SignControlled,
--- 3 AWSC. Orientation: 0 = north, clockwise in 45 degree steps. Lane discipline 6 = LTR. Sign-controlled
+-- 3 AWSC. Orientation (enumSICompassPointType): 0 south, 2 east, 4 north, 6 west. Lane discipline 6 = LTR. Sign-controlled
 -- sites get their vehicle movements from the model, so their templates have none. sequence_generator:
 -- enumSISequenceGeneratorType (0 TwoPhaseSignals, 7 TwoPhasePedCrossing, 8 TwoPhaseSPUI, 10 MeteredRoundabout).
 INSERT INTO template_site (template_site_id, description, sitetype, sitecontroltype) VALUES
