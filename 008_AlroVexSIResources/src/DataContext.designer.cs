@@ -84,11 +84,11 @@ namespace AlroVex.SI.Resources
 			}
 		}
 
-		public System.Data.Linq.Table<Model_analysi> Model_analysis
+		public System.Data.Linq.Table<Model_analysis> Model_analyses
 		{
 			get
 			{
-				return this.GetTable<Model_analysi>();
+				return this.GetTable<Model_analysis>();
 			}
 		}
 

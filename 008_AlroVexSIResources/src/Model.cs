@@ -30,7 +30,7 @@ namespace AlroVex.SI.Resources
         private EntitySet<Model_site> _Model_sites;
         private EntitySet<Model_sitemodelparameter> _Model_sitemodelparameters;
         private EntitySet<Model_modelsetting> _Model_modelsettings;
-        private EntitySet<Model_analysi> _Model_analysis;
+        private EntitySet<Model_analysis> _Model_analyses;
         private EntitySet<Model_cost> _Model_costs;
         private EntitySet<Model_leg> _Model_legs;
         private EntitySet<Model_lane> _Model_lanes;
@@ -247,17 +247,17 @@ namespace AlroVex.SI.Resources
             }
         }
 
-        [Association(Name="Model_Model_analysi", Storage="_Model_analysis", ThisKey="Model_id", OtherKey="Model_id")]
+        [Association(Name="Model_Model_analysis", Storage="_Model_analyses", ThisKey="Model_id", OtherKey="Model_id")]
         [DataMember(Order=12, EmitDefaultValue=false)]
-        public EntitySet<Model_analysi> Model_analysis
+        public EntitySet<Model_analysis> Model_analyses
         {
             get
             {
-                return this._Model_analysis;
+                return this._Model_analyses;
             }
             set
             {
-                this._Model_analysis.Assign(value);
+                this._Model_analyses.Assign(value);
             }
         }
 
@@ -509,11 +509,11 @@ namespace AlroVex.SI.Resources
             }
         }
 
-        public Model_analysi ModelAnalysis
+        public Model_analysis ModelAnalysis
         {
             get
             {
-                return this.Model_analysis.FirstOrDefault();
+                return this.Model_analyses.FirstOrDefault();
             }
         }
 
@@ -738,13 +738,13 @@ namespace AlroVex.SI.Resources
             entity.Model = null;
         }
 
-        private void attach_Model_analysis(Model_analysi entity)
+        private void attach_Model_analyses(Model_analysis entity)
         {
             this.SendPropertyChanging();
             entity.Model = this;
         }
 
-        private void detach_Model_analysis(Model_analysi entity)
+        private void detach_Model_analyses(Model_analysis entity)
         {
             this.SendPropertyChanging();
             entity.Model = null;
@@ -947,7 +947,7 @@ namespace AlroVex.SI.Resources
             this._Model_sites = new EntitySet<Model_site>(new Action<Model_site>(this.attach_Model_sites), new Action<Model_site>(this.detach_Model_sites));
             this._Model_sitemodelparameters = new EntitySet<Model_sitemodelparameter>(new Action<Model_sitemodelparameter>(this.attach_Model_sitemodelparameters), new Action<Model_sitemodelparameter>(this.detach_Model_sitemodelparameters));
             this._Model_modelsettings = new EntitySet<Model_modelsetting>(new Action<Model_modelsetting>(this.attach_Model_modelsettings), new Action<Model_modelsetting>(this.detach_Model_modelsettings));
-            this._Model_analysis = new EntitySet<Model_analysi>(new Action<Model_analysi>(this.attach_Model_analysis), new Action<Model_analysi>(this.detach_Model_analysis));
+            this._Model_analyses = new EntitySet<Model_analysis>(new Action<Model_analysis>(this.attach_Model_analyses), new Action<Model_analysis>(this.detach_Model_analyses));
             this._Model_costs = new EntitySet<Model_cost>(new Action<Model_cost>(this.attach_Model_costs), new Action<Model_cost>(this.detach_Model_costs));
             this._Model_legs = new EntitySet<Model_leg>(new Action<Model_leg>(this.attach_Model_legs), new Action<Model_leg>(this.detach_Model_legs));
             this._Model_lanes = new EntitySet<Model_lane>(new Action<Model_lane>(this.attach_Model_lanes), new Action<Model_lane>(this.detach_Model_lanes));

@@ -16,7 +16,7 @@ namespace AlroVex.SI.Resources
         private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 
         private int _Model_sensitivity_id;
-        private int _Model_analysi_id;
+        private int _Model_analysis_id;
         private int _Parameter;
         private float _Lower;
         private float _Upper;
@@ -24,7 +24,7 @@ namespace AlroVex.SI.Resources
         private bool _Analyse;
         private int _Order;
         private string _Parameternameresource;
-        private EntityRef<Model_analysi> _Model_analysi;
+        private EntityRef<Model_analysis> _Model_analysis;
 
         public Model_sensitivity()
         {
@@ -50,21 +50,21 @@ namespace AlroVex.SI.Resources
             }
         }
 
-        [Column(Name="model_analysi_id", Storage="_Model_analysi_id", DbType="Int NOT NULL")]
+        [Column(Name="model_analysis_id", Storage="_Model_analysis_id", DbType="Int NOT NULL")]
         [DataMember(Order=2)]
-        public int Model_analysi_id
+        public int Model_analysis_id
         {
             get
             {
-                return this._Model_analysi_id;
+                return this._Model_analysis_id;
             }
             set
             {
-                if ((this._Model_analysi_id != value))
+                if ((this._Model_analysis_id != value))
                 {
                     this.SendPropertyChanging();
-                    this._Model_analysi_id = value;
-                    this.SendPropertyChanged("Model_analysi_id");
+                    this._Model_analysis_id = value;
+                    this.SendPropertyChanged("Model_analysis_id");
                 }
             }
         }
@@ -202,36 +202,36 @@ namespace AlroVex.SI.Resources
             }
         }
 
-        [Association(Name="Model_analysi_Model_sensitivity", Storage="_Model_analysi", ThisKey="Model_analysi_id", OtherKey="Model_analysi_id", IsForeignKey=true, DeleteOnNull=true)]
-        public Model_analysi Model_analysi
+        [Association(Name="Model_analysis_Model_sensitivity", Storage="_Model_analysis", ThisKey="Model_analysis_id", OtherKey="Model_analysis_id", IsForeignKey=true, DeleteOnNull=true)]
+        public Model_analysis Model_analysis
         {
             get
             {
-                return this._Model_analysi.Entity;
+                return this._Model_analysis.Entity;
             }
             set
             {
-                Model_analysi previousValue = this._Model_analysi.Entity;
+                Model_analysis previousValue = this._Model_analysis.Entity;
                 if (((previousValue != value)
-                            || (this._Model_analysi.HasLoadedOrAssignedValue == false)))
+                            || (this._Model_analysis.HasLoadedOrAssignedValue == false)))
                 {
                     this.SendPropertyChanging();
                     if ((previousValue != null))
                     {
-                        this._Model_analysi.Entity = null;
+                        this._Model_analysis.Entity = null;
                         previousValue.Model_sensitivities.Remove(this);
                     }
-                    this._Model_analysi.Entity = value;
+                    this._Model_analysis.Entity = value;
                     if ((value != null))
                     {
                         value.Model_sensitivities.Add(this);
-                        this._Model_analysi_id = value.Model_analysi_id;
+                        this._Model_analysis_id = value.Model_analysis_id;
                     }
                     else
                     {
-                        this._Model_analysi_id = default(int);
+                        this._Model_analysis_id = default(int);
                     }
-                    this.SendPropertyChanged("Model_analysi");
+                    this.SendPropertyChanged("Model_analysis");
                 }
             }
         }
@@ -258,7 +258,7 @@ namespace AlroVex.SI.Resources
 
         private void Initialize()
         {
-            this._Model_analysi = default(EntityRef<Model_analysi>);
+            this._Model_analysis = default(EntityRef<Model_analysis>);
         }
 
         [OnDeserializing()]

@@ -56,7 +56,7 @@ CREATE TABLE model_accelerationparameter (
     vehicle_class INTEGER NOT NULL
 );
 CREATE TABLE model_analysis (
-    model_analysi_id INTEGER PRIMARY KEY,
+    model_analysis_id INTEGER PRIMARY KEY,
     model_id INTEGER NOT NULL,
     analysis_method INTEGER NOT NULL
 );
@@ -82,14 +82,14 @@ CREATE TABLE model_decelerationparameter (
 );
 CREATE TABLE model_designlife (
     model_designlife_id INTEGER PRIMARY KEY,
-    model_analysi_id INTEGER NOT NULL,
+    model_analysis_id INTEGER NOT NULL,
     target INTEGER NOT NULL,
     growth_model INTEGER NOT NULL,
     years INTEGER NOT NULL
 );
 CREATE TABLE model_flowscale (
     model_flowscale_id INTEGER PRIMARY KEY,
-    model_analysi_id INTEGER NOT NULL,
+    model_analysis_id INTEGER NOT NULL,
     target INTEGER NOT NULL,
     lower REAL NOT NULL,
     upper REAL NOT NULL,
@@ -383,7 +383,7 @@ CREATE TABLE model_phase (
 );
 CREATE TABLE model_sensitivity (
     model_sensitivity_id INTEGER PRIMARY KEY,
-    model_analysi_id INTEGER NOT NULL,
+    model_analysis_id INTEGER NOT NULL,
     parameter INTEGER NOT NULL,
     lower REAL NOT NULL,
     upper REAL NOT NULL,
@@ -763,7 +763,7 @@ INSERT INTO model_modelsetting_roundabout_nchrp572 (model_modelsetting_roundabou
     (5, 5, 1, 1, 0),
     (6, 6, 1, 1, 0);
 
-INSERT INTO model_analysis (model_analysi_id, model_id, analysis_method) VALUES
+INSERT INTO model_analysis (model_analysis_id, model_id, analysis_method) VALUES
     (1, 1, 0),
     (2, 2, 0),
     (3, 3, 0),
@@ -771,7 +771,7 @@ INSERT INTO model_analysis (model_analysi_id, model_id, analysis_method) VALUES
     (5, 5, 0),
     (6, 6, 0);
 
-INSERT INTO model_designlife (model_designlife_id, model_analysi_id, target, growth_model, years) VALUES
+INSERT INTO model_designlife (model_designlife_id, model_analysis_id, target, growth_model, years) VALUES
     (1, 1, 0, 0, 10),
     (2, 2, 0, 0, 10),
     (3, 3, 0, 0, 10),
@@ -779,7 +779,7 @@ INSERT INTO model_designlife (model_designlife_id, model_analysi_id, target, gro
     (5, 5, 0, 0, 10),
     (6, 6, 0, 0, 10);
 
-INSERT INTO model_flowscale (model_flowscale_id, model_analysi_id, target, lower, upper, inc) VALUES
+INSERT INTO model_flowscale (model_flowscale_id, model_analysis_id, target, lower, upper, inc) VALUES
     (1, 1, 0, 50, 150, 10),
     (2, 2, 0, 50, 150, 10),
     (3, 3, 0, 50, 150, 10),
@@ -788,7 +788,7 @@ INSERT INTO model_flowscale (model_flowscale_id, model_analysi_id, target, lower
     (6, 6, 0, 50, 150, 10);
 
 -- Sensitivity parameters: the names are string resources stringSensitivityParameter_<parameter>.
-INSERT INTO model_sensitivity (model_sensitivity_id, model_analysi_id, parameter, lower, upper, inc, analyse, "order", parameternameresource) VALUES
+INSERT INTO model_sensitivity (model_sensitivity_id, model_analysis_id, parameter, lower, upper, inc, analyse, "order", parameternameresource) VALUES
     (101, 1, 1, 50, 150, 10, 1, 1, 'stringSensitivityParameter_1'),
     (102, 1, 2, 1500, 2100, 100, 0, 2, 'stringSensitivityParameter_2'),
     (103, 1, 3, 60, 150, 10, 0, 3, 'stringSensitivityParameter_3'),

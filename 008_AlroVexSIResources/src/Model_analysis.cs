@@ -12,11 +12,11 @@ namespace AlroVex.SI.Resources
     /// </summary>
     [Table(Name="model_analysis")]
     [DataContract]
-    public partial class Model_analysi : INotifyPropertyChanging, INotifyPropertyChanged
+    public partial class Model_analysis : INotifyPropertyChanging, INotifyPropertyChanged
     {
         private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 
-        private int _Model_analysi_id;
+        private int _Model_analysis_id;
         private int _Model_id;
         private int _Analysis_method;
         private EntitySet<Model_designlife> _Model_designlifes;
@@ -24,26 +24,26 @@ namespace AlroVex.SI.Resources
         private EntitySet<Model_sensitivity> _Model_sensitivities;
         private EntityRef<Model> _Model;
 
-        public Model_analysi()
+        public Model_analysis()
         {
             this.Initialize();
         }
 
-        [Column(Name="model_analysi_id", Storage="_Model_analysi_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+        [Column(Name="model_analysis_id", Storage="_Model_analysis_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
         [DataMember(Order=1)]
-        public int Model_analysi_id
+        public int Model_analysis_id
         {
             get
             {
-                return this._Model_analysi_id;
+                return this._Model_analysis_id;
             }
             set
             {
-                if ((this._Model_analysi_id != value))
+                if ((this._Model_analysis_id != value))
                 {
                     this.SendPropertyChanging();
-                    this._Model_analysi_id = value;
-                    this.SendPropertyChanged("Model_analysi_id");
+                    this._Model_analysis_id = value;
+                    this.SendPropertyChanged("Model_analysis_id");
                 }
             }
         }
@@ -86,7 +86,7 @@ namespace AlroVex.SI.Resources
             }
         }
 
-        [Association(Name="Model_analysi_Model_designlife", Storage="_Model_designlifes", ThisKey="Model_analysi_id", OtherKey="Model_analysi_id")]
+        [Association(Name="Model_analysis_Model_designlife", Storage="_Model_designlifes", ThisKey="Model_analysis_id", OtherKey="Model_analysis_id")]
         [DataMember(Order=4, EmitDefaultValue=false)]
         public EntitySet<Model_designlife> Model_designlifes
         {
@@ -100,7 +100,7 @@ namespace AlroVex.SI.Resources
             }
         }
 
-        [Association(Name="Model_analysi_Model_flowscale", Storage="_Model_flowscales", ThisKey="Model_analysi_id", OtherKey="Model_analysi_id")]
+        [Association(Name="Model_analysis_Model_flowscale", Storage="_Model_flowscales", ThisKey="Model_analysis_id", OtherKey="Model_analysis_id")]
         [DataMember(Order=5, EmitDefaultValue=false)]
         public EntitySet<Model_flowscale> Model_flowscales
         {
@@ -114,7 +114,7 @@ namespace AlroVex.SI.Resources
             }
         }
 
-        [Association(Name="Model_analysi_Model_sensitivity", Storage="_Model_sensitivities", ThisKey="Model_analysi_id", OtherKey="Model_analysi_id")]
+        [Association(Name="Model_analysis_Model_sensitivity", Storage="_Model_sensitivities", ThisKey="Model_analysis_id", OtherKey="Model_analysis_id")]
         [DataMember(Order=6, EmitDefaultValue=false)]
         public EntitySet<Model_sensitivity> Model_sensitivities
         {
@@ -128,7 +128,7 @@ namespace AlroVex.SI.Resources
             }
         }
 
-        [Association(Name="Model_Model_analysi", Storage="_Model", ThisKey="Model_id", OtherKey="Model_id", IsForeignKey=true, DeleteOnNull=true)]
+        [Association(Name="Model_Model_analysis", Storage="_Model", ThisKey="Model_id", OtherKey="Model_id", IsForeignKey=true, DeleteOnNull=true)]
         public Model Model
         {
             get
@@ -145,12 +145,12 @@ namespace AlroVex.SI.Resources
                     if ((previousValue != null))
                     {
                         this._Model.Entity = null;
-                        previousValue.Model_analysis.Remove(this);
+                        previousValue.Model_analyses.Remove(this);
                     }
                     this._Model.Entity = value;
                     if ((value != null))
                     {
-                        value.Model_analysis.Add(this);
+                        value.Model_analyses.Add(this);
                         this._Model_id = value.Model_id;
                     }
                     else
@@ -185,37 +185,37 @@ namespace AlroVex.SI.Resources
         private void attach_Model_designlifes(Model_designlife entity)
         {
             this.SendPropertyChanging();
-            entity.Model_analysi = this;
+            entity.Model_analysis = this;
         }
 
         private void detach_Model_designlifes(Model_designlife entity)
         {
             this.SendPropertyChanging();
-            entity.Model_analysi = null;
+            entity.Model_analysis = null;
         }
 
         private void attach_Model_flowscales(Model_flowscale entity)
         {
             this.SendPropertyChanging();
-            entity.Model_analysi = this;
+            entity.Model_analysis = this;
         }
 
         private void detach_Model_flowscales(Model_flowscale entity)
         {
             this.SendPropertyChanging();
-            entity.Model_analysi = null;
+            entity.Model_analysis = null;
         }
 
         private void attach_Model_sensitivities(Model_sensitivity entity)
         {
             this.SendPropertyChanging();
-            entity.Model_analysi = this;
+            entity.Model_analysis = this;
         }
 
         private void detach_Model_sensitivities(Model_sensitivity entity)
         {
             this.SendPropertyChanging();
-            entity.Model_analysi = null;
+            entity.Model_analysis = null;
         }
 
         private void Initialize()
