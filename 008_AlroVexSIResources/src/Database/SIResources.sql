@@ -1399,6 +1399,7 @@ INSERT INTO sidrun_error_code (error_code, error_class, num_arguments, errorstri
     (210, 0, 2, 'The {1} of the {0} approach has input data that the analysis cannot use.'),
     (211, 0, 2, 'The {1} of the {0} approach has input data that the analysis cannot use.'),
     (212, 0, 2, 'The {1} of the {0} approach has input data that the analysis cannot use.'),
+    (213, 0, 0, 'The site has no leg with an approach lane.'),
     (214, 0, 1, 'The {0} approach has input data that the analysis cannot use.'),
     (215, 0, 1, 'The {0} approach has input data that the analysis cannot use.'),
     (216, 0, 2, 'Lane {1} of the {0} approach has input data that the analysis cannot use.'),
@@ -1408,6 +1409,7 @@ INSERT INTO sidrun_error_code (error_code, error_class, num_arguments, errorstri
     (220, 0, 1, 'The {0} approach has input data that the analysis cannot use.'),
     (221, 0, 1, 'The {0} approach has input data that the analysis cannot use.'),
     (222, 0, 2, 'The {1} of the {0} approach has input data that the analysis cannot use.'),
+    (223, 0, 0, 'The site has no vehicle volumes.'),
     (224, 0, 2, 'Lane {1} of the {0} approach has input data that the analysis cannot use.'),
     (225, 0, 1, 'The {0} approach has input data that the analysis cannot use.'),
     (226, 0, 1, 'The {0} approach has input data that the analysis cannot use.'),
@@ -1449,24 +1451,21 @@ INSERT INTO sidrun_error_code (error_code, error_class, num_arguments, errorstri
     (512, 0, 2, 'Lane {1} of the {0} approach has input data that the analysis cannot use.');
 
 INSERT INTO sidrun_warning_code (warning_code, num_arguments, warningstring) VALUES
-    (0, 0, 'A movement is over capacity.'),
-    (1, 0, 'The input data of the site are outside their usual range.');
+    (0, 0, 'The input data of the site are outside their usual range.'),
+    (1, 0, 'A movement is over capacity (degree of saturation above 1).');
 
 -- Detailed output tables, known by the groupid and tableid the analysis engine writes.
 INSERT INTO detailedtablegroup (groupid, groupname) VALUES
-    (1, 'Intersection'),
-    (2, 'Lanes'),
-    (3, 'Movements'),
-    (4, 'Signals');
+    (0, 'Signals'),
+    (1, 'Roundabout'),
+    (2, 'Movements'),
+    (3, 'Lanes');
 
 INSERT INTO detailedtable (detailed_table_id, groupid, tableid, tablename) VALUES
-    (1, 1, 1, 'Intersection performance'),
-    (2, 1, 2, 'Level of service'),
-    (3, 2, 1, 'Lane performance'),
-    (4, 2, 2, 'Lane queues'),
-    (5, 3, 1, 'Movement performance'),
-    (6, 3, 2, 'Movement delays and stops'),
-    (7, 4, 1, 'Phase timing');
+    (1, 0, 1, 'Phase timing'),
+    (2, 1, 1, 'Circulating and exiting flows'),
+    (3, 2, 1, 'Movement performance'),
+    (4, 3, 1, 'Lane performance');
 
 -- Movement displays; displaytype = enumSIResourcesMovementDisplays.
 INSERT INTO movementdisplaygroup (movementdisplaygroup_id, name, "order") VALUES
