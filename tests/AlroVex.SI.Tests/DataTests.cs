@@ -5,14 +5,15 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using AlroVex.SI.Data;
 using AlroVex.SI.Data.SIDRUN;
+using AlroVex.SI.Resources;
 using Xunit;
 
 namespace AlroVex.SI.Tests
 {
     /// <summary>
     /// The project file (the blank database the program embeds, the constructor that adds the
-    /// project row, the version check and the custom model table made on opening) and the unit
-    /// conversion the engine's data passes through.
+    /// project row, the version check and the custom model table made on opening), the give-way
+    /// rules a new site starts from, and the unit conversion the engine's data passes through.
     /// </summary>
     public class DataTests : IDisposable
     {
@@ -89,6 +90,37 @@ namespace AlroVex.SI.Tests
                 Assert.Equal(1, db.ExecuteQuery<int>(count).Single());
                 Assert.Empty(db.Repository_model_customs.ToList());
             }
+        }
+
+        /// <summary>
+        /// The movements a movement of a new site gives way to, as "origin/turn" (legs S 0, E 2,
+        /// N 4, W 6; turns L, T, R).
+        /// </summary>
+        private static string GivesWayTo(Site site, int origin, enumSITurnDesignations turn)
+        {
+            return string.Join(" ", site.Movement_vehicle_ltrs.Single(m => m.Origin == origin && m.Turn_designation == (int)turn)
+                .Opposingmovement_vehicles.Where(o => o.Opposing)
+                .OrderBy(o => o.Opposingmovement_vehicle_origin).ThenBy(o => o.Opposingmovement_vehicle_turndesignation)
+                .Select(o => o.Opposingmovement_vehicle_origin + "/" + (enumSITurnDesignations)o.Opposingmovement_vehicle_turndesignation));
+        }
+
+        [Fact]
+        public void NewGiveWaySiteStartsFromTheGiveWayRulesOfItsDrivingSide()
+        {
+            // A four-leg give-way site with the major road north-south: the minor legs give way
+            // to the major movements they cross or join, and on the major road the turn across
+            // the traffic gives way to the opposite leg.
+            Template_site template = SIResourceManager.GetTemplateBySiteType((int)enumSIIntersectionTypes.GivewayYield);
+            var left = new Site("Left", template, SIResourceManager.StandardLeftModel, (int)enumSIRoadOrientation.NorthSouth);
+            Assert.Equal("", GivesWayTo(left, 0, enumSITurnDesignations.T));
+            Assert.Equal("4/L 4/T", GivesWayTo(left, 0, enumSITurnDesignations.R));
+            Assert.Equal("4/T", GivesWayTo(left, 2, enumSITurnDesignations.L));
+            Assert.Equal("0/T 0/R 4/T 4/R 6/L 6/T", GivesWayTo(left, 2, enumSITurnDesignations.R));
+
+            var right = new Site("Right", template, SIResourceManager.StandardRightModel, (int)enumSIRoadOrientation.NorthSouth);
+            Assert.Equal("4/T 4/R", GivesWayTo(right, 0, enumSITurnDesignations.L));
+            Assert.Equal("", GivesWayTo(right, 0, enumSITurnDesignations.R));
+            Assert.Equal("0/T", GivesWayTo(right, 2, enumSITurnDesignations.R));
         }
 
         [StructLayout(LayoutKind.Sequential)]
