@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using AlroVex.SI.Data;
+using SIDRUN = AlroVex.SI.Data.SIDRUN;
 using AlroVex.SI.Resources;
 using System.ComponentModel;
 using System.Windows;

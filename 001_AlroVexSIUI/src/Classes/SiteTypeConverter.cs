@@ -40,7 +40,7 @@ namespace AlroVex.SI.UI.Classes
             {
                 // Only the first vehicle movement starting at this leg supplies the label. If
                 // there is none, the result is an empty string.
-                foreach (var movement in site.Movement_vehicle_ltrs.Where(i => i.Origin == leg.Orientation && i.Type == enumSIMovementType.VEHICLE))
+                foreach (var movement in site.Movement_vehicle_ltrs.Where(i => i.Origin == leg.Orientation && i.Type == (int)enumSIMovementType.VEHICLE))
                 {
                     // The resource key is built from the sign control value.
                     var s = Application.Current.TryFindResource(string.Format("dialogtextLTRMovementSignControl_{0}",

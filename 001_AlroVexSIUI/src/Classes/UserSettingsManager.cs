@@ -158,11 +158,12 @@ namespace AlroVex.SI.UI.Classes
 							throw new Exception("User settings database repair failed!");
 
 						// if it has now been repaired, warn the user to verify their settings are valid
-						(Application.Current as EVMEVIK.SIApp).AppMessage(
+						// (this runs off the UI thread at start, and a window needs the UI thread)
+						Application.Current.Dispatcher.Invoke((Action)(() => (Application.Current as EVMEVIK.SIApp).AppMessage(
 							string.Format("A corruption was detected and repaired in this users settings.{0}Please check and ensure that the correct Model is selected for use."
 							, Environment.NewLine)
 							, "Warning"
-							, System.Windows.MessageBoxImage.Asterisk);
+							, System.Windows.MessageBoxImage.Asterisk)));
 					}
 					catch (Exception)
 					{
@@ -308,13 +309,13 @@ namespace AlroVex.SI.UI.Classes
 
 		private static void ResetModelSignature()
 		{
-			// A missing key or value ends as a NullReferenceException inside the try. It is
-			// rethrown as the reset error and aborts Initialise.
+			// Where the installer left no key or value, the standard model is the default. Any other
+			// failure is rethrown as the reset error and aborts Initialise.
 			using (RegistryKey keybasekey = Registry.LocalMachine.OpenSubKey(SIResourceManager.GetStringResource("stringRegKeySI5")))
 			{
 				try
 				{
-					_context.UserOptions.Model_signature = keybasekey.GetValue(SIResourceManager.GetStringResource("stringRegKeySI5ModelSignature")).ToString();
+					_context.UserOptions.Model_signature = keybasekey?.GetValue(SIResourceManager.GetStringResource("stringRegKeySI5ModelSignature"))?.ToString() ?? SIResourceManager.StandardLeftModel.Signature;
 				}
 				catch (Exception ex)
 				{
