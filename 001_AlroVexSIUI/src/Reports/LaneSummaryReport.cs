@@ -354,7 +354,7 @@ namespace AlroVex.SI.UI.Reports
                     TableRow tablerowApproachLaneFreeway = new TableRow();
 
 
-                    Leg freewayleg = Site.Freeway;
+                    Freeway freewayleg = Site.Freeway;
                     tablerowApproachLaneFreeway.Cells.Add(createApproachCell(string.Format(this.TryFindResource("reportLaneSummaryAllLanes") as string), TextAlignment.Left ));
                     // Left and right totals are reset to zero so the freeway row shows only the
                     // through movement; the through total is not reset, but the through column

@@ -179,6 +179,15 @@ namespace AlroVex.SI.UI.Windows
                 SetValue(ApplicationStatusProperty, value);
             }
         }
+
+        /// <summary>
+        /// Values of ApplicationStatus, for callers that set it as an int.
+        /// </summary>
+        public static class States
+        {
+            public const int Ready = (int)AlroVex.SI.UI.Controls.enumApplicationStatus.Ready;
+            public const int Importing = (int)AlroVex.SI.UI.Controls.enumApplicationStatus.Importing;
+        }
         #endregion
         #region ApplicationStatusText
 
@@ -1480,32 +1489,32 @@ namespace AlroVex.SI.UI.Windows
             // A template is listed when its type matches this gallery and its model shares an
             // ancestor with the user's current model. The other gallery filters follow the same
             // rule.
-            e.Accepted = repositorySite.Type == (int)TreeItemSite.enumSiteType.Signals && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
+            e.Accepted = repositorySite.Type == (int)enumSITemplateTypes.Signals && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
         }
         private void cvsRepositorySitesRoundabout_Filter(object sender, FilterEventArgs e)
         {
             Repository_site repositorySite = e.Item as Repository_site;
-            e.Accepted = repositorySite.Type == (int)TreeItemSite.enumSiteType.Roundabout && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
+            e.Accepted = repositorySite.Type == (int)enumSITemplateTypes.Roundabout && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
         }
         private void cvsRepositorySitesSignControl_Filter(object sender, FilterEventArgs e)
         {
             Repository_site repositorySite = e.Item as Repository_site;
-            e.Accepted = repositorySite.Type == (int)TreeItemSite.enumSiteType.SignControl && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
+            e.Accepted = repositorySite.Type == (int)enumSITemplateTypes.SignControl && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
         }
         private void cvsRepositorySitesMerging_Filter(object sender, FilterEventArgs e)
         {
             Repository_site repositorySite = e.Item as Repository_site;
-            e.Accepted = repositorySite.Type == (int)TreeItemSite.enumSiteType.Merging && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
+            e.Accepted = repositorySite.Type == (int)enumSITemplateTypes.Merging && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
         }
         private void cvsRepositorySitesFreeway_Filter(object sender, FilterEventArgs e)
         {
             Repository_site repositorySite = e.Item as Repository_site;
-            e.Accepted = repositorySite.Type == (int)TreeItemSite.enumSiteType.Freeway && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
+            e.Accepted = repositorySite.Type == (int)enumSITemplateTypes.Freeway && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
         }
         private void cvsRepositorySitesPedestrians_Filter(object sender, FilterEventArgs e)
         {
             Repository_site repositorySite = e.Item as Repository_site;
-            e.Accepted = repositorySite.Type == (int)TreeItemSite.enumSiteType.Pedestrian && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
+            e.Accepted = repositorySite.Type == (int)enumSITemplateTypes.Pedestrians && SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
         }
         private void cvsDetailedTableTreeView_Filter(object sender, FilterEventArgs e)
         {
