@@ -123,6 +123,10 @@ namespace AlroVex.SI.UI.ProjectTree
                     // The order matters: the tab needs its content and bindings, and must be in
                     // document state, before it is added to the docking manager.
                     this.SetValue(TabContentProperty, CreateTabContent());
+                    // The tab is named after this item, unless it named itself; the name heads
+                    // the tab, before the site name.
+                    if (string.IsNullOrEmpty(TabContent.TabName))
+                        TabContent.TabName = Header as string;
                     DoBindings();
                     DockingManager.SetState(TabContent, DockState.Document);
                     dockingmanager.Children.Add(TabContent);
