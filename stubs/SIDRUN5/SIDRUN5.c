@@ -25,7 +25,7 @@
  *   demand      q = (light + heavy volume) x 60 / unit time x 100 / peak flow factor (%)
  *                   x flow scale (%) / 100, summed over the O-D movements of each origin and turn;
  *                   a movement's demand is shared among the approach lanes that serve its turn in
- *                   proportion to saturation flow x utilisation (%).
+ *                   proportion to saturation flow x utilisation ratio.
  *   capacity    lane c = basic saturation flow x g/C under signals (g = effective green of the
  *                   phases its movements run in), or x exp(-qo x tc / 3600) otherwise, where qo is
  *                   the circulating flow passing the entry (roundabouts) or the flow of the
@@ -55,7 +55,8 @@
  *                   input (demand x scale %, demand x growth over the years, capacity x scale %)
  *                   and writes one graph point each; the selected value is the largest scale or
  *                   year (smallest capacity scale) at which every movement stays within its
- *                   practical degree of saturation (status 0 = found, 1 = not within the range).
+ *                   practical degree of saturation (status 1 = found, 2 = not reached within the
+ *                   range, 3 = already exceeded at its start).
  *                   An optimum cycle time (signals) picks the cycle of least PI over its range.
  *
  * Errors (event codes of the resources' error table): 213 no leg with an approach lane; 201 (leg)
@@ -78,6 +79,10 @@
 #define ANALYSIS_SENSITIVITY 1       /* Analysis_method values */
 #define ANALYSIS_DESIGN_LIFE 2
 #define ANALYSIS_FLOW_SCALE 3
+#define GROWTH_LINEAR 0              /* Growth_model values (1 = compound) */
+#define STATUS_FOUND 1               /* Analysis_status: found, */
+#define STATUS_NOT_REACHED 2         /* not reached within the range, */
+#define STATUS_EXCEEDED_AT_START 3   /* already exceeded at its start */
 #define CYCLE_OPTIMUM 1              /* Cycle_time_optimisation values */
 #define CYCLE_USER_GIVEN 3
 #define MAX_GRAPH_POINTS 200
@@ -449,16 +454,20 @@ static double demand_factor(const input_t *in, float pff, float flowscale, float
     double f = 60.0 / positive_or(in->site.Unittimeforvolumes, 60) * 100.0 / positive_or(pff, 100)
         * positive_or(flowscale, 100) / 100.0 * sc->demand_scale;
     if (sc->years > 0) {
-        f *= in->analysis.Growth_model == 1 ? 1 + growth / 100.0 * sc->years : pow(1 + growth / 100.0, sc->years);
+        f *= in->analysis.Growth_model == GROWTH_LINEAR ? 1 + growth / 100.0 * sc->years : pow(1 + growth / 100.0, sc->years);
     }
     return f;
 }
 
-/* Is leg k passed on the circulating road by a vehicle from origin o to destination d? */
+/*
+ * Is leg k passed on the circulating road by a vehicle from origin o to destination d? Legs are
+ * numbered anticlockwise (south 0, east 2, north 4, west 6); traffic circulates clockwise when
+ * driving on the left, so a left turn leaves at the next leg and passes none.
+ */
 static int passes(const input_t *in, int o, int d, int k)
 {
-    int span = in->site.Driveonleft ? (d - o + 8) % 8 : (o - d + 8) % 8;
-    int at = in->site.Driveonleft ? (k - o + 8) % 8 : (o - k + 8) % 8;
+    int span = in->site.Driveonleft ? (o - d + 8) % 8 : (d - o + 8) % 8;
+    int at = in->site.Driveonleft ? (o - k + 8) % 8 : (k - o + 8) % 8;
     if (span == 0) span = 8;
     return at > 0 && at < span;
 }
@@ -633,7 +642,7 @@ static int evaluate(const input_t *in, const scenario_t *sc, results_t *r, event
         for (l = 0; l < nl; l++) {
             const lane_in_t *lane = &in->lanes[l];
             if (lane->Approachlane && lane->Orientation == m->Origin && (lane->Turnmask >> m->Turn_designation & 1))
-                w += sl[l] * positive_or(lane->Utilisation.value, 100) / 100;
+                w += sl[l] * positive_or(lane->Utilisation.value, 1);
         }
         if (q[j] > 0 && w <= 0) {
             code = 204;
@@ -643,7 +652,7 @@ static int evaluate(const input_t *in, const scenario_t *sc, results_t *r, event
         for (l = 0; l < nl && q[j] > 0; l++) {
             const lane_in_t *lane = &in->lanes[l];
             if (lane->Approachlane && lane->Orientation == m->Origin && (lane->Turnmask >> m->Turn_designation & 1)) {
-                qml[j * nl + l] = q[j] * sl[l] * positive_or(lane->Utilisation.value, 100) / 100 / w;
+                qml[j * nl + l] = q[j] * sl[l] * positive_or(lane->Utilisation.value, 1) / w;
                 ql[l] += qml[j * nl + l];
             }
         }
@@ -792,7 +801,7 @@ static int evaluate(const input_t *in, const scenario_t *sc, results_t *r, event
         o->Queue_overflow = (float)overflow_queue(c, x, T);
         o->Satflow_basic = (float)sl[l];
         o->Prop_queued = o->Stoprate_overall = o->Stoprate_1 = (float)h;
-        o->Util_factor = (float)positive_or(lane->Utilisation.value, 100);
+        o->Util_factor = (float)positive_or(lane->Utilisation.value, 1);
         o->Level_of_service = level_of_service(d, x, los_thresholds);
         if (signals && np > 0 && served && u > 0) {
             lane_gp_out_t *gp = &r->lane_gps[r->nlane_gps++];
@@ -1086,7 +1095,7 @@ static int meets_target(const results_t *r)
 /* ---- the analysis runs: one graph point per value of the varied input ---- */
 static int run_analysis(const input_t *in, scenario_t *base, results_t *main, event_t *e)
 {
-    int method = in->analysis.Analysis_method, optimum = 0, n = 0, found = 0, code = 0;
+    int method = in->analysis.Analysis_method, optimum = 0, n = 0, found = 0, code = 0, past_first = 0, past_last = 0;
     double lower, upper, inc, x, best = 0, bestpi = 0;
     if (method == ANALYSIS_FLOW_SCALE || method == ANALYSIS_SENSITIVITY) {
         lower = in->analysis.Lower;
@@ -1136,16 +1145,21 @@ static int run_analysis(const input_t *in, scenario_t *base, results_t *main, ev
         gp->Operating_cost_total = r.site_vehicle.Operating_cost_total;
         if (optimum) {
             if (!found || gp->Performance_index < bestpi) { best = x; bestpi = gp->Performance_index; found = 1; }
-        } else if (meets_target(&r)) {
-            /* Largest demand scale or year, smallest capacity scale, that meets the target. */
-            if (method != ANALYSIS_SENSITIVITY || !found) best = x;
-            found = 1;
+        } else {
+            /* Largest demand scale or year, smallest capacity scale, that meets the target. The
+               objective is passed where demand first exceeds the target (capacity first meets it). */
+            int meets = meets_target(&r), past = method == ANALYSIS_SENSITIVITY ? meets : !meets;
+            if (n == 1) past_first = past;
+            past_last = past;
+            if (meets && (method != ANALYSIS_SENSITIVITY || !found)) best = x;
+            found |= meets;
         }
         free_results(&r);
     }
     main->ngraph = n;
     if (optimum) base->cycle = (int)best;
-    main->analysis.Analysis_status = found ? 0 : 1;
+    main->analysis.Analysis_status = optimum ? STATUS_FOUND : past_first ? STATUS_EXCEEDED_AT_START
+        : !past_last ? STATUS_NOT_REACHED : STATUS_FOUND;
     main->analysis.Selected_future_year = method == ANALYSIS_DESIGN_LIFE ? (int)best : 0;
     main->analysis.Largest_movement_flow_scale = method == ANALYSIS_FLOW_SCALE ? (float)best : 0;
     main->analysis.Selected_parameter_scale = method == ANALYSIS_SENSITIVITY ? (float)best : 0;
