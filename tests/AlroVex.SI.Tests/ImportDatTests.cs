@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using AlroVex.SI.Data;
+using AlroVex.SI.Import.DAT;
+using AlroVex.SI.Resources;
+using Xunit;
+
+namespace AlroVex.SI.Tests
+{
+    /// <summary>
+    /// The .DAT import as the importing engine runs it for each file: ImportSiteFromDAT over a
+    /// small file written here in the fixed 5-character columns the importer reads.
+    /// </summary>
+    public class ImportDatTests : IDisposable
+    {
+        private readonly string _path = Path.Combine(Path.GetTempPath(), "importdat-" + Guid.NewGuid() + ".dat");
+
+        public void Dispose()
+        {
+            File.Delete(_path);
+        }
+
+        /// <summary>
+        /// One line of the file: the line type, then each item right-aligned in 5 characters (an
+        /// approach name is passed already 25 characters wide).
+        /// </summary>
+        private static string Line(string type, params string[] items)
+        {
+            return type.PadRight(5) + string.Concat(items.Select(i => i.PadLeft(5)));
+        }
+
+        /// <summary>
+        /// A give-way T junction (south, north, east) with two movements per leg: the two title
+        /// lines, line type 0 with the model id, line type 1, approaches (A2), their movements (A4),
+        /// lane details (A8) and flows (A5). Heavy vehicles are given apart from light ones when
+        /// separateHV is set, otherwise the first flow row of each leg holds the totals.
+        /// </summary>
+        private string WriteTJunction(int modelid, bool separateHV, params string[] flows)
+        {
+            var lines = new[]
+            {
+                "T junction at the mill",
+                "Morning peak",
+                "[ a comment line, which is skipped",
+                Line("0", "4T", modelid.ToString(), ".", ".", ".", ".", "0"),
+                Line("1", ".", ".", ".", ".", ".", "5", ".", "30", ".", separateHV ? "S" : "T", "60"),
+                Line("A2", "S", "Main Street South".PadRight(25), "2", "1", "N", ".", "P", ".", ".", ".", "."),
+                Line("A2", "N", "Main Street North".PadRight(25), "1", "2", "N", ".", "P", ".", ".", ".", "."),
+                Line("A2", "E", "Mill Lane".PadRight(25), "1", "1", "N", ".", "Y", ".", ".", ".", "."),
+                Line("A4", "S", "N", "T", "2", "E", "R", "3", ".", ".", ".", ".", ".", ".", ".", "."),
+                Line("A4", "N", "S", "T", "8", "E", "L", "7", ".", ".", ".", ".", ".", ".", ".", "."),
+                Line("A4", "E", "S", "L", "4", "N", "R", "6", ".", ".", ".", ".", ".", ".", ".", "."),
+                Line("A8", "S", "1", "T", "1", ".", "350", ".", "100", "N", "N", "N"),
+                Line("A8", "S", "2", "R", "1S", "60", "330", ".", "90", "N", "N", "N"),
+            };
+            File.WriteAllLines(_path, lines.Concat(flows));
+            return _path;
+        }
+
+        [Fact]
+        public void DatFileBecomesASiteWithItsLegsLanesAndVolumes()
+        {
+            WriteTJunction(1, true,
+                // Light vehicles, then heavy vehicles, for each origin; destinations S SE E NE N NW W SW.
+                Line("A5", "LV", "S", ".", ".", "120", ".", "400", ".", ".", "."),
+                Line("A5", "HV", "S", ".", ".", "6", ".", "20", ".", ".", "."),
+                Line("A5", "LV", "N", "380", ".", "90", ".", ".", ".", ".", "."),
+                Line("A5", "LV", "E", "70", ".", ".", ".", "110", ".", ".", "."));
+
+            Site site = ImportDAT.ImportSiteFromDAT(_path);
+
+            Model model = SIResourceManager.StandardLeftModel;
+            Assert.Equal(Path.GetFileNameWithoutExtension(_path), site.Name);
+            Assert.Equal("T junction at the mill" + Environment.NewLine + "Morning peak", site.Title);
+            Assert.Equal(model.Signature, site.Modelsignature);
+            Assert.True(site.Driveonleft);
+            Assert.Equal((int)enumSIIntersectionTypes.GivewayYield, site.Sitetype);
+            Assert.Equal((int)enumSISiteControlTypes.SignControlled, site.Sitecontroltype);
+            Assert.Equal(30, site.Peakflowperiod);
+            Assert.Equal(60, site.Unittimeforvolumes);
+
+            // Legs with their names, and approach lanes before exit lanes on a drive-on-left site.
+            Assert.Equal(new[] { 0, 2, 4 }, site.Legs.Select(l => l.Orientation).OrderBy(o => o).ToArray());
+            Leg south = site.Legs.Single(l => l.Orientation == 0);
+            Assert.Equal("Main Street South", south.Name);
+            Assert.Equal(new[] { true, true, false }, south.Lanes.OrderBy(l => l.Laneno).Select(l => l.Approachlane).ToArray());
+            Assert.Equal(2, site.Legs.Single(l => l.Orientation == 4).Lanes.Count(l => !l.Approachlane));
+
+            // Lane details: disciplines, a short lane with its stop zone, metric widths in hundredths.
+            Lane kerb = south.Lanes.Single(l => l.Laneno == 1);
+            Lane median = south.Lanes.Single(l => l.Laneno == 2);
+            Assert.Equal((int)enumSILaneDisciplines.T, kerb.LaneApproach.Discipline);
+            Assert.Equal(3.5f, kerb.Width, 3);
+            Assert.Equal((int)Lane.ShortlaneTypes.NoShortlane, kerb.Shortlane_type);
+            Assert.Equal((int)enumSILaneDisciplines.R, median.LaneApproach.Discipline);
+            Assert.Equal((int)Lane.ShortlaneTypes.ShortlaneMarkedStopZone, median.Shortlane_type);
+            Assert.Equal(60, median.Length);
+            Assert.True(median.LaneApproach.Utilisation_user);
+
+            // One movement for each origin and turn, numbered by the model.
+            Assert.Equal(6, site.Movement_vehicle_ltrs.Count);
+            Assert.Contains(site.Movement_vehicle_ltrs, m => m.Origin == 0 && m.Turn_designation == (int)enumSITurnDesignations.R && m.Movement_id == model.GetVehicleMovementID(0, 2));
+
+            // Volumes on the origin-destination pairs.
+            Movement_vehicle_od southToNorth = site.Movement_vehicle_ods.Single(m => m.Origin == 0 && m.Destination == 4);
+            Assert.Equal(400f, southToNorth.Volume_light);
+            Assert.Equal(20f, southToNorth.Volume_heavy);
+            Assert.Equal(380f, site.Movement_vehicle_ods.Single(m => m.Origin == 4 && m.Destination == 0).Volume_light);
+            Assert.Equal(110f, site.Movement_vehicle_ods.Single(m => m.Origin == 2 && m.Destination == 4).Volume_light);
+            Assert.Equal(6, site.Movement_vehicle_ods.Count);
+        }
+
+        [Fact]
+        public void UnknownModelIdIsRefused()
+        {
+            WriteTJunction(7, true);
+
+            var e = Assert.Throws<Exception>(() => ImportDAT.ImportSiteFromDAT(_path));
+
+            Assert.Equal(string.Format(AlroVex.SI.Import.DAT.Properties.Resources.EXCEPTION_INVALID_DAT_MODEL, 7), e.Message);
+        }
+    }
+}
