@@ -619,6 +619,9 @@ namespace AlroVex.SI.Import.DAT
                     }
                 }
 
+                // Add a new SitePriorityData instance, once all the movements exist
+                _siteInternal.AddNewSitePriorityData();
+
                 // Reset priority data
                 _siteInternal.ResetPriorityData();
 
@@ -1537,8 +1540,6 @@ namespace AlroVex.SI.Import.DAT
                     _dictionaryImportedPeds.Add(items[14], thePedMovement1);
                 }
             }
-            // Add a new SitePriorityData instance
-            _siteInternal.AddNewSitePriorityData();
         }
 
         // line type A5 Movement Flows

@@ -109,6 +109,9 @@ namespace AlroVex.SI.Tests
             Assert.Equal(380f, site.Movement_vehicle_ods.Single(m => m.Origin == 4 && m.Destination == 0).Volume_light);
             Assert.Equal(110f, site.Movement_vehicle_ods.Single(m => m.Origin == 2 && m.Destination == 4).Volume_light);
             Assert.Equal(6, site.Movement_vehicle_ods.Count);
+
+            // Each movement holds one priority row for each movement of the site.
+            Assert.All(site.Movement_vehicle_ltrs, m => Assert.Equal(6, m.Opposingmovement_vehicles.Count));
         }
 
         [Fact]
