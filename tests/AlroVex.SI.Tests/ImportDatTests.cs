@@ -115,6 +115,119 @@ namespace AlroVex.SI.Tests
         }
 
         [Fact]
+        public void VolumesGivenAsTotalsAreSplitIntoLightAndHeavy()
+        {
+            // Without separate heavy vehicles the first row holds totals: an HV row is taken off
+            // them, a %HV row splits them.
+            WriteTJunction(1, false,
+                Line("A5", "TOT", "S", ".", ".", "120", ".", "400", ".", ".", "."),
+                Line("A5", "HV", "S", ".", ".", "6", ".", "20", ".", ".", "."),
+                Line("A5", "TOT", "N", "200", ".", "90", ".", ".", ".", ".", "."),
+                Line("A5", "%HV", "N", "5", ".", "10", ".", ".", ".", ".", "."));
+
+            Site site = ImportDAT.ImportSiteFromDAT(_path);
+
+            Movement_vehicle_od southToNorth = site.Movement_vehicle_ods.Single(m => m.Origin == 0 && m.Destination == 4);
+            Assert.Equal(380f, southToNorth.Volume_light);
+            Assert.Equal(20f, southToNorth.Volume_heavy);
+            Movement_vehicle_od northToSouth = site.Movement_vehicle_ods.Single(m => m.Origin == 4 && m.Destination == 0);
+            Assert.Equal(190f, northToSouth.Volume_light, 3);
+            Assert.Equal(10f, northToSouth.Volume_heavy, 3);
+            Assert.Equal(9f, site.Movement_vehicle_ods.Single(m => m.Origin == 4 && m.Destination == 2).Volume_heavy, 3);
+        }
+
+        [Fact]
+        public void DriveOnRightLaneDetailsLandAfterTheExitLanes()
+        {
+            // The file counts approach lanes only; on a drive-on-right site the exit lanes come
+            // first, so the file's lane 1 of the south leg (one exit lane) is lane 2.
+            WriteTJunction(30, true);
+
+            Site site = ImportDAT.ImportSiteFromDAT(_path);
+
+            Assert.Equal(SIResourceManager.StandardRightModel.Signature, site.Modelsignature);
+            Assert.False(site.Driveonleft);
+            Lane[] south = site.Legs.Single(l => l.Orientation == 0).Lanes.OrderBy(l => l.Laneno).ToArray();
+            Assert.Equal(new[] { false, true, true }, south.Select(l => l.Approachlane).ToArray());
+            Assert.Equal((int)enumSILaneDisciplines.T, south[1].LaneApproach.Discipline);
+            Assert.Equal(3.5f, south[1].Width, 3);
+            Assert.Equal((int)enumSILaneDisciplines.R, south[2].LaneApproach.Discipline);
+            Assert.Equal(3.3f, south[2].Width, 3);
+        }
+
+        [Fact]
+        public void SignalisedFileGetsItsPhasesAndSequence()
+        {
+            // Two legs, a through movement each and a pedestrian crossing on the south leg; phase A
+            // runs the through movements, phase B the pedestrians; intergreen 6.
+            File.WriteAllLines(_path, new[]
+            {
+                "Signals at the bridge",
+                "Evening peak",
+                Line("0", "1F", "1", ".", ".", ".", ".", "0"),
+                Line("1", ".", ".", ".", ".", ".", "6", ".", "30", ".", "S", "60"),
+                Line("A2", "S", "Bridge Road South".PadRight(25), "1", "1", "N", ".", ".", ".", ".", ".", "."),
+                Line("A2", "N", "Bridge Road North".PadRight(25), "1", "1", "N", ".", ".", ".", ".", ".", "."),
+                Line("A4", "S", "N", "T", "2", ".", ".", ".", ".", ".", ".", ".", ".", ".", "21", "."),
+                Line("A4", "N", "S", "T", "8", ".", ".", ".", ".", ".", ".", ".", ".", ".", ".", "."),
+                Line("A14", "A", "2", "V", "8", "V", ".", ".", ".", ".", ".", ".", ".", ".", ".", "."),
+                Line("A14", "B", "21", "P", ".", ".", ".", ".", ".", ".", ".", ".", ".", ".", ".", "."),
+                Line("A15", "1", "A", "B", ".", ".", ".", ".", ".", ".", "."),
+                Line("A16", "1"),
+                // Movement 2: start loss 3, end gain 2, minimum green 8, no maximum green.
+                Line("4", "2", "1", ".", ".", "3", "2", "8", "N", ".", ".", ".", ".", ".", ".", "."),
+                // Cycle time optimised up to 150 in steps of 5.
+                Line("21", "P", ".", "150", "5", ".", ".", ".", ".", ".", ".", ".", ".", ".", ".", "."),
+            });
+
+            Site site = ImportDAT.ImportSiteFromDAT(_path);
+
+            Model model = SIResourceManager.StandardLeftModel;
+            string south = model.GetVehicleMovementID(0, (int)enumSITurnDesignations.T);
+            string north = model.GetVehicleMovementID(4, (int)enumSITurnDesignations.T);
+            Assert.Equal((int)enumSIIntersectionTypes.Signalised, site.Sitetype);
+            Assert.Equal((int)Site_signalised.Controltypes.Fixed, site.SiteSignalised.Controltype);
+
+            Sequence sequence = site.Sequences.Single();
+            Assert.True(sequence.Analyse);
+            Assert.Equal((int)Sequence.Optimisation_types.Cycletime, sequence.Cycle_time_optimisation);
+            Assert.False(sequence.Optimum_cycle_time_lower_user);
+            Assert.Equal(150, sequence.Optimum_cycle_time_upper);
+            Assert.Equal(5, sequence.Optimum_cycle_time_inc);
+
+            // The intergreen of 6 splits into 2 all-red and 4 yellow.
+            Phase[] phases = sequence.Phases.OrderBy(p => p.Sequence_position).ToArray();
+            Assert.Equal(new[] { "A", "B" }, phases.Select(p => p.Name).ToArray());
+            Assert.All(phases, p => { Assert.Equal(2, p.All_red_time); Assert.Equal(4, p.Yellow_time); });
+            Assert.Equal(new[] { south, north }, phases[0].Phasemovement_vehicles.Where(m => m.Running).Select(m => m.Movement_vehicle_ltr.Movement_id).OrderBy(i => i == north).ToArray());
+            Assert.DoesNotContain(phases[0].Phasemovement_peds, m => m.Running);
+            Assert.DoesNotContain(phases[1].Phasemovement_vehicles, m => m.Running);
+            Assert.Equal(0, phases[1].Phasemovement_peds.Single(m => m.Running).Movement_ped.Origin);
+
+            // Timing of movement 2 only; the other keeps the model's.
+            Sequencemovement_vehicle timed = sequence.Sequencemovement_vehicles.Single(m => m.Movement_vehicle_ltr.Movement_id == south);
+            Assert.Equal(3, timed.Start_loss);
+            Assert.Equal(2, timed.End_gain);
+            Assert.Equal(8, timed.Minimum_green_time);
+            Assert.True(timed.Minimum_green_time_user);
+            Assert.Equal(0, timed.Maximum_green_time);
+            Assert.False(sequence.Sequencemovement_vehicles.Single(m => m.Movement_vehicle_ltr.Movement_id == north).Minimum_green_time_user);
+        }
+
+        [Fact]
+        public void LineThatCannotBeReadStopsTheImportNamingTheLine()
+        {
+            // A flow from south to west, a movement that no A4 line gave.
+            string bad = Line("A5", "LV", "S", ".", ".", ".", ".", ".", ".", "50", ".");
+            WriteTJunction(1, true, bad);
+
+            var e = Assert.Throws<Exception>(() => ImportDAT.ImportSiteFromDAT(_path));
+
+            Assert.StartsWith("DAT Import Error", e.Message);
+            Assert.EndsWith("Line = " + bad, e.Message);
+        }
+
+        [Fact]
         public void UnknownModelIdIsRefused()
         {
             WriteTJunction(7, true);
