@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using AlroVex.SI.Data;
-using AlroVex.SI.Import.DAT;
 using AlroVex.SI.Resources;
 using AlroVex.SI.Convert.SI3X;
 

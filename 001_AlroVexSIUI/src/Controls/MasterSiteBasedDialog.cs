@@ -31,38 +31,6 @@ namespace AlroVex.SI.UI.Controls
             set { SetValue(MasterDialog.SiteProperty, value); }
         }
 
-        /// <summary>
-        /// Walks the logical tree depth first and stops at the first visible ValidatedNumericBox
-        /// with a validation error; a collapsed or hidden element and everything below it are
-        /// skipped.
-        /// </summary>
-        protected virtual bool HasInputError(DependencyObject obj)
-        {
-            foreach (object childControl in LogicalTreeHelper.GetChildren(obj))
-            {
-                UIElement visualControl = childControl as UIElement;
-                if (visualControl != null && visualControl.Visibility == Visibility.Visible)
-                {
-                    ValidatedNumericBox numControl = childControl as ValidatedNumericBox;
-                    if (numControl == null)
-                    {
-                        if (HasInputError(visualControl))
-                        {
-                            return true;
-                        }
-                    }
-                    else
-                    {
-                        if (System.Windows.Controls.Validation.GetHasError(numControl))
-                        {
-                            return true; 
-                        }
-                    }
-                }
-            }
-            return false; 
-        }
-
         protected override void OnContentRendered(EventArgs e)
         {
             base.OnContentRendered(e);

@@ -91,7 +91,7 @@ namespace AlroVex.SI.UI.Windows {
                 selectorIntersection.Rotation = 0;
 
                 // And lane discipline depending on volume and number of lanes
-                Site.Legs.FirstOrDefault().AutomaticChangeOfLaneDisciplines(Site);
+                Site.Legs.FirstOrDefault().AutomaticChangeOfLaneDisciplines(Site, -1, false);
             }
 
             // Accept changes
