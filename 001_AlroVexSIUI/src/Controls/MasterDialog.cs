@@ -84,14 +84,12 @@ namespace AlroVex.SI.UI.Controls
             {
                 button.Click += (sender, e) => Close();
             }
+            // The Cancel button is the template's IsCancel button: after its Click the modal
+            // dialog closes with DialogResult false.
             button = GetTemplateChild("PART_ButtonCancel") as Button;
             if (button != null)
             {
-                button.Click += (sender, e) =>
-                {
-                    _rejecting = true;
-                    Close();
-                };
+                button.Click += (sender, e) => _rejecting = true;
             }
         }
 
