@@ -193,9 +193,10 @@ namespace AlroVex.SI.Licensing
             _instance.SetValue(LicenseManagerSingleton.IsLicensedProperty, SILicensing.IsLicensed);
             _instance.SetValue(LicenseManagerSingleton.IsTrialProperty, license.IsDemo);
             _instance.SetValue(LicenseManagerSingleton.IsActivatedOnlineProperty, license.IsActivatedOnline);
+            // Reports show who the program is licensed to, or that it is unlicensed.
             _instance.SetValue(LicenseManagerSingleton.LicensingStatusTextProperty, SILicensing.IsLicensed
-                ? string.Format(SIResourceManager.GetStringResource("stringLicensingStatusLicensed"), license.RegUser, license.RegCompany, license.LicenseID)
-                : SIResourceManager.GetStringResource("stringLicensingStatusUnlicensed"));
+                ? license.RegUser + ", " + license.RegCompany
+                : SIResourceManager.GetStringResource("reportUnlicensedTrialVersion"));
         }
 
         /// <summary>
