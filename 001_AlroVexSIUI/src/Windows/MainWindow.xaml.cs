@@ -276,6 +276,7 @@ namespace AlroVex.SI.UI.Windows
         public static RoutedCommand ApplicationIntroStartingGuideCommand = new RoutedCommand("ApplicationIntroStartingGuide", typeof(MainWindow));
         public static RoutedCommand ApplicationInputGuideCommand = new RoutedCommand("ApplicationInputGuide", typeof(MainWindow));
         public static RoutedCommand ApplicationOutputGuideCommand = new RoutedCommand("ApplicationOutputGuide", typeof(MainWindow));
+        public static RoutedCommand ApplicationUserOptionsCommand = new RoutedCommand("ApplicationUserOptions", typeof(MainWindow));
 
         // Actions relating to Sites
         public static RoutedCommand SiteProcessCommand = new RoutedCommand("SiteProcess", typeof(MainWindow));
@@ -294,6 +295,7 @@ namespace AlroVex.SI.UI.Windows
         public static RoutedCommand ProjectImportFromProjectCommand = new RoutedCommand("ProjectImportFromProject", typeof(MainWindow));
         public static RoutedCommand ProjectImportFromDATCommand = new RoutedCommand("ProjectImportFromDAT", typeof(MainWindow));
         public static RoutedCommand ProjectAddToSystemTemplatesCommand = new RoutedCommand("ProjectAddToSystemTemplates", typeof(MainWindow));
+        public static RoutedCommand ProjectPropertiesCommand = new RoutedCommand("ProjectProperties", typeof(MainWindow));
 
         // Actions relating to ManageSites
         public static RoutedCommand MoveSiteUp = new RoutedCommand("MoveSiteUp", typeof(MainWindow));
@@ -1029,11 +1031,33 @@ namespace AlroVex.SI.UI.Windows
 
         private void commandSiteNewFromTemplate_Executed(object sender, ExecutedRoutedEventArgs e)
         {
+            // The parameter is the template repository's site, as a gallery item holds it.
+            (sender as MainWindow).Project.AddSiteFromRepository(e.Parameter as Repository_site);
         }
 
         private void commandSiteNewFromTemplate_CanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = true;
+            e.CanExecute = (sender as MainWindow).Project != null && e.Parameter is Repository_site;
+        }
+
+        private void commandProjectProperties_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            ProjectPropertiesDialog dialog = new ProjectPropertiesDialog();
+            dialog.Owner = this;
+            dialog.Project = Project;
+            dialog.ShowDialog();
+        }
+
+        private void commandProjectProperties_CanExecute(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = Project != null;
+        }
+
+        private void commandApplicationUserOptions_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            UserOptionsDialog dialog = new UserOptionsDialog();
+            dialog.Owner = this;
+            dialog.ShowDialog();
         }
 
         private void commandProjectNew_Executed(object target, ExecutedRoutedEventArgs e)
@@ -1201,6 +1225,7 @@ namespace AlroVex.SI.UI.Windows
                     // reattaches them.
                     Project.SitesChanged -= new ListChangedEventHandler(Project_SitesChanged);
                     Project.ProjectEvent -= new Project.ProjectEventHandler(Project_ProjectEvent);
+                    ShowImportProgressDialog();
                     _datImportEngine.ImportDATFiles(ProjectContext, dialog.FileNames);
                 }
                 catch (System.Exception exc)
@@ -1458,6 +1483,7 @@ namespace AlroVex.SI.UI.Windows
                         _converterSI3XProject.currentmodelsignature = UserSettingsManager.UserOptions.Model_signature;
                         _converterSI3XProject.filename = dialog.FileName;
                         _converterSI3XProject.convertedfilename = TempFilesManager.AllocateTransitoryTempFile();
+                        ShowImportProgressDialog();
                         _converterSI3XProject.StartConversion();
                     }
                     else
@@ -1689,6 +1715,7 @@ namespace AlroVex.SI.UI.Windows
             string statustext = string.Format(TryFindResource("stringImportProgressTemplate") as string, e.nameCurrentSite, e.numCurrentSite, e.numTotalSites);
             ApplicationStatusText = statustext;
             ApplicationOperationProgressPercentage = e.progressPercent;
+            ShowImportProgress(statustext, e.progressPercent);
         }
 
         private void _converterSI3XProject_ConversionError(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
@@ -1707,6 +1734,7 @@ namespace AlroVex.SI.UI.Windows
             ProjectContext = new AlroVex.SI.Data.SIProjectDB(
                 new System.Data.SqlServerCe.SqlCeConnection(string.Format("Data Source={0}", (sender as AlroVex.SI.Convert.SI3X.SI3XProjectConverter).convertedfilename)), _newProjectName);
             ProjectContext.IsModified = true;
+            CloseImportProgressDialog();
             ApplicationStatus = (int)AlroVex.SI.UI.Controls.enumApplicationStatus.Ready;
         }
         #endregion
@@ -1722,6 +1750,7 @@ namespace AlroVex.SI.UI.Windows
             string statustext = string.Format(TryFindResource("stringImportProgressTemplate") as string, e.nameCurrentSite, e.numCurrentSite, e.numTotalSites);
             ApplicationStatusText = statustext;
             ApplicationOperationProgressPercentage = e.progressPercent;
+            ShowImportProgress(statustext, e.progressPercent);
         }
 
         private void _datImportEngine_DATImportComplete(object sender, AlroVex.SI.Import.DAT.DATImportinEngineCompleteEventArgs e)
@@ -1736,7 +1765,39 @@ namespace AlroVex.SI.UI.Windows
                 // keeps no current site.
                 Project.CurrentSite = Project.Sites.Last<Site>();
             }
+            CloseImportProgressDialog();
             ApplicationStatus = (int)AlroVex.SI.UI.Controls.enumApplicationStatus.Ready;
+        }
+        #endregion
+
+        #region Import progress
+        // While DAT files import or an old project converts, the main window is disabled and the
+        // progress shows in a dialog of its own, from the start of the work to its completion.
+        private ImportProgressDialog _importProgressDialog;
+
+        private void ShowImportProgressDialog()
+        {
+            _importProgressDialog = new ImportProgressDialog();
+            _importProgressDialog.Owner = this;
+            _importProgressDialog.Show();
+        }
+
+        private void ShowImportProgress(string statustext, double progressPercent)
+        {
+            if (_importProgressDialog != null)
+            {
+                _importProgressDialog.Title = statustext;
+                _importProgressDialog.progressBar1.Value = progressPercent;
+            }
+        }
+
+        private void CloseImportProgressDialog()
+        {
+            if (_importProgressDialog != null)
+            {
+                _importProgressDialog.Close();
+                _importProgressDialog = null;
+            }
         }
         #endregion
 
