@@ -146,6 +146,9 @@ namespace AlroVex.SI.UI.ProjectTree
 				{
 					Items.Add(new TreeItemRoundaboutMeteringSignalsDialog());
 				}
+				// After the model dialogs, so that those inserted later next to Legs and Lanes keep
+				// this order.
+				Items.Add(new TreeItemRoundaboutBasicDataDialog());
 			}
 			Items.Add(new TreeItemVehicleVolumesDialog());
 			Items.Add(new TreeItemVehicleDefinitionsPathDataDialog());

@@ -98,6 +98,20 @@ namespace AlroVex.SI.UI.TabItems
             }
         }
 
+        #region Print
+
+        private void commandPrint_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            ApplicationCommands.Print.Execute(null, documentViewer);
+        }
+
+        private void commandPrintPreview_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            ApplicationCommands.PrintPreview.Execute(null, documentViewer);
+        }
+
+        #endregion
+
         #region Initialisation
 
         protected override void SitePropertyChanged(DependencyPropertyChangedEventArgs args)
