@@ -37,7 +37,8 @@ namespace AlroVex.SI.UI.TabItems
 
     private void commandPrint_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-      
+      // Prints the display as a picture, as Copy copies it.
+      PrinterEngine.PrintFrameworkVisual(display);
     }
 
     private void Grid_GotFocus(object sender, RoutedEventArgs e)
