@@ -1729,12 +1729,12 @@ namespace AlroVex.SI.UI.Windows
         /// </summary>
         private void _converterSI3XProject_ConversionComplete(object sender, System.EventArgs e)
         {
+            CloseImportProgressDialog();
             _isNewProject = true;
             ProjectFileName = TryFindResource("stringProjectNotSaved") as string;
             ProjectContext = new AlroVex.SI.Data.SIProjectDB(
                 new System.Data.SqlServerCe.SqlCeConnection(string.Format("Data Source={0}", (sender as AlroVex.SI.Convert.SI3X.SI3XProjectConverter).convertedfilename)), _newProjectName);
             ProjectContext.IsModified = true;
-            CloseImportProgressDialog();
             ApplicationStatus = (int)AlroVex.SI.UI.Controls.enumApplicationStatus.Ready;
         }
         #endregion
@@ -1755,6 +1755,7 @@ namespace AlroVex.SI.UI.Windows
 
         private void _datImportEngine_DATImportComplete(object sender, AlroVex.SI.Import.DAT.DATImportinEngineCompleteEventArgs e)
         {
+            CloseImportProgressDialog();
             // These reattach what the import command detached. If this event never fires, site
             // changes stop being saved automatically.
             Project.SitesChanged += new ListChangedEventHandler(Project_SitesChanged);
@@ -1765,7 +1766,6 @@ namespace AlroVex.SI.UI.Windows
                 // keeps no current site.
                 Project.CurrentSite = Project.Sites.Last<Site>();
             }
-            CloseImportProgressDialog();
             ApplicationStatus = (int)AlroVex.SI.UI.Controls.enumApplicationStatus.Ready;
         }
         #endregion
