@@ -19,12 +19,12 @@ namespace AlroVex.SI.Graphics.Layout.New
         }
 
         /// <summary>
-        /// The lane's LaneMovType codes that a signal-controlled slip lane reads: Left is the
-        /// give-way slip (1) and UTurn the stop slip (4).
+        /// A slip lane's LaneMovType under the names the roundabout lane lines read: Left is the
+        /// give-way slip and UTurn the stop slip (the values of enumSILaneSlipType).
         /// </summary>
         public enum MovementType
         {
-            Left = 1, UTurn = 4
+            Left = enumSILaneSlipType.GIVE_WAY, UTurn = enumSILaneSlipType.STOP
         }
 
         public const double FEET_TO_METERS = 0.3048;
