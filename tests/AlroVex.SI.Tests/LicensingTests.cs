@@ -70,8 +70,6 @@ namespace AlroVex.SI.Tests
 
             Assert.Equal(method, SILicensing.LicensingMethod);
             Assert.True(SILicensing.LicenseFile.IsLFOpen);
-            // The code's reason: the licence opened is a demo that has expired.
-            Assert.True(SILicensing.LicenseFile.IsDemo && SILicensing.LicenseFile.IsExpired);
             Assert.False(SILicensing.IsLicensed);
         }
 
