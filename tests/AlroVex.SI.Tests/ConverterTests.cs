@@ -55,6 +55,15 @@ namespace AlroVex.SI.Tests
             }
         }
 
+        [Fact]
+        public void FileThatIsNotAnOldProjectIsRefused()
+        {
+            string notAap = Path.Combine(_dir, "notes.aap");
+            File.WriteAllText(notAap, "this is not a project file");
+
+            Assert.Throws<BZip2Exception>(() => Read(notAap));
+        }
+
         /// <summary>The old project's site containers, read as DoConversion reads them.</summary>
         private static List<SiteContainer> Read(string aap)
         {
