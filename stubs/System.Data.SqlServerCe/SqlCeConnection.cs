@@ -23,10 +23,6 @@ namespace System.Data.SqlServerCe
         private string _connectionString = string.Empty;
         private string _dataSource = string.Empty;
 
-        public SqlCeConnection()
-        {
-        }
-
         public SqlCeConnection(string connectionString)
         {
             ConnectionString = connectionString;

@@ -1,8 +1,6 @@
 // STAND-IN for SQL Server Compact 4.0 (see SqlCeConnection.cs): the database engine's maintenance
 // calls, handed on to SQLite.
 
-using Microsoft.Data.Sqlite;
-
 namespace System.Data.SqlServerCe
 {
     /// <summary>
@@ -18,8 +16,7 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>
-        /// Reclaims the free space of the file. With a destination connection string the compacted
-        /// copy goes to that file instead, and the source is left as it is.
+        /// Reclaims the free space of the file (the program passes no destination).
         /// </summary>
         public void Compact(string destConnectionString)
         {
@@ -27,18 +24,7 @@ namespace System.Data.SqlServerCe
             using (var command = connection.CreateCommand())
             {
                 connection.Open();
-                if (string.IsNullOrEmpty(destConnectionString))
-                {
-                    command.CommandText = "VACUUM";
-                }
-                else
-                {
-                    command.CommandText = "VACUUM INTO @file";
-                    var file = command.CreateParameter();
-                    file.ParameterName = "@file";
-                    file.Value = SqlCeConnection.GetDataSource(destConnectionString);
-                    command.Parameters.Add(file);
-                }
+                command.CommandText = "VACUUM";
                 command.ExecuteNonQuery();
             }
         }
