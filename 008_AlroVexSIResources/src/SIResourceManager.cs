@@ -13,6 +13,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Xml.Linq;
+using AlroVex.SI.Data;
 
 namespace AlroVex.SI.Resources
 {
@@ -75,7 +76,7 @@ namespace AlroVex.SI.Resources
                 // Everything is read once, whole, so that later reads (from any thread) and the
                 // serialisation of a model need no further queries.
                 var models = _context.Models.OrderBy(i => i.Model_id).ToList();
-                models.ForEach(LoadGraph);
+                models.LoadAll();
                 _models = new ObservableCollection<Model>(models);
                 _models.CollectionChanged += Models_CollectionChanged;
 
@@ -83,14 +84,14 @@ namespace AlroVex.SI.Resources
                 _repositorysites.CollectionChanged += RepositorySites_CollectionChanged;
 
                 _templates = _context.Template_sites.OrderBy(i => i.Template_site_id).ToList();
-                _templates.ForEach(LoadGraph);
+                _templates.LoadAll();
                 _graphseriesproperties = _context.Graph_seriesproperties.OrderBy(i => i.Graph_seriesproperty_id).ToList();
                 _sidrunerrorcodes = _context.Sidrun_error_codes.ToList();
                 _sidrunwarningcodes = _context.Sidrun_warning_codes.ToList();
                 _movementdisplaygroups = _context.MovementDisplayGroups.OrderBy(i => i.Order).ToList();
-                _movementdisplaygroups.ForEach(LoadGraph);
+                _movementdisplaygroups.LoadAll();
                 var items = _context.DataItem_numerics.ToList();
-                items.ForEach(LoadGraph);
+                items.LoadAll();
                 _numericdataitems = items.ToDictionary(i => i.Name);
 
                 _initialised = true;
@@ -122,23 +123,6 @@ namespace AlroVex.SI.Resources
                     File.Copy(file, copy);
                 }
                 return "Data Source=" + copy;
-            }
-        }
-
-        /// <summary>
-        /// Loads every child set of an entity, and of their children in turn.
-        /// </summary>
-        private static void LoadGraph(object entity)
-        {
-            foreach (var property in entity.GetType().GetProperties())
-            {
-                if (property.PropertyType.IsGenericType && property.PropertyType.GetGenericTypeDefinition() == typeof(EntitySet<>))
-                {
-                    foreach (var child in ((IEnumerable)property.GetValue(entity, null)).Cast<object>().ToList())
-                    {
-                        LoadGraph(child);
-                    }
-                }
             }
         }
 
