@@ -6,6 +6,7 @@ namespace AlroVex.SI.Resources
     public enum enumSIDataItemDataType
     {
         Integer,
-        Float,
+        Floatingpoint,
+        Float = Floatingpoint,
     }
 }
