@@ -650,9 +650,9 @@ namespace AlroVex.SI.Resources
         }
 
         /// <summary>
-        /// The name a new leg gets: the compass name of its orientation (enumSICompassPointType).
-        /// The naming rule is not recorded anywhere in the program, so this one is plain and the same
-        /// for both drive sides.
+        /// The name a new leg gets: the compass name of its orientation (enumSICompassPointType),
+        /// the same for both drive sides. It is the rule of Leg.GetLegName in 005, which this
+        /// assembly cannot reach.
         /// </summary>
         public string GetLegName(int orientation)
         {
