@@ -28,8 +28,7 @@ namespace AlroVex.SI.Resources
     {
         /// <summary>
         /// The resources database next to the program (|DataDirectory| is the folder the API sets, else
-        /// the program's folder). User models and templates are written to it, so where that file is
-        /// not writable a copy in the user's local application data is used.
+        /// the program's folder). User models and templates are written to it.
         /// </summary>
         private const string ResourcesConnectionString = @"Data Source=|DataDirectory|\SIResources.sdf";
         private const string StringsResourceName = "AlroVex.SI.Resources.Language.Strings.xaml";
@@ -71,7 +70,7 @@ namespace AlroVex.SI.Resources
             {
                 if (_initialised) return;
 
-                _context = new SIResources(new SqlCeConnection(GetWritableConnectionString()));
+                _context = new SIResources(new SqlCeConnection(ResourcesConnectionString));
 
                 // Everything is read once, whole, so that later reads (from any thread) and the
                 // serialisation of a model need no further queries.
@@ -101,29 +100,6 @@ namespace AlroVex.SI.Resources
         private static void EnsureInitialised()
         {
             if (!_initialised) Initialise();
-        }
-
-        private static string GetWritableConnectionString()
-        {
-            string file = new SqlCeConnection(ResourcesConnectionString).Database;
-            try
-            {
-                using (File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
-                {
-                    return ResourcesConnectionString;
-                }
-            }
-            catch (UnauthorizedAccessException)
-            {
-                string copy = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
-                    typeof(SIResourceManager).Assembly.GetName().Name, Path.GetFileName(file));
-                if (!File.Exists(copy))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                    File.Copy(file, copy);
-                }
-                return "Data Source=" + copy;
-            }
         }
 
         #endregion
