@@ -92,7 +92,7 @@ namespace AlroVex.SI.UI.Controls
 
         /// <summary>
         /// Valid when the text is a number of the item's type within the range; the values are
-        /// compared as the float columns hold them.
+        /// compared as the float columns hold them. The error is the allowed range.
         /// </summary>
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
@@ -114,7 +114,7 @@ namespace AlroVex.SI.UI.Controls
                 valid = number >= _range.Minimum && number <= _range.Maximum;
             }
             return valid ? ValidationResult.ValidResult
-                : new ValidationResult(false, string.Format(SIResourceManager.GetStringResource("stringDataItemValueOutOfRange") ?? "{0}", RangeText));
+                : new ValidationResult(false, RangeText);
         }
     }
 }
