@@ -1,18 +1,16 @@
 namespace AlroVex.SI.UI.Reports
 {
     /// <summary>
-    /// Values of Movement_vehicle_ltr.Type that the movement summary tests for.
+    /// The value of Movement_vehicle_ltr.Type that the movement summary tests for.
     /// </summary>
     internal static class Constants
     {
         internal enum enumMovementType_Vehicle
         {
-            Normal = 0,
             /// <summary>
             /// A movement on a slip lane, which bypasses a roundabout.
             /// </summary>
             Bypass = 1,
-            Continuous = 2,
         }
     }
 
