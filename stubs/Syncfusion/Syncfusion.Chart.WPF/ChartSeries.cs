@@ -10,9 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Data;
 using System.Windows.Media;
-using System.Windows.Shapes;
 
 namespace Syncfusion.Windows.Chart
 {
@@ -229,14 +227,12 @@ namespace Syncfusion.Windows.Chart
 
     /// <summary>
     /// The legend of a chart area: lists the series in ItemsSource through ItemTemplate, each entry
-    /// having its series as DataContext; without a template, a swatch of Interior and the Label.
+    /// having its series as DataContext.
     /// </summary>
     public class ChartLegend : ItemsControl
     {
         public static readonly DependencyProperty OrientationProperty =
             DependencyProperty.Register("Orientation", typeof(Orientation), typeof(ChartLegend), new PropertyMetadata(Orientation.Vertical, OrientationPropertyChanged));
-
-        private static readonly DataTemplate PlainEntry = NewPlainEntry();
 
         public ChartLegend()
         {
@@ -258,31 +254,7 @@ namespace Syncfusion.Windows.Chart
         protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
         {
             base.PrepareContainerForItemOverride(element, item);
-            ContentPresenter entry = (ContentPresenter)element;
-            entry.DataContext = item;
-            if (ItemTemplate == null)
-            {
-                entry.ContentTemplate = PlainEntry;
-            }
-        }
-
-        private static DataTemplate NewPlainEntry()
-        {
-            FrameworkElementFactory swatch = new FrameworkElementFactory(typeof(Rectangle));
-            swatch.SetValue(FrameworkElement.WidthProperty, 12.0);
-            swatch.SetValue(FrameworkElement.HeightProperty, 12.0);
-            swatch.SetValue(FrameworkElement.MarginProperty, new Thickness(0, 0, 4, 0));
-            swatch.SetBinding(Shape.FillProperty, new Binding("Interior"));
-            FrameworkElementFactory label = new FrameworkElementFactory(typeof(TextBlock));
-            label.SetBinding(TextBlock.TextProperty, new Binding("Label"));
-            FrameworkElementFactory row = new FrameworkElementFactory(typeof(StackPanel));
-            row.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
-            row.SetValue(FrameworkElement.MarginProperty, new Thickness(4, 2, 4, 2));
-            row.AppendChild(swatch);
-            row.AppendChild(label);
-            DataTemplate template = new DataTemplate { VisualTree = row };
-            template.Seal();
-            return template;
+            ((ContentPresenter)element).DataContext = item;
         }
 
         private static void OrientationPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
