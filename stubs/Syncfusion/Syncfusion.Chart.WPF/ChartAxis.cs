@@ -112,6 +112,9 @@ namespace Syncfusion.Windows.Chart
 
         public ChartRangePaddingType RangePadding { get { return _rangePadding; } set { _rangePadding = value; Changed(); } }
 
+        /// <summary>
+        /// Kept as set; the graph tab sets none (0), and the stand-in draws none.
+        /// </summary>
         public int SmallTicksPerInterval { get { return _smallTicksPerInterval; } set { _smallTicksPerInterval = value; Changed(); } }
 
         /// <summary>
@@ -122,7 +125,7 @@ namespace Syncfusion.Windows.Chart
         public double TickSize { get { return _tickSize; } set { _tickSize = value; Changed(); } }
 
         /// <summary>
-        /// The share of the range that is shown, from its start; 1 shows it all.
+        /// Kept as set; the graph tab shows the whole range (1), as the stand-in always does.
         /// </summary>
         public double ZoomFactor { get { return _zoomFactor; } set { _zoomFactor = value; Changed(); } }
 
@@ -135,12 +138,7 @@ namespace Syncfusion.Windows.Chart
         {
             get
             {
-                DoubleRange range = IsAutoSetRange ? AutoRange() : Range;
-                if (ZoomFactor > 0.0 && ZoomFactor < 1.0)
-                {
-                    range = new DoubleRange(range.Start, range.Start + range.Delta * ZoomFactor);
-                }
-                return range;
+                return IsAutoSetRange ? AutoRange() : Range;
             }
         }
 

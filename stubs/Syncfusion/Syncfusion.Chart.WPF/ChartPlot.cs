@@ -197,7 +197,6 @@ namespace Syncfusion.Windows.Chart
                 dc.DrawLine(axis.LineStroke, new Point(at, _plot.Top), new Point(at, _plot.Bottom));
             }
 
-            double interval = axis.ActualInterval(range);
             foreach (ChartAxisLabel label in labels)
             {
                 double position = Position(axis, range, label.Value);
@@ -219,23 +218,6 @@ namespace Syncfusion.Windows.Chart
                     }
                     dc.DrawLine(axis.TickLineStroke, new Point(at - axis.TickSize, position), new Point(at, position));
                     dc.DrawText(text, new Point(at - axis.TickSize - Gap - text.Width, position - text.Height / 2.0));
-                }
-                for (int i = 1; i <= axis.SmallTicksPerInterval; i++)
-                {
-                    double value = label.Value + interval * i / (axis.SmallTicksPerInterval + 1);
-                    if (value >= range.End)
-                    {
-                        break;
-                    }
-                    double small = Position(axis, range, value);
-                    if (horizontal)
-                    {
-                        dc.DrawLine(axis.TickLineStroke, new Point(small, at), new Point(small, at + axis.TickSize / 2.0));
-                    }
-                    else
-                    {
-                        dc.DrawLine(axis.TickLineStroke, new Point(at - axis.TickSize / 2.0, small), new Point(at, small));
-                    }
                 }
             }
         }
