@@ -51,14 +51,14 @@ namespace AlroVex.SI.UI.Controls
         {
             var selector = sender as FreewayLaneSelector;
             selector.Site.Freeway.AddUpLane();
-            selector.LanesChanged();
+            selector.ItemsAddedOrDeleted();
         }
 
         private static void OnAddDownLaneExecuted(object sender, ExecutedRoutedEventArgs args)
         {
             var selector = sender as FreewayLaneSelector;
             selector.Site.Freeway.AddDownLane();
-            selector.LanesChanged();
+            selector.ItemsAddedOrDeleted();
         }
 
         private static void OnDeleteLaneExecuted(object sender, ExecutedRoutedEventArgs args)
@@ -66,7 +66,7 @@ namespace AlroVex.SI.UI.Controls
             var selector = sender as FreewayLaneSelector;
             var lane = CollectionViewSource.GetDefaultView(selector.SelectableItems).CurrentItem as Freewaylane;
             lane.Freeway.DeleteLane(lane);
-            selector.LanesChanged();
+            selector.ItemsAddedOrDeleted();
         }
 
         /// <summary>
@@ -80,20 +80,6 @@ namespace AlroVex.SI.UI.Controls
                 var lane = CollectionViewSource.GetDefaultView(selector.SelectableItems).CurrentItem as Freewaylane;
                 args.CanExecute = lane != null && lane.Freeway.Freewaylanes.Count > 1;
             }
-        }
-
-        /// <summary>
-        /// Shows the new set of lanes with a current lane and tells the dialog of the change.
-        /// </summary>
-        private void LanesChanged()
-        {
-            var view = CollectionViewSource.GetDefaultView(SelectableItems);
-            view.Refresh();
-            if (view.CurrentItem == null)
-            {
-                view.MoveCurrentToFirst();
-            }
-            RaiseEvent(new RoutedEventArgs(SelectableItemsAddDeleteEvent));
         }
     }
 }

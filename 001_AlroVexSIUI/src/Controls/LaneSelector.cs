@@ -63,14 +63,14 @@ namespace AlroVex.SI.UI.Controls
         {
             var selector = sender as LaneSelector;
             selector.CurrentLane.Leg.AddApproachLane();
-            selector.LanesChanged();
+            selector.ItemsAddedOrDeleted();
         }
 
         private static void OnAddExitLaneExecuted(object sender, ExecutedRoutedEventArgs args)
         {
             var selector = sender as LaneSelector;
             selector.CurrentLane.Leg.AddExitLane();
-            selector.LanesChanged();
+            selector.ItemsAddedOrDeleted();
         }
 
         private static void OnAddLaneCanExecute(object sender, CanExecuteRoutedEventArgs args)
@@ -83,7 +83,7 @@ namespace AlroVex.SI.UI.Controls
             var selector = sender as LaneSelector;
             var lane = selector.CurrentLane;
             lane.Leg.DeleteLane(lane);
-            selector.LanesChanged();
+            selector.ItemsAddedOrDeleted();
         }
 
         /// <summary>
@@ -93,20 +93,6 @@ namespace AlroVex.SI.UI.Controls
         {
             var lane = (sender as LaneSelector).CurrentLane;
             args.CanExecute = lane != null && lane.Leg.Lanes.Count > 1;
-        }
-
-        /// <summary>
-        /// Shows the new set of lanes with a current lane and tells the dialog of the change.
-        /// </summary>
-        private void LanesChanged()
-        {
-            var view = CollectionViewSource.GetDefaultView(SelectableItems);
-            view.Refresh();
-            if (view.CurrentItem == null)
-            {
-                view.MoveCurrentToFirst();
-            }
-            RaiseEvent(new RoutedEventArgs(SelectableItemsAddDeleteEvent));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Data;
 using AlroVex.SI.Data;
 
 namespace AlroVex.SI.UI.Controls
@@ -23,6 +24,21 @@ namespace AlroVex.SI.UI.Controls
         {
             get { return (Site)GetValue(SiteProperty); }
             set { SetValue(SiteProperty, value); }
+        }
+
+        /// <summary>
+        /// After items were added or deleted: shows the new set of items with a current item and
+        /// tells the dialog of the change.
+        /// </summary>
+        protected void ItemsAddedOrDeleted()
+        {
+            var view = CollectionViewSource.GetDefaultView(SelectableItems);
+            view.Refresh();
+            if (view.CurrentItem == null)
+            {
+                view.MoveCurrentToFirst();
+            }
+            RaiseEvent(new RoutedEventArgs(SelectableItemsAddDeleteEvent));
         }
     }
 }
