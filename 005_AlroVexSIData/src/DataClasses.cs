@@ -958,7 +958,7 @@ namespace AlroVex.SI.Data {
 			/// </summary>
 			public enum Controltypes
 			{
-				Fixed = enumSIControlType.FIXEDTIME,
+				Fixed = 0,
 				Actuated = 1,
 			}
 		

@@ -183,35 +183,35 @@ namespace AlroVex.SI.Data
 
     /// <summary>
     /// Lane_approach.Discipline: the turns a lane carries. Single turns come first, so that a
-    /// value at or below R is a single turn.
+    /// value at or below R is a single turn; 0 is no discipline.
     /// </summary>
     public enum enumSILaneDisciplines
     {
-        L = 0,
-        Left = L,
-        LeftLane = L,
-
         T = 1,
         Through = T,
         ThroughLane = T,
 
-        R = 2,
+        L = 2,
+        Left = L,
+        LeftLane = L,
+
+        R = 3,
         Right = R,
         RightLane = R,
 
-        LT = 3,
+        LT = 4,
         LeftThrough = LT,
         LeftThroughLane = LT,
 
-        TR = 4,
+        TR = 5,
         ThroughRight = TR,
         ThroughRightLane = TR,
 
-        LR = 5,
+        LR = 6,
         LeftRight = LR,
         LeftRightLane = LR,
 
-        LTR = 6,
+        LTR = 7,
         LeftThroughRight = LTR,
         LeftThroughRightLane = LTR,
     }
@@ -222,7 +222,7 @@ namespace AlroVex.SI.Data
     /// </summary>
     public enum enumSILaneDiscipline
     {
-        None = -1,
+        None = 0,
         LaneLeft = enumSILaneDisciplines.L,
         LaneThrough = enumSILaneDisciplines.T,
         LaneRight = enumSILaneDisciplines.R,
@@ -558,11 +558,12 @@ namespace AlroVex.SI.Data
     }
 
     /// <summary>
-    /// Site_signalised.Controltype: fixed time (0) or actuated (1).
+    /// Site_signalised.Controltype as the report headers test it. FIXEDTIME is 1, the value
+    /// that the other headers test as actuated control (enumTextSignalControlType_1).
     /// </summary>
     public enum enumSIControlType
     {
-        FIXEDTIME = 0,
+        FIXEDTIME = 1,
     }
 
     /// <summary>

@@ -84,7 +84,7 @@
 #define STATUS_NOT_REACHED 2         /* not reached within the range, */
 #define STATUS_EXCEEDED_AT_START 3   /* already exceeded at its start */
 #define CYCLE_OPTIMUM 1              /* Cycle_time_optimisation values */
-#define CYCLE_USER_GIVEN 3
+#define CYCLE_USER_GIVEN 2
 #define MAX_GRAPH_POINTS 200
 
 /* ---- the marshalers' memory layout ---- */

@@ -729,8 +729,9 @@ INSERT INTO model_sitemodelparameters_awsc (model_sitemodelparameters_awsc_id, m
     (5, 5, 1950, 11.5, 23, 42.7, 0.85, 0.98),
     (6, 6, 1950, 3.5, 7, 13, 0.85, 0.98);
 
--- Level of service method: enumSILOSMethods (0 Delay_HCM, 3 Delay_RTA_NSW, 4 HCM2010); the US models use the
--- NCHRP 572 roundabout capacity model (capacity_model 1).
+-- Level of service method: enumSILOSMethods (0 Delay_HCM, 3 Delay_RTA_NSW, 4 HCM2010); the roundabout los_method
+-- (enumSIRoundaboutLOSMethods_0 to _2): 0 same as signalised intersections, 2 roundabout LOS (HCM), which the US
+-- models take. The US models use the NCHRP 572 roundabout capacity model (capacity_model 1).
 INSERT INTO model_modelsetting (model_modelsetting_id, model_id, level_of_service_method, level_of_service_target, performance_measure, percentile_queue, hours_per_year, gap_acceptance_capacity, gap_acceptance_hvmethod) VALUES
     (1, 1, 0, 3, 0, 95, 600, 0, 0),
     (2, 2, 0, 3, 0, 95, 600, 0, 0),
@@ -743,9 +744,9 @@ INSERT INTO model_modelsetting_roundabout (model_modelsetting_roundabout_id, mod
     (1, 1, 0, 0, 0, 0, 0, 0),
     (2, 2, 0, 0, 0, 0, 0, 0),
     (3, 3, 0, 0, 0, 0, 0, 0),
-    (4, 4, 4, 0, 0, 0, 0, 1),
-    (5, 5, 4, 0, 0, 0, 0, 1),
-    (6, 6, 3, 0, 0, 0, 0, 0);
+    (4, 4, 2, 0, 0, 0, 0, 1),
+    (5, 5, 2, 0, 0, 0, 0, 1),
+    (6, 6, 0, 0, 0, 0, 0, 0);
 
 INSERT INTO model_modelsetting_roundabout_fhwa (model_modelsetting_roundabout_fhwa_id, model_modelsetting_roundabout_id, urban_compact) VALUES
     (1, 1, 0),
@@ -886,14 +887,14 @@ INSERT INTO model_lane (model_lane_id, model_id, grade, length, shortlane_type, 
     (5, 5, 0, 1640.4, 0, 11.5),
     (6, 6, 0, 500, 0, 3.5);
 
--- Discipline 6 = LTR (enumSILaneDisciplines L, T, R, LT, TR, LR, LTR).
+-- Discipline 7 = LTR (enumSILaneDisciplines T, L, R, LT, TR, LR, LTR = 1 to 7).
 INSERT INTO model_lane_approach (model_lane_approach_id, model_lane_id, discipline, type, utilisation_user, utilisation, saturation_speed_user, saturation_speed, capacity_adjustment_user, capacity_adjustment, basic_saturation_flow) VALUES
-    (1, 1, 6, 0, 0, 1, 0, 50, 0, 0, 1950),
-    (2, 2, 6, 0, 0, 1, 0, 50, 0, 0, 1950),
-    (3, 3, 6, 0, 0, 1, 0, 50, 0, 0, 1950),
-    (4, 4, 6, 0, 0, 1, 0, 50, 0, 0, 1950),
-    (5, 5, 6, 0, 0, 1, 0, 31, 0, 0, 1950),
-    (6, 6, 6, 0, 0, 1, 0, 50, 0, 0, 1950);
+    (1, 1, 7, 0, 0, 1, 0, 50, 0, 0, 1950),
+    (2, 2, 7, 0, 0, 1, 0, 50, 0, 0, 1950),
+    (3, 3, 7, 0, 0, 1, 0, 50, 0, 0, 1950),
+    (4, 4, 7, 0, 0, 1, 0, 50, 0, 0, 1950),
+    (5, 5, 7, 0, 0, 1, 0, 31, 0, 0, 1950),
+    (6, 6, 7, 0, 0, 1, 0, 50, 0, 0, 1950);
 
 INSERT INTO model_lane_approach_signalised (model_lane_approach_signalised_id, model_lane_approach_id, shortlane_green_constraint, parking_manoeuvres, parking_manoeuvres_user, buses_stopping, buses_stopping_user, free_queue_left, free_queue_through, free_queue_right) VALUES
     (1, 1, 0, 0, 0, 0, 0, 0, 0, 0),
@@ -1109,7 +1110,7 @@ INSERT INTO model_fuelemissionparameter (model_fuelemissionparameter_id, model_i
 -- Site templates, one for each kind of site; template_site_id = the New Site command number = sitetype
 -- (enumSIIntersectionTypes: 0 Signalised, 1 Roundabout, 2 GivewayYield, 3 TwoWayStop, 4 AllWayStop,
 -- 5 SPUI, 6 Pedcrossing, 7 RoundaboutMetered); sitecontroltype 0 Signals, 1 Roundabout, 2 SignControlled,
--- 3 AWSC. Orientation (enumSICompassPointType): 0 south, 2 east, 4 north, 6 west. Lane discipline 6 = LTR. Sign-controlled
+-- 3 AWSC. Orientation (enumSICompassPointType): 0 south, 2 east, 4 north, 6 west. Lane discipline 7 = LTR. Sign-controlled
 -- sites get their vehicle movements from the model, so their templates have none. sequence_generator:
 -- enumSISequenceGeneratorType (0 TwoPhaseSignals, 7 TwoPhasePedCrossing, 8 TwoPhaseSPUI, 10 MeteredRoundabout).
 INSERT INTO template_site (template_site_id, description, sitetype, sitecontroltype) VALUES
@@ -1155,36 +1156,36 @@ INSERT INTO template_leg (template_leg_id, template_site_id, orientation) VALUES
     (74, 7, 6);
 
 INSERT INTO template_lane_approach (template_lane_approach_id, template_leg_id, laneno, discipline, type) VALUES
-    (1, 1, 1, 6, 0),
-    (2, 2, 1, 6, 0),
-    (3, 3, 1, 6, 0),
-    (4, 4, 1, 6, 0),
-    (11, 11, 1, 6, 0),
-    (12, 12, 1, 6, 0),
-    (13, 13, 1, 6, 0),
-    (14, 14, 1, 6, 0),
-    (21, 21, 1, 6, 0),
-    (22, 22, 1, 6, 0),
-    (23, 23, 1, 6, 0),
-    (24, 24, 1, 6, 0),
-    (31, 31, 1, 6, 0),
-    (32, 32, 1, 6, 0),
-    (33, 33, 1, 6, 0),
-    (34, 34, 1, 6, 0),
-    (41, 41, 1, 6, 0),
-    (42, 42, 1, 6, 0),
-    (43, 43, 1, 6, 0),
-    (44, 44, 1, 6, 0),
-    (51, 51, 1, 6, 0),
-    (52, 52, 1, 6, 0),
-    (53, 53, 1, 6, 0),
-    (54, 54, 1, 6, 0),
-    (61, 61, 1, 6, 0),
-    (62, 62, 1, 6, 0),
-    (71, 71, 1, 6, 0),
-    (72, 72, 1, 6, 0),
-    (73, 73, 1, 6, 0),
-    (74, 74, 1, 6, 0);
+    (1, 1, 1, 7, 0),
+    (2, 2, 1, 7, 0),
+    (3, 3, 1, 7, 0),
+    (4, 4, 1, 7, 0),
+    (11, 11, 1, 7, 0),
+    (12, 12, 1, 7, 0),
+    (13, 13, 1, 7, 0),
+    (14, 14, 1, 7, 0),
+    (21, 21, 1, 7, 0),
+    (22, 22, 1, 7, 0),
+    (23, 23, 1, 7, 0),
+    (24, 24, 1, 7, 0),
+    (31, 31, 1, 7, 0),
+    (32, 32, 1, 7, 0),
+    (33, 33, 1, 7, 0),
+    (34, 34, 1, 7, 0),
+    (41, 41, 1, 7, 0),
+    (42, 42, 1, 7, 0),
+    (43, 43, 1, 7, 0),
+    (44, 44, 1, 7, 0),
+    (51, 51, 1, 7, 0),
+    (52, 52, 1, 7, 0),
+    (53, 53, 1, 7, 0),
+    (54, 54, 1, 7, 0),
+    (61, 61, 1, 7, 0),
+    (62, 62, 1, 7, 0),
+    (71, 71, 1, 7, 0),
+    (72, 72, 1, 7, 0),
+    (73, 73, 1, 7, 0),
+    (74, 74, 1, 7, 0);
 
 INSERT INTO template_lane_exit (template_lane_exit_id, template_leg_id, laneno) VALUES
     (1, 1, 1),
