@@ -260,6 +260,55 @@ namespace AlroVex.SI.Data {
 		}
 
 		/// <summary>
+		/// The value that a movement display of the given type (enumSIResourcesMovementDisplays)
+		/// shows for this movement, formatted as the reports format that measure.
+		/// </summary>
+		public string MovementDisplayValue(int displaytype) {
+			switch((enumSIResourcesMovementDisplays)displaytype) {
+				case enumSIResourcesMovementDisplays.DegreeOfSaturation: return Deg_satn.ToString("F3");
+				case enumSIResourcesMovementDisplays.PracticalSpareCapacity: return Practical_spare_capacity.ToString("F1");
+				case enumSIResourcesMovementDisplays.Capacity: return Capacity_mov.ToString("F0");
+				case enumSIResourcesMovementDisplays.ControlDelay: return Delay_control_average.ToString("F1");
+				case enumSIResourcesMovementDisplays.GeometricDelay: return Delay_geometric.ToString("F1");
+				case enumSIResourcesMovementDisplays.LOS: return LOS;
+				case enumSIResourcesMovementDisplays.Queue: return Queue_maxback_percentile.ToString("F1");
+				case enumSIResourcesMovementDisplays.QueueDistance: return Queue_dist_maxback_percentile.ToString("F1");
+				case enumSIResourcesMovementDisplays.QueueStorageRatio: return Queue_storageratio_maxback_percentile.ToString("F2");
+				case enumSIResourcesMovementDisplays.ProportionQueued: return Proportion_queued.ToString("F2");
+				case enumSIResourcesMovementDisplays.StopRate: return Stop_rate.ToString("F2");
+				case enumSIResourcesMovementDisplays.TotalStops: return Stops_total.ToString("F0");
+				case enumSIResourcesMovementDisplays.CruiseSpeed: return Cruise_speed.ToString("F1");
+				case enumSIResourcesMovementDisplays.RunningSpeed: return Running_speed.ToString("F1");
+				case enumSIResourcesMovementDisplays.TravelSpeed: return Travel_speed.ToString("F1");
+				case enumSIResourcesMovementDisplays.TravelTime: return Travel_time_average.ToString("F1");
+				case enumSIResourcesMovementDisplays.OperatingCost: return Operating_cost_total.ToString("F2");
+				case enumSIResourcesMovementDisplays.FuelConsumption: return Fuel_consumption_total.ToString("F1");
+				case enumSIResourcesMovementDisplays.CO2: return Carbon_dioxide_total.ToString("F1");
+				case enumSIResourcesMovementDisplays.CO: return Carbon_monoxide_total.ToString("F2");
+				case enumSIResourcesMovementDisplays.HC: return Hydrocarbons_total.ToString("F3");
+				case enumSIResourcesMovementDisplays.NOX: return Nox_total.ToString("F3");
+				default: return string.Empty;
+			}
+		}
+
+		/// <summary>
+		/// The colour code of the measure that a movement display of the given type shows; a
+		/// measure without one gets NoColorCode.
+		/// </summary>
+		public SolidColorBrush MovementDisplayColorCode(int displaytype) {
+			switch((enumSIResourcesMovementDisplays)displaytype) {
+				case enumSIResourcesMovementDisplays.DegreeOfSaturation: return DegSatnColorCode;
+				case enumSIResourcesMovementDisplays.ControlDelay: return DelayControlAverageColorCode;
+				case enumSIResourcesMovementDisplays.LOS: return LOSColorCode;
+				case enumSIResourcesMovementDisplays.QueueStorageRatio: return QueueStorageratioMaxbackPercentileColorCode;
+				case enumSIResourcesMovementDisplays.ProportionQueued: return ProportionQueuedColorCode;
+				case enumSIResourcesMovementDisplays.StopRate: return StopRateColorCode;
+				case enumSIResourcesMovementDisplays.TravelSpeed: return TravelSpeedColorCode;
+				default: return NoColorCode;
+			}
+		}
+
+		/// <summary>
 		/// The constructor creates the association holders. The deserialization hook repeats this
 		/// because constructors are skipped there.
 		/// </summary>

@@ -126,6 +126,28 @@ namespace AlroVex.SI.Tests
             Assert.Equal(1.5f * demand, graph[4].Demand_flow_total, 2);
             Assert.Single(outputset.Output_analysis_flow_scales);
             Assert.Empty(outputset.Output_analysis_design_lifes);
+
+            // The Graphs node of a roundabout lists every series but the cycle time, each reading
+            // a field of the graph points.
+            var series = site.SortedGraph_seriesproperty.ToArray();
+            Assert.Equal(site.Graph_seriesproperties.Count - 1, series.Length);
+            Assert.All(series, s => Assert.NotNull(typeof(Output_graph_tuple).GetProperty(s.Datafieldname)));
+        }
+
+        [Fact]
+        public void MovementDisplayShowsTheMeasureItsTypeNames()
+        {
+            Site site = NewRoundabout();
+            SetVolume(site, South, North, 300);
+            Process(site, out int warnings);
+            Output_movement_vehicle_ltr through = Movement(site.Outputset_Mostrecent, South, enumSITurnDesignations.T);
+
+            // Two of the displays that the Movement Displays node lists.
+            MovementDisplay[] displays = SIResourceManager.SortedMovementDisplayGroups.SelectMany(g => g.SortedMovementDisplays).ToArray();
+            MovementDisplay degsatn = displays.Single(d => d.Title == "Degree of saturation");
+            MovementDisplay delay = displays.Single(d => d.Title == "Control delay");
+            Assert.Equal(through.Deg_satn.ToString("F3"), through.MovementDisplayValue(degsatn.Displaytype));
+            Assert.Equal(through.Delay_control_average.ToString("F1"), through.MovementDisplayValue(delay.Displaytype));
         }
 
         [Fact]

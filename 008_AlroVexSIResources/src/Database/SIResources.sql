@@ -1358,14 +1358,14 @@ INSERT INTO template_freeway (template_freeway_id, template_site_id, orientation
 
 -- Graph series, ids 0..21 = enumSIResourcesGraphSeriesProperites; datafieldname = the Output_graph_tuple property.
 -- Series 18-21 show the percentile queue, speed, fuel and cost with their units in the axis header, in place of
--- 7, 9, 11 and 16, which are hidden by default (5 is not used).
+-- 7, 9, 11 and 16, which are hidden by default. 5 is not used: hidden, it reads the field of 4.
 INSERT INTO graph_seriesproperty (graph_seriesproperty_id, datafieldname, nameresource, visible, "order", resource_yaxisheader, resource_brush) VALUES
     (0, 'Demand_flow_total', 'outputGraphsSeriesName_DemandFlow_Total', 1, 0, 'outputGraphsYAxisHeader_DemandFlow_Total', 'brushGraphSeries_DemandFlow_Total'),
     (1, 'Capacity_effective', 'outputGraphsSeriesName_Capacity_TotalEffective', 1, 1, 'outputGraphsYAxisHeader_Capacity_TotalEffective', 'brushGraphSeries_Capacity_TotalEffective'),
     (2, 'Deg_satn', 'outputGraphsSeriesName_DegreeOfSaturation', 1, 2, 'outputGraphsYAxisHeader_DegreeOfSaturation', 'brushGraphSeries_DegreeOfSaturation'),
     (3, 'Practical_spare_capacity', 'outputGraphsSeriesName_PracticalSpareCapacity', 1, 3, 'outputGraphsYAxisHeader_PracticalSpareCapacity', 'brushGraphSeries_PracticalSpareCapacity'),
     (4, 'Delay_control_average', 'outputGraphsSeriesName_Delay_Average', 1, 4, 'outputGraphsYAxisHeader_Delay_Average', 'brushGraphSeries_Delay_Average'),
-    (5, NULL, 'outputGraphsSeriesName_NOTUSED', 0, 5, 'outputGraphsYAxisHeader_NOTUSED', 'brushGraphSeries_NOTUSED'),
+    (5, 'Delay_control_average', 'outputGraphsSeriesName_NOTUSED', 0, 5, 'outputGraphsYAxisHeader_NOTUSED', 'brushGraphSeries_NOTUSED'),
     (6, 'Stop_rate', 'outputGraphsSeriesName_StopRate', 1, 6, 'outputGraphsYAxisHeader_StopRate', 'brushGraphSeries_StopRate'),
     (7, 'Queue_maxback_percentile', 'outputGraphsSeriesName_Queue_Percentile_WorstLane', 0, 7, 'outputGraphsYAxisHeader_Queue_Percentile_WorstLane', 'brushGraphSeries_Queue_Percentile_WorstLane'),
     (8, 'Performance_index', 'outputGraphsSeriesName_PerformanceIndex', 1, 8, 'outputGraphsYAxisHeader_PerformanceIndex', 'brushGraphSeries_PerformanceIndex'),
