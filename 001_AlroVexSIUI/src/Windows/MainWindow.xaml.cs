@@ -1037,7 +1037,7 @@ namespace AlroVex.SI.UI.Windows
 
         private void commandSiteNewFromTemplate_CanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = (sender as MainWindow).Project != null && e.Parameter is Repository_site;
+            e.CanExecute = true;
         }
 
         private void commandProjectProperties_Executed(object sender, ExecutedRoutedEventArgs e)
