@@ -309,13 +309,13 @@ namespace AlroVex.SI.UI.Classes
 
 		private static void ResetModelSignature()
 		{
-			// Where the installer left no key or value, the standard model is the default. Any other
-			// failure is rethrown as the reset error and aborts Initialise.
+			// A missing key or value ends as a NullReferenceException inside the try. It is
+			// rethrown as the reset error and aborts Initialise.
 			using (RegistryKey keybasekey = Registry.LocalMachine.OpenSubKey(SIResourceManager.GetStringResource("stringRegKeySI5")))
 			{
 				try
 				{
-					_context.UserOptions.Model_signature = keybasekey?.GetValue(SIResourceManager.GetStringResource("stringRegKeySI5ModelSignature"))?.ToString() ?? SIResourceManager.StandardLeftModel.Signature;
+					_context.UserOptions.Model_signature = keybasekey.GetValue(SIResourceManager.GetStringResource("stringRegKeySI5ModelSignature")).ToString();
 				}
 				catch (Exception ex)
 				{
