@@ -35,11 +35,6 @@ namespace AlroVex.SI.UI.Controls
             EventManager.RegisterRoutedEvent("SelectorItemClicked", RoutingStrategy.Bubble,
             typeof(RoutedEventHandler), typeof(Selector));
 
-        /// <summary>
-        /// The same event under the name that XAML attaches to.
-        /// </summary>
-        public static readonly RoutedEvent SelectorItemClickedEvent = SelectorElementClickedEvent;
-
         public static readonly RoutedEvent SelectableItemsAddDeleteEvent =
             EventManager.RegisterRoutedEvent("SelectableItemsAddDelete", RoutingStrategy.Bubble,
             typeof(RoutedEventHandler), typeof(Selector));
