@@ -284,16 +284,6 @@ namespace Syncfusion.Windows.Chart
         public static new readonly DependencyProperty DockProperty =
             DependencyProperty.RegisterAttached("Dock", typeof(ChartDock), typeof(ChartDockPanel), new PropertyMetadata(ChartDock.Left, DockPropertyChanged));
 
-        public static ChartDock GetDock(DependencyObject element)
-        {
-            return (ChartDock)element.GetValue(DockProperty);
-        }
-
-        public static void SetDock(DependencyObject element, ChartDock value)
-        {
-            element.SetValue(DockProperty, value);
-        }
-
         private static void DockPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             UIElement element = d as UIElement;
