@@ -543,66 +543,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultApproachSetup() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultsIntersectionTypeSpecific() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultsNonIntTypeSpecific() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultsOther() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultsSatFlow() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultsSensitivity() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblInfo() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblModelParamsAccDec() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblModel() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultsMeteredApproach() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultsControllingApproach() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private bool ShouldSerializetblDefaultsFuelCostEmissions() {
-            return false;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -818,11 +758,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblDefaultApproachSetupRow NewtblDefaultApproachSetupRow() {
-                return ((tblDefaultApproachSetupRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblDefaultApproachSetupRow(builder);
             }
@@ -862,11 +797,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblDefaultApproachSetupRowDeleting != null)) {
                     this.tblDefaultApproachSetupRowDeleting(this, new tblDefaultApproachSetupRowChangeEvent(((tblDefaultApproachSetupRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblDefaultApproachSetupRow(tblDefaultApproachSetupRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4428,11 +4358,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblDefaultsOtherRow NewtblDefaultsOtherRow() {
-                return ((tblDefaultsOtherRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblDefaultsOtherRow(builder);
             }
@@ -4472,11 +4397,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblDefaultsOtherRowDeleting != null)) {
                     this.tblDefaultsOtherRowDeleting(this, new tblDefaultsOtherRowChangeEvent(((tblDefaultsOtherRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblDefaultsOtherRow(tblDefaultsOtherRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5137,11 +5057,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblDefaultsSatFlowRow NewtblDefaultsSatFlowRow() {
-                return ((tblDefaultsSatFlowRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblDefaultsSatFlowRow(builder);
             }
@@ -5181,11 +5096,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblDefaultsSatFlowRowDeleting != null)) {
                     this.tblDefaultsSatFlowRowDeleting(this, new tblDefaultsSatFlowRowChangeEvent(((tblDefaultsSatFlowRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblDefaultsSatFlowRow(tblDefaultsSatFlowRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5443,11 +5353,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblDefaultsSensitivityRow NewtblDefaultsSensitivityRow() {
-                return ((tblDefaultsSensitivityRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblDefaultsSensitivityRow(builder);
             }
@@ -5487,11 +5392,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblDefaultsSensitivityRowDeleting != null)) {
                     this.tblDefaultsSensitivityRowDeleting(this, new tblDefaultsSensitivityRowChangeEvent(((tblDefaultsSensitivityRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblDefaultsSensitivityRow(tblDefaultsSensitivityRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5666,11 +5566,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblInfoRow NewtblInfoRow() {
-                return ((tblInfoRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblInfoRow(builder);
             }
@@ -5710,11 +5605,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblInfoRowDeleting != null)) {
                     this.tblInfoRowDeleting(this, new tblInfoRowChangeEvent(((tblInfoRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblInfoRow(tblInfoRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5972,11 +5862,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblModelParamsAccDecRow NewtblModelParamsAccDecRow() {
-                return ((tblModelParamsAccDecRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblModelParamsAccDecRow(builder);
             }
@@ -6016,11 +5901,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblModelParamsAccDecRowDeleting != null)) {
                     this.tblModelParamsAccDecRowDeleting(this, new tblModelParamsAccDecRowChangeEvent(((tblModelParamsAccDecRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblModelParamsAccDecRow(tblModelParamsAccDecRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6288,50 +6168,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             public tblModelRow this[int index] {
                 get {
                     return ((tblModelRow)(this.Rows[index]));
-                }
-            }
-
-            public event tblModelRowChangeEventHandler tblModelRowChanging {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add {
-                    this.tblModelRowChangingEvent += value;
-                }
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove {
-                    this.tblModelRowChangingEvent -= value;
-                }
-            }
-
-            public event tblModelRowChangeEventHandler tblModelRowChanged {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add {
-                    this.tblModelRowChangedEvent += value;
-                }
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove {
-                    this.tblModelRowChangedEvent -= value;
-                }
-            }
-
-            public event tblModelRowChangeEventHandler tblModelRowDeleting {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add {
-                    this.tblModelRowDeletingEvent += value;
-                }
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove {
-                    this.tblModelRowDeletingEvent -= value;
-                }
-            }
-
-            public event tblModelRowChangeEventHandler tblModelRowDeleted {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add {
-                    this.tblModelRowDeletedEvent += value;
-                }
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove {
-                    this.tblModelRowDeletedEvent -= value;
                 }
             }
 
@@ -6817,11 +6653,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblDefaultsMeteredApproachRow NewtblDefaultsMeteredApproachRow() {
-                return ((tblDefaultsMeteredApproachRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblDefaultsMeteredApproachRow(builder);
             }
@@ -6861,11 +6692,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblDefaultsMeteredApproachRowDeleting != null)) {
                     this.tblDefaultsMeteredApproachRowDeleting(this, new tblDefaultsMeteredApproachRowChangeEvent(((tblDefaultsMeteredApproachRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblDefaultsMeteredApproachRow(tblDefaultsMeteredApproachRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7156,11 +6982,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblDefaultsControllingApproachRow NewtblDefaultsControllingApproachRow() {
-                return ((tblDefaultsControllingApproachRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblDefaultsControllingApproachRow(builder);
             }
@@ -7200,11 +7021,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblDefaultsControllingApproachRowDeleting != null)) {
                     this.tblDefaultsControllingApproachRowDeleting(this, new tblDefaultsControllingApproachRowChangeEvent(((tblDefaultsControllingApproachRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblDefaultsControllingApproachRow(tblDefaultsControllingApproachRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7449,11 +7265,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public tblDefaultsFuelCostEmissionsRow NewtblDefaultsFuelCostEmissionsRow() {
-                return ((tblDefaultsFuelCostEmissionsRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new tblDefaultsFuelCostEmissionsRow(builder);
             }
@@ -7493,11 +7304,6 @@ namespace AlroVex.SI.Convert.SI3X.Datasets {
                 if ((this.tblDefaultsFuelCostEmissionsRowDeleting != null)) {
                     this.tblDefaultsFuelCostEmissionsRowDeleting(this, new tblDefaultsFuelCostEmissionsRowChangeEvent(((tblDefaultsFuelCostEmissionsRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemovetblDefaultsFuelCostEmissionsRow(tblDefaultsFuelCostEmissionsRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
