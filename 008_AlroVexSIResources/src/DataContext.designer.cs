@@ -52,14 +52,6 @@ namespace AlroVex.SI.Resources
 			}
 		}
 
-		public System.Data.Linq.Table<DetailedTableGroup> DetailedTableGroups
-		{
-			get
-			{
-				return this.GetTable<DetailedTableGroup>();
-			}
-		}
-
 		public System.Data.Linq.Table<Graph_seriesproperty> Graph_seriesproperties
 		{
 			get
@@ -436,14 +428,6 @@ namespace AlroVex.SI.Resources
 			}
 		}
 
-		public System.Data.Linq.Table<Template_freeway> Template_freeways
-		{
-			get
-			{
-				return this.GetTable<Template_freeway>();
-			}
-		}
-
 		public System.Data.Linq.Table<Template_lane_approach> Template_lane_approaches
 		{
 			get
@@ -481,14 +465,6 @@ namespace AlroVex.SI.Resources
 			get
 			{
 				return this.GetTable<Template_movement_vehicle_ltr>();
-			}
-		}
-
-		public System.Data.Linq.Table<Template_movement_vehicle_ltr_signcontrolled> Template_movement_vehicle_ltr_signcontrolleds
-		{
-			get
-			{
-				return this.GetTable<Template_movement_vehicle_ltr_signcontrolled>();
 			}
 		}
 
