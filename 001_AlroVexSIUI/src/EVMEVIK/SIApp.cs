@@ -229,6 +229,17 @@ namespace EVMEVIK
 
 
         /// <summary>
+        /// The New Site From Template menu's filter, the model rule of the ribbon galleries' filters
+        /// (one gallery for each template type): a template whose model shares an ancestor with
+        /// the user's current model.
+        /// </summary>
+        private void cvsRepositorySites_Filter(object sender, System.Windows.Data.FilterEventArgs e)
+        {
+            Repository_site repositorySite = e.Item as Repository_site;
+            e.Accepted = SIResourceManager.HasCommonAncestorModel(repositorySite.Model_signature, UserSettingsManager.UserOptions.Model_signature);
+        }
+
+        /// <summary>
         /// Interrogate command-line arguments
         /// </summary>
         /// <param name="args"></param>

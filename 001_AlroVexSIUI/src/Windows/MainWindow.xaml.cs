@@ -463,6 +463,8 @@ namespace AlroVex.SI.UI.Windows
             view.View.Refresh();
             view = FindResource("cvsRepositorySitesPedestrians") as CollectionViewSource;
             view.View.Refresh();
+            view = FindResource("cvsRepositorySites") as CollectionViewSource;
+            view.View.Refresh();
         }
         #endregion
 
