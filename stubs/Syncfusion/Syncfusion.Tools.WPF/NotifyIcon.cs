@@ -1,5 +1,5 @@
 // Stand-in for the vendor's notify icon (Syncfusion.Tools.WPF): a plain WPF element that pops a
-// balloon with an information or error mark above itself for a given time.
+// balloon with an information or error mark and a text above itself for a given time.
 
 using System;
 using System.Windows;
@@ -20,8 +20,8 @@ namespace Syncfusion
 namespace Syncfusion.Windows.Tools.Controls
 {
     /// <summary>
-    /// ShowBalloonTip(timeout) shows a balloon with the mark of BalloonTipIcon above this element
-    /// for timeout milliseconds.
+    /// ShowBalloonTip(timeout) shows a balloon with the mark of BalloonTipIcon and BalloonTipText
+    /// above this element for timeout milliseconds.
     /// </summary>
     public class NotifyIcon : FrameworkElement
     {
@@ -38,7 +38,16 @@ namespace Syncfusion.Windows.Tools.Controls
             };
         }
 
+        public static readonly DependencyProperty BalloonTipTextProperty =
+            DependencyProperty.Register("BalloonTipText", typeof(string), typeof(NotifyIcon), new PropertyMetadata(null));
+
         public BalloonTipIcon BalloonTipIcon { get; set; }
+
+        public string BalloonTipText
+        {
+            get { return (string)GetValue(BalloonTipTextProperty); }
+            set { SetValue(BalloonTipTextProperty, value); }
+        }
 
         public void ShowBalloonTip(int timeout)
         {
@@ -58,7 +67,11 @@ namespace Syncfusion.Windows.Tools.Controls
                 BorderBrush = SystemColors.WindowFrameBrush,
                 BorderThickness = new Thickness(1),
                 Padding = new Thickness(6),
-                Child = circle
+                Child = new StackPanel
+                {
+                    Orientation = Orientation.Horizontal,
+                    Children = { circle, new TextBlock { Text = BalloonTipText, Margin = new Thickness(6, 0, 0, 0), VerticalAlignment = VerticalAlignment.Center } }
+                }
             };
             _balloon.IsOpen = true;
             _timer.Stop();

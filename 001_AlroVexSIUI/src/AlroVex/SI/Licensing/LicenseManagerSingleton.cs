@@ -222,6 +222,17 @@ namespace AlroVex.SI.Licensing
             get { return (string)GetValue(LicensingErrorTextProperty); }
         }
 
+        /// <summary>
+        /// The text of the latest licensing error or message, which the notification balloon shows.
+        /// </summary>
+        public static readonly DependencyProperty LicensingMessageTextProperty =
+            DependencyProperty.Register("LicensingMessageText", typeof(string), typeof(LicenseManagerSingleton),
+                                        new UIPropertyMetadata(string.Empty));
+        public string LicensingMessageText
+        {
+            get { return (string)GetValue(LicensingMessageTextProperty); }
+        }
+
         public static readonly DependencyProperty LicensingStatusTextProperty =
             DependencyProperty.Register("LicensingStatusText", typeof(string), typeof(LicenseManagerSingleton),
                                         new UIPropertyMetadata(string.Empty));

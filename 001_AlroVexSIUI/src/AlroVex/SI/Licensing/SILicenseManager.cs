@@ -211,11 +211,13 @@ namespace AlroVex.SI.Licensing
             {
                 case enumSIFloatingLicenseAcquisitionStates.LicenseError:
                     _instance.SetValue(LicenseManagerSingleton.LicensingErrorTextProperty, e.UserState as string);
+                    _instance.SetValue(LicenseManagerSingleton.LicensingMessageTextProperty, e.UserState as string);
                     _instance.RaiseEvent(new RoutedEventArgs(LicenseManagerSingleton.LicensingErrorEvent));
                     break;
 
                 case enumSIFloatingLicenseAcquisitionStates.LicenseAcquired:
                 case enumSIFloatingLicenseAcquisitionStates.LicenseLost:
+                    _instance.SetValue(LicenseManagerSingleton.LicensingMessageTextProperty, e.UserState as string);
                     _instance.RaiseEvent(new RoutedEventArgs(LicenseManagerSingleton.LicensingMessageEvent));
                     break;
             }
