@@ -301,7 +301,8 @@ namespace AlroVex.SI.Resources
         }
 
         /// <summary>
-        /// Saves the changes made to the repository sites, or with discard, takes back the removals.
+        /// Saves the changes made to the repository sites, or with discard, takes back the removals
+        /// and the edited titles.
         /// </summary>
         public static void SubmitUserTemplateChanges(bool discard)
         {
@@ -318,6 +319,10 @@ namespace AlroVex.SI.Resources
                 _repositorysites.CollectionChanged -= RepositorySites_CollectionChanged;
                 _repositorysites.Add(site);
                 _repositorysites.CollectionChanged += RepositorySites_CollectionChanged;
+            }
+            foreach (var site in _context.GetChangeSet().Updates.OfType<Repository_site>())
+            {
+                site.Title = _context.Repository_sites.GetOriginalEntityState(site).Title;
             }
         }
 

@@ -152,5 +152,26 @@ namespace AlroVex.SI.Tests
             }
             Assert.Equal(0, SIResourceManager.Context.Repository_sites.Count(i => i.Title == "Template site"));
         }
+
+        [Fact]
+        public void CancelInManageTemplatesTakesBackAnEditedTitle()
+        {
+            SIResourceManager.AddUserTemplate("Titled template", "A site", (int)enumSITemplateTypes.Signals, SIResourceManager.StandardLeftModel.Signature, true, new MemoryStream());
+            var site = SIResourceManager.RepositorySites.Single(i => i.Title == "Titled template");
+            try
+            {
+                // Cancel, then the next save of the resources database.
+                site.Title = "Edited title";
+                SIResourceManager.SubmitUserTemplateChanges(true);
+                SIResourceManager.Context.SubmitChanges();
+                Assert.Equal("Titled template", site.Title);
+                Assert.Equal(0, SIResourceManager.Context.Repository_sites.Count(i => i.Title == "Edited title"));
+            }
+            finally
+            {
+                SIResourceManager.RepositorySites.Remove(site);
+                SIResourceManager.SubmitUserTemplateChanges(false);
+            }
+        }
     }
 }
