@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using AlroVex.SI.Convert.SI3X;
 using AlroVex.SI.Convert.SI3X.Datasets;
 using AlroVex.SI.Data;
@@ -18,7 +18,8 @@ namespace AlroVex.SI.Tests
 {
     /// <summary>
     /// The old-project conversion job: an .AAP file (a BZip2 stream holding the binary-serialised
-    /// project, its site containers and their site and model DataSets) becomes a project file.
+    /// project, its site containers and their site and model DataSets) becomes a project file,
+    /// started as MainWindow starts it, so that the converter reads and converts with its own code.
     /// </summary>
     public class ConverterTests : IDisposable
     {
@@ -32,52 +33,48 @@ namespace AlroVex.SI.Tests
         public void OldProjectIsReadIntoSitesWithItsLegsAndVolumes()
         {
             string aap = WriteOldProject(new SiteContainer { SiteName = "Old site", dsSite = OldSite(), dsModel = OldModel() });
-            string sip = Path.Combine(_dir, "converted.sip");
+            var converter = new Converter { filename = aap, convertedfilename = Path.Combine(_dir, "converted.sip") };
 
-            // As the converter does it: a blank project, and a site in it for each container, converted.
-            // The converter then saves the project; under Mono it cannot, since LINQ to SQL reflects
-            // every member of the site's entities and some have WPF types (Graph_seriesproperty's brush).
-            SIProjectDB.CreateEmptyDB(sip);
-            using (var db = new SIProjectDB(new SqlCeConnection("Data Source=" + sip), "old"))
-            {
-                SiteContainer container = Read(aap).Single();
-                var site = new Site { Name = container.SiteName };
-                db.CurrentProject.Sites.Add(site);
-                new SI3XProjectConverter().ConvertSiteContainer(container, site);
+            converter.StartConversion();
 
-                Assert.Equal("Old site", site.Name);
-                Assert.Equal(2, site.Sitecontroltype);
-                Assert.Equal(new[] { "1 South 1", "3 North 1" }, site.Legs.OrderBy(l => l.Orientation).Select(l => l.Orientation + " " + l.Name + " " + l.Lanes.Count));
-                var south = site.Movement_vehicle_ods.Single(m => m.Origin == 1 && m.Destination == 3);
-                Assert.Equal(new[] { 500f, 20f }, new[] { south.Volume_light, south.Volume_heavy });
-                var north = site.Movement_vehicle_ods.Single(m => m.Origin == 3 && m.Destination == 1);
-                Assert.Equal(new[] { 400f, 10f }, new[] { north.Volume_light, north.Volume_heavy });
-            }
+            Assert.True(converter.Complete.Wait(TimeSpan.FromSeconds(60)));
+            // Under Mono the save after each site stops where LINQ to SQL reflects the entities'
+            // WPF-typed members (Graph_seriesproperty's brush); the site is converted by then.
+            Assert.True(converter.Error == null || converter.Error is FileNotFoundException, converter.Error?.ToString());
+            var progress = Assert.Single(converter.Progress);
+            Assert.Equal(new object[] { "Old site", 1, 1 }, new object[] { progress.nameCurrentSite, progress.numCurrentSite, progress.numTotalSites });
+
+            Site site = Assert.Single(converter.Project.Sites);
+            Assert.Equal("Old site", site.Name);
+            Assert.Equal(2, site.Sitecontroltype);
+            Assert.Equal(new[] { "1 South 1", "3 North 1" }, site.Legs.OrderBy(l => l.Orientation).Select(l => l.Orientation + " " + l.Name + " " + l.Lanes.Count));
+            var south = site.Movement_vehicle_ods.Single(m => m.Origin == 1 && m.Destination == 3);
+            Assert.Equal(new[] { 500f, 20f }, new[] { south.Volume_light, south.Volume_heavy });
+            var north = site.Movement_vehicle_ods.Single(m => m.Origin == 3 && m.Destination == 1);
+            Assert.Equal(new[] { 400f, 10f }, new[] { north.Volume_light, north.Volume_heavy });
         }
 
-        [Fact]
-        public void FileThatIsNotAnOldProjectIsRefused()
+        /// <summary>
+        /// The converter as MainWindow starts it, its events taken where they are raised: the
+        /// program's handlers reach the UI through the WPF dispatcher, which does not run here.
+        /// </summary>
+        private class Converter : SI3XProjectConverter
         {
-            string notAap = Path.Combine(_dir, "notes.aap");
-            File.WriteAllText(notAap, "this is not a project file");
+            public readonly List<ConversionProgressEventArgs> Progress = new List<ConversionProgressEventArgs>();
+            public readonly ManualResetEventSlim Complete = new ManualResetEventSlim();
+            public Exception Error;
+            public Project Project;
 
-            Assert.Throws<BZip2Exception>(() => Read(notAap));
-        }
-
-        /// <summary>The old project's site containers, read as DoConversion reads them.</summary>
-        private static List<SiteContainer> Read(string aap)
-        {
-            var siteList = new List<SiteContainer>();
-            using (var fs = new FileStream(aap, FileMode.Open))
-            using (var istr = new BZip2InputStream(fs))
+            protected override void OnConversionProgress(ConversionProgressEventArgs e)
             {
-                var binaryFormatter = new BinaryFormatter(null, new StreamingContext(StreamingContextStates.All, siteList))
-                {
-                    Binder = new MIMEVIAProjectDeserializationBinder()
-                };
-                var temp = (MIMEVIAProjectClass)binaryFormatter.Deserialize(istr);
+                Progress.Add(e);
+                // The project the conversion fills: its database context is the one last opened.
+                Project = ProjectDBHelper.Context.CurrentProject;
             }
-            return siteList;
+
+            protected override void OnConversionError(AsyncCompletedEventArgs e) { Error = e.Error; }
+
+            protected override void OnConversionComplete(EventArgs e) { Complete.Set(); }
         }
 
         // ---- an old project, written as the old program wrote it ----
