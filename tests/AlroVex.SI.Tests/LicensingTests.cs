@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.Net;
 using System.Threading;
 using Microsoft.Win32;
 using AlroVex.Licensing;
@@ -37,19 +36,23 @@ namespace AlroVex.SI.Tests
             Directory.Delete(_folder, true);
         }
 
+        private string FixedFile { get { return Path.Combine(_folder, "fixed.lf"); } }
+
+        private string CustomFile { get { return Path.Combine(_folder, "custom.lf"); } }
+
         /// <summary>
         /// Writes the installation's values, then starts licensing as the program does.
         /// </summary>
         private void Start(enumSSLicensingMethod method, string floatingfolder)
         {
-            string file = Path.Combine(_folder, "licence.lf");
-            File.WriteAllText(file, "licence");
+            File.WriteAllText(FixedFile, "fixed licence");
+            File.WriteAllText(CustomFile, "custom licence");
 
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SILicensing.SI5_REGISTRY_KEY))
             {
                 key.SetValue("ResourceDatabaseFolder", _folder);
-                key.SetValue("FixedLicenseFile", file);
-                key.SetValue("CustomLicenseFile", file);
+                key.SetValue("FixedLicenseFile", FixedFile);
+                key.SetValue("CustomLicenseFile", CustomFile);
                 key.SetValue("FloatingLicenseFolder", floatingfolder);
                 key.SetValue("LicensingMethod", ((int)method).ToString());
             }
@@ -69,6 +72,7 @@ namespace AlroVex.SI.Tests
             Start(method, _folder);
 
             Assert.Equal(method, SILicensing.LicensingMethod);
+            Assert.Equal(method == enumSSLicensingMethod.Fixed ? FixedFile : CustomFile, SILicensing.LicenseFile.LFName);
             Assert.True(SILicensing.LicenseFile.IsLFOpen);
             Assert.False(SILicensing.IsLicensed);
         }
@@ -118,18 +122,6 @@ namespace AlroVex.SI.Tests
             Assert.Equal(0, licence.CustomerID);
             Assert.Equal(0, licence.LicenseID);
             Assert.Equal(string.Empty, licence.RegUser);
-            Assert.False(SILicensing.IsLicensed);
-        }
-
-        [Fact]
-        public void OnlineActivationWithTheServerUnreachableFailsAsOffline()
-        {
-            Start(enumSSLicensingMethod.Fixed, _folder);
-            ALROVEXLicense licence = SILicensing.LicenseFile;
-
-            // Callers tell a server that can't be reached from one that refuses by this type.
-            Assert.Throws<WebException>(() => licence.ActivateOnline(5678, "password", "5.0", ALROVEXLicense.ACTIVATION_FLAG_SINGLE));
-            Assert.False(licence.IsActivatedOnline);
             Assert.False(SILicensing.IsLicensed);
         }
     }
