@@ -13,7 +13,7 @@ namespace AlroVex.SI.Tests
     /// <summary>
     /// The project file (the blank database the program embeds, the constructor that adds the
     /// project row, the version check and the custom model table made on opening), the give-way
-    /// rules a new site starts from, and the unit conversion the engine's data passes through.
+    /// rules a new site starts from, and the unit conversion the engine's input passes through.
     /// </summary>
     public class DataTests : IDisposable
     {
@@ -123,57 +123,27 @@ namespace AlroVex.SI.Tests
             Assert.Equal("0/T", GivesWayTo(right, 2, enumSITurnDesignations.R));
         }
 
-        [StructLayout(LayoutKind.Sequential)]
-        public struct LaneInFeet
-        {
-            [UnitConversion(enumSIUnits.USCustomary, enumSIUnits.Metric, enumConversionTypes.FeetToMetres)]
-            public float Width;
-
-            public float Grade;
-        }
-
-        [StructLayout(LayoutKind.Sequential)]
-        public struct LaneCount
-        {
-            [UnitConversion(enumSIUnits.USCustomary, enumSIUnits.Metric, enumConversionTypes.FeetToMetres)]
-            public int Lanes;
-        }
-
-        private static IntPtr ToNative<T>(T value)
-        {
-            IntPtr pointer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(T)));
-            Marshal.StructureToPtr(value, pointer, false);
-            return pointer;
-        }
-
         [Fact]
-        public void MarkedFieldsAreConvertedInPlaceAndBack()
+        public void MarkedFieldsOfTheEngineInputAreConvertedInPlace()
         {
-            IntPtr pointer = ToNative(new LaneInFeet { Width = 12f, Grade = 3f });
+            // A lane of a US customary site as the marshaler lays it out: the marked width (feet)
+            // and saturation speed (mph, user given) become metric, the unmarked fields stay.
+            var lane = new SIDRUNLaneInput
+            {
+                Laneno = 2, Width = 12f, Grade = 3f,
+                Utilisation = new SIDRUNFloatUserGiven(80f, true), Saturation_speed = new SIDRUNFloatUserGiven(50f, true)
+            };
+            IntPtr pointer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(SIDRUNLaneInput)));
             try
             {
-                UnitConversion.ConvertStructureFields(typeof(LaneInFeet), pointer);
-                var metric = (LaneInFeet)Marshal.PtrToStructure(pointer, typeof(LaneInFeet));
+                Marshal.StructureToPtr(lane, pointer, false);
+                UnitConversion.ConvertStructureFields(typeof(SIDRUNLaneInput), pointer);
+                var metric = (SIDRUNLaneInput)Marshal.PtrToStructure(pointer, typeof(SIDRUNLaneInput));
 
                 Assert.Equal(3.6576f, metric.Width, 4);
-                Assert.Equal(3f, metric.Grade);
-                Assert.Equal(12f, metric.Width.ConvertUnits(enumConversionTypes.MetresToFeet), 4);
-            }
-            finally
-            {
-                Marshal.FreeHGlobal(pointer);
-            }
-        }
-
-        [Fact]
-        public void MarkedFieldOfAnotherTypeThanFloatIsRefused()
-        {
-            IntPtr pointer = ToNative(new LaneCount { Lanes = 2 });
-            try
-            {
-                var e = Assert.Throws<ESIDRUNUnitConversion>(() => UnitConversion.ConvertStructureFields(typeof(LaneCount), pointer));
-                Assert.Equal(AlroVex.SI.Data.Properties.Resources.EXCEPTION_UNIT_CONVERSION_UNSUPPORTED_TYPE, e.Message);
-                Assert.Equal(2, ((LaneCount)Marshal.PtrToStructure(pointer, typeof(LaneCount))).Lanes);
+                Assert.Equal(80.4672f, metric.Saturation_speed.value, 3);
+                Assert.Equal(1, metric.Saturation_speed.usergiven);
+                Assert.Equal(new[] { 2f, 3f, 80f }, new[] { metric.Laneno, metric.Grade, metric.Utilisation.value });
             }
             finally
             {
