@@ -131,21 +131,32 @@ namespace AlroVex.SI.Tests
         [Fact]
         public void SiteInUSCustomaryUnitsGetsItsDistancesInFeet()
         {
-            // The same site in metric and in US customary units: the queue distance of a queued
-            // vehicle is the queue space the movement was given, in the site's own units, so the
-            // input went to the engine in metres and the output came back in the site's units.
-            foreach (Model model in new[] { SIResourceManager.USHCMMetricModel, SIResourceManager.USHCMUSUnitsModel })
+            // The same roundabout in metric and in US customary units, the south-north movement
+            // given the same queue space, travel distances and speeds, each in its site's units.
+            // The engine works in metres: the US site's queue distance comes back in feet, the
+            // metric one times the feet factor. The engine's distances are linear in the input
+            // distances, so the travel time (distance over speed, plus delay), the same in both
+            // units, shows that the input was converted as well.
+            var through = new Output_movement_vehicle_ltr[2];
+            float[] feet = { 1f, 0.3048f }, miles = { 1f, 1.609344f };
+            Model[] models = { SIResourceManager.USHCMMetricModel, SIResourceManager.USHCMUSUnitsModel };
+            for (int i = 0; i < 2; i++)
             {
-                Site site = new Site("Roundabout", SIResourceManager.GetTemplate((int)enumSIIntersectionTypes.Roundabout), model,
+                Site site = new Site("Roundabout", SIResourceManager.GetTemplate((int)enumSIIntersectionTypes.Roundabout), models[i],
                     (int)enumSIRoadOrientation.NorthSouth);
                 SetVolume(site, South, North, 300);
+                Movement_vehicle_od od = site.Movement_vehicle_ods.Single(m => m.Origin == South && m.Destination == North);
+                od.Approach_distance = od.Exit_distance = 400 / feet[i];
+                od.Approach_speed = od.Exit_speed = 50 / miles[i];
+                site.Movement_vehicle_ltrs.Single(m => m.Origin == South && m.Turn_designation == (int)enumSITurnDesignations.T).Queue_space_lv = 8 / feet[i];
 
                 Process(site, out int warnings);
 
-                Output_movement_vehicle_ltr through = Movement(Assert.Single(site.Outputsets), South, enumSITurnDesignations.T);
-                float space = site.Movement_vehicle_ltrs.Single(m => m.Origin == South && m.Turn_designation == (int)enumSITurnDesignations.T).Queue_space_lv;
-                Assert.Equal(space, through.Queue_dist_maxback_percentile / through.Queue_maxback_percentile, 3);
+                through[i] = Movement(Assert.Single(site.Outputsets), South, enumSITurnDesignations.T);
             }
+            Assert.True(through[0].Queue_dist_maxback_percentile > 0);
+            Assert.Equal(through[0].Queue_dist_maxback_percentile / feet[1], through[1].Queue_dist_maxback_percentile, 2);
+            Assert.Equal(through[0].Travel_time_average, through[1].Travel_time_average, 2);
         }
 
         [Fact]
