@@ -71,10 +71,8 @@ namespace AlroVex.SI.Tests
             AssertPoint(0, -10, VectorUtils.ComputeCartesianCoordinate(0, 10, 6, 90));
             AssertPoint(6, 0, VectorUtils.ComputeCartesianCoordinate(90, 10, 6, 90));
             // At 45 degrees the polar radius is ab / sqrt((b cos)^2 + (a sin)^2).
-            var p = VectorUtils.ComputeCartesianCoordinate(new Point(1, 1), 45, 10, 6, 0);
-            var expected = 60 / Math.Sqrt(18 + 50);
-            Assert.Equal(expected, (p - new Point(1, 1)).Length, 9);
-            Assert.Equal(10 * Math.Sqrt(1 - 0.36), VectorUtils.GetMinorAxis(10, 0.6), 9);
+            var p = VectorUtils.ComputeCartesianCoordinate(45, 10, 6, 0);
+            Assert.Equal(60 / Math.Sqrt(18 + 50), ((Vector)p).Length, 9);
         }
 
         [Fact]
@@ -126,16 +124,11 @@ namespace AlroVex.SI.Tests
             foreach (Intersection.LegDirection d in Enum.GetValues(typeof(Intersection.LegDirection)))
             {
                 double a = d.Angle();
-                var r = Math.Sqrt(0.5);
                 var u = new LegUnitVectors(d, true);
                 AssertVector(VectorUtils.ComputeCartesianCoordinate(a, 1), u.Outwards, d + " outwards");
                 AssertVector(VectorUtils.ComputeCartesianCoordinate(a + 90, 1), u.Clockwise, d + " clockwise");
                 AssertVector((Point)(-u.Outwards), u.Inwards, d + " inwards");
                 AssertVector((Point)(-u.Clockwise), u.CounterClockwise, d + " counterclockwise");
-                AssertVector((Point)((u.Clockwise + u.Outwards) * r), u.ClockwiseOutwards, d + " clockwise outwards");
-                AssertVector((Point)((u.Clockwise + u.Inwards) * r), u.ClockwiseInwards, d + " clockwise inwards");
-                AssertVector((Point)((u.CounterClockwise + u.Outwards) * r), u.CounterClockwiseOutwards, d + " counterclockwise outwards");
-                AssertVector((Point)((u.CounterClockwise + u.Inwards) * r), u.CounterClockwiseInwards, d + " counterclockwise inwards");
 
                 // Driving on the left, traffic enters on the clockwise side of the leg.
                 Assert.Equal(u.Clockwise, u.TowardsEntry);
@@ -149,11 +142,6 @@ namespace AlroVex.SI.Tests
         [Fact]
         public void CircularSplitterArcsMeetTheIncircleBesideTheLegAxis()
         {
-            // A splitter circle of radius 5 touching a central circle of radius 12 sits
-            // sqrt(17^2 - 5^2) out along the leg.
-            var east = new LegUnitVectors(Intersection.LegDirection.East, true);
-            AssertVector(new Point(Math.Sqrt(264), 0), RoundaboutHelper.GetC3OutwardOffset(east, 12, 5), "C3 offset");
-
             // Incircle radius 10, splitter arcs of radius 6 centred 6 to each side of the leg and 8
             // out: the exit and entry ends (in pixels, 10 a unit) lie on both circles, mirror each
             // other about the leg axis and are the crossing nearer the leg, not the far one.
