@@ -104,23 +104,53 @@ namespace AlroVex.SI.Tests
                 .Select(o => o.Opposingmovement_vehicle_origin + "/" + (enumSITurnDesignations)o.Opposingmovement_vehicle_turndesignation));
         }
 
+        private static string MovementID(Site site, int origin, enumSITurnDesignations turn)
+        {
+            return site.Movement_vehicle_ltrs.Single(m => m.Origin == origin && m.Turn_designation == (int)turn).Movement_id;
+        }
+
         [Fact]
-        public void NewGiveWaySiteStartsFromTheGiveWayRulesOfItsDrivingSide()
+        public void NewGiveWaySiteStartsFromTheRulesOfItsDrivingSide()
         {
             // A four-leg give-way site with the major road north-south: the minor legs give way
             // to the major movements they cross or join, and on the major road the turn across
-            // the traffic gives way to the opposite leg.
+            // the traffic gives way to the opposite leg. Legs are named by their orientation and
+            // movements numbered from the kerb-side turn.
             Template_site template = SIResourceManager.GetTemplateBySiteType((int)enumSIIntersectionTypes.GivewayYield);
             var left = new Site("Left", template, SIResourceManager.StandardLeftModel, (int)enumSIRoadOrientation.NorthSouth);
+            Assert.Equal("East", left.Legs.Single(l => l.Orientation == 2).Name);
+            Assert.Equal("1", MovementID(left, 0, enumSITurnDesignations.L));
             Assert.Equal("", GivesWayTo(left, 0, enumSITurnDesignations.T));
             Assert.Equal("4/L 4/T", GivesWayTo(left, 0, enumSITurnDesignations.R));
             Assert.Equal("4/T", GivesWayTo(left, 2, enumSITurnDesignations.L));
             Assert.Equal("0/T 0/R 4/T 4/R 6/L 6/T", GivesWayTo(left, 2, enumSITurnDesignations.R));
 
             var right = new Site("Right", template, SIResourceManager.StandardRightModel, (int)enumSIRoadOrientation.NorthSouth);
+            Assert.Equal("3", MovementID(right, 0, enumSITurnDesignations.L));
             Assert.Equal("4/T 4/R", GivesWayTo(right, 0, enumSITurnDesignations.L));
             Assert.Equal("", GivesWayTo(right, 0, enumSITurnDesignations.R));
             Assert.Equal("0/T", GivesWayTo(right, 2, enumSITurnDesignations.R));
+        }
+
+        [Fact]
+        public void NewMeteredRoundaboutGetsTheMeteringSequenceOfItsModel()
+        {
+            // Its sequence and phases come from the model's metering rows, not the signals' ones;
+            // the first phase runs every vehicle movement, the second all but the metered leg's.
+            Model model = SIResourceManager.StandardLeftModel;
+            var site = new Site("Metered", SIResourceManager.GetTemplateBySiteType((int)enumSIIntersectionTypes.RoundaboutMetered), model,
+                (int)enumSIRoadOrientation.NorthSouth);
+
+            Sequence sequence = Assert.Single(site.Sequences);
+            Assert.NotEqual(model.ModelSequence.Cycle_time_maximum, sequence.Cycle_time_maximum);
+            Assert.Equal(model.ModelSequenceMeteredRoundabout.Cycle_time_maximum, sequence.Cycle_time_maximum);
+            Phase[] phases = sequence.Phases.OrderBy(p => p.Sequence_position).ToArray();
+            Assert.Equal(2, phases.Length);
+            Assert.All(phases, p => Assert.Equal(model.ModelPhaseMeteredRoundabout.Yellow_time, p.Yellow_time));
+            Assert.Equal(12, phases[0].Phasemovement_vehicles.Count(m => m.Running));
+            int[] origins = phases[1].Phasemovement_vehicles.Where(m => m.Running).Select(m => m.Movement_vehicle_ltr_origin).ToArray();
+            Assert.Equal(9, origins.Length);
+            Assert.DoesNotContain(site.SiteMeteredRoundabout.Metered_leg_orientation, origins);
         }
 
         [Fact]

@@ -13,58 +13,6 @@ namespace AlroVex.SI.Tests
     public class ResourcesTests
     {
         [Fact]
-        public void NewSiteGetsItsModelAndTemplate()
-        {
-            // The model a new site is built from, found by the signature the user settings hold.
-            var model = SIResourceManager.GetModel(SIResourceManager.StandardLeftModel.Signature);
-            Assert.False(model.Usermodel);
-            Assert.True(model.ModelSite.Driveonleft);
-            Assert.Equal(130f, model.ModelSiteParameters.MPWRHV);
-            Assert.NotNull(model.ModelSiteParameters.ModelSitemodelparametersSignalised);
-            Assert.NotNull(model.ModelSiteParameters.ModelSitemodelparametersRoundabout);
-            Assert.NotNull(model.ModelSettings.Model_modelsetting_roundabouts.First().Model_modelsetting_roundabout_nchrp572s.FirstOrDefault());
-            Assert.NotNull(model.ModelAnalysis);
-            Assert.NotNull(model.ModelCost);
-            Assert.NotNull(model.ModelLeg.ModelLegRoundabout.ModelLegRoundaboutNCHRP572);
-            // The lane and movement rows reach their model back, as the 005 constructors read it.
-            Assert.Same(model, model.ModelLane.ModelLaneApproach.Model_lane.Model);
-            Assert.NotNull(model.ModelLane.ModelLaneApproach.ModelLaneApproachSignalised);
-            Assert.Same(model, model.ModelMovementVehicleLTR.ModelMovementVehicleLTRSignalised.Model_movement_vehicle_ltr.Model);
-            Assert.NotNull(model.ModelMovementVehicleLTR.ModelMovementVehicleLTRSigncontrolled);
-            Assert.NotNull(model.ModelMovementVehicleOD);
-            Assert.NotNull(model.ModelMovementPed);
-            Assert.NotSame(model.ModelPhase, model.ModelPhaseMeteredRoundabout);
-            Assert.True(model.ModelSequenceMeteredRoundabout.Meteredroundabout);
-            Assert.NotNull(model.ModelSequence.ModelSequenceActuatedSignal);
-            Assert.NotNull(model.ModelMeteredRoundabout);
-            Assert.Equal("1", model.GetVehicleMovementID(0, 0));
-            Assert.Equal("3", SIResourceManager.StandardRightModel.GetVehicleMovementID(0, 0));
-
-            // The template of a metered roundabout: its legs with lanes, its movements, its sequence.
-            var template = SIResourceManager.GetTemplateBySiteType(7);
-            Assert.Same(template, SIResourceManager.GetTemplate(template.Template_site_id));
-            Assert.Equal(1, template.Sitecontroltype);
-            Assert.Equal(4, template.Template_legs.Count);
-            Assert.All(template.Template_legs, leg => Assert.Equal(1, leg.numTemplateApproachLanes));
-            Assert.Same(template, template.Template_legs.First().Template_lane_approaches.First().Template_leg.Template_site);
-            Assert.Equal(12, template.Template_movement_vehicle_ltrs.Count);
-            Assert.Equal(8, template.Template_movement_peds.Count);
-            Assert.Single(template.Template_sequences);
-            Assert.NotNull(template.NewLegTemplate);
-            Assert.Null(template.TemplateFreeway);
-        }
-
-        [Fact]
-        public void StringLookup()
-        {
-            Assert.Equal("East", SIResourceManager.GetStringResource("enumLegOrientation_2"));
-            Assert.Equal("East", SIResourceManager.StandardLeftModel.GetLegName(2));
-            // A key that does not exist gives null, as TryFindResource does.
-            Assert.Null(SIResourceManager.GetStringResource("noSuchStringResourceKey"));
-            Assert.Null(SIResourceManager.GetStringResource(null));
-        }
-
-        [Fact]
         public void NumericDataItemsFollowTheBaseModel()
         {
             var width = SIResourceManager.GetNumericDataItem("numericdataitem_lane_width");
