@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using AlroVex.SI.Resources;
 using Xunit;
@@ -35,14 +38,62 @@ namespace AlroVex.SI.Tests
     }
 
     /// <summary>
-    /// The jobs that write to the resources database; each leaves it as it found it.
+    /// The jobs that write to the resources database. Each runs in an application domain of its
+    /// own, on a copy of the database that DataDirectory points at (as SIAPIBootstrapper sets it),
+    /// and the copy is deleted even when the test fails: what it writes reaches neither the
+    /// database beside the assemblies nor the resources manager that the other tests share.
     /// </summary>
     [Collection("Resources database writes")]
     public class ResourcesDatabaseWriteTests
     {
+        public class Runner : MarshalByRefObject
+        {
+            public string Run(string test)
+            {
+                try
+                {
+                    typeof(ResourcesDatabaseWriteTests).GetMethod(test).Invoke(new ResourcesDatabaseWriteTests(), null);
+                    return null;
+                }
+                catch (TargetInvocationException e)
+                {
+                    return e.InnerException.ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// In the test's own domain, false: the test goes on. Otherwise it runs the test there and
+        /// gives true.
+        /// </summary>
+        private static bool RanOnACopy([CallerMemberName] string test = null)
+        {
+            if (AppDomain.CurrentDomain.GetData("DataDirectory") != null)
+                return false;
+            string folder = Path.Combine(Path.GetTempPath(), "resources-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            AppDomain domain = null;
+            try
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SIResources.sdf"), Path.Combine(folder, "SIResources.sdf"));
+                domain = AppDomain.CreateDomain(test, null, AppDomain.CurrentDomain.SetupInformation);
+                domain.SetData("DataDirectory", folder);
+                string failure = ((Runner)domain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName)).Run(test);
+                Assert.True(failure == null, failure);
+            }
+            finally
+            {
+                if (domain != null)
+                    AppDomain.Unload(domain);
+                Directory.Delete(folder, true);
+            }
+            return true;
+        }
+
         [Fact]
         public void CloneAndDeleteModel()
         {
+            if (RanOnACopy()) return;
             var system = SIResourceManager.NewZealandModel;
             var clone = SIResourceManager.CloneModel(system.Signature);
             try
@@ -76,6 +127,7 @@ namespace AlroVex.SI.Tests
         [Fact]
         public void SiteAddedToTemplatesComesBackAndItsRemovalCanBeTakenBack()
         {
+            if (RanOnACopy()) return;
             var signature = SIResourceManager.StandardLeftModel.Signature;
             var xml = Encoding.UTF8.GetBytes("<Site><Name>Template site</Name></Site>");
             SIResourceManager.AddUserTemplate("Template site", "A site", (int)enumSITemplateTypes.Roundabout, signature, true, new MemoryStream(xml));
