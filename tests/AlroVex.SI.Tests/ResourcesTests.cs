@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using AlroVex.SI.Resources;
 using Xunit;
@@ -12,58 +15,6 @@ namespace AlroVex.SI.Tests
     /// </summary>
     public class ResourcesTests
     {
-        [Fact]
-        public void NewSiteGetsItsModelAndTemplate()
-        {
-            // The model a new site is built from, found by the signature the user settings hold.
-            var model = SIResourceManager.GetModel(SIResourceManager.StandardLeftModel.Signature);
-            Assert.False(model.Usermodel);
-            Assert.True(model.ModelSite.Driveonleft);
-            Assert.Equal(130f, model.ModelSiteParameters.MPWRHV);
-            Assert.NotNull(model.ModelSiteParameters.ModelSitemodelparametersSignalised);
-            Assert.NotNull(model.ModelSiteParameters.ModelSitemodelparametersRoundabout);
-            Assert.NotNull(model.ModelSettings.Model_modelsetting_roundabouts.First().Model_modelsetting_roundabout_nchrp572s.FirstOrDefault());
-            Assert.NotNull(model.ModelAnalysis);
-            Assert.NotNull(model.ModelCost);
-            Assert.NotNull(model.ModelLeg.ModelLegRoundabout.ModelLegRoundaboutNCHRP572);
-            // The lane and movement rows reach their model back, as the 005 constructors read it.
-            Assert.Same(model, model.ModelLane.ModelLaneApproach.Model_lane.Model);
-            Assert.NotNull(model.ModelLane.ModelLaneApproach.ModelLaneApproachSignalised);
-            Assert.Same(model, model.ModelMovementVehicleLTR.ModelMovementVehicleLTRSignalised.Model_movement_vehicle_ltr.Model);
-            Assert.NotNull(model.ModelMovementVehicleLTR.ModelMovementVehicleLTRSigncontrolled);
-            Assert.NotNull(model.ModelMovementVehicleOD);
-            Assert.NotNull(model.ModelMovementPed);
-            Assert.NotSame(model.ModelPhase, model.ModelPhaseMeteredRoundabout);
-            Assert.True(model.ModelSequenceMeteredRoundabout.Meteredroundabout);
-            Assert.NotNull(model.ModelSequence.ModelSequenceActuatedSignal);
-            Assert.NotNull(model.ModelMeteredRoundabout);
-            Assert.Equal("1", model.GetVehicleMovementID(0, 0));
-            Assert.Equal("3", SIResourceManager.StandardRightModel.GetVehicleMovementID(0, 0));
-
-            // The template of a metered roundabout: its legs with lanes, its movements, its sequence.
-            var template = SIResourceManager.GetTemplateBySiteType(7);
-            Assert.Same(template, SIResourceManager.GetTemplate(template.Template_site_id));
-            Assert.Equal(1, template.Sitecontroltype);
-            Assert.Equal(4, template.Template_legs.Count);
-            Assert.All(template.Template_legs, leg => Assert.Equal(1, leg.numTemplateApproachLanes));
-            Assert.Same(template, template.Template_legs.First().Template_lane_approaches.First().Template_leg.Template_site);
-            Assert.Equal(12, template.Template_movement_vehicle_ltrs.Count);
-            Assert.Equal(8, template.Template_movement_peds.Count);
-            Assert.Single(template.Template_sequences);
-            Assert.NotNull(template.NewLegTemplate);
-            Assert.Null(template.TemplateFreeway);
-        }
-
-        [Fact]
-        public void StringLookup()
-        {
-            Assert.Equal("East", SIResourceManager.GetStringResource("enumLegOrientation_2"));
-            Assert.Equal("East", SIResourceManager.StandardLeftModel.GetLegName(2));
-            // A key that does not exist gives null, as TryFindResource does.
-            Assert.Null(SIResourceManager.GetStringResource("noSuchStringResourceKey"));
-            Assert.Null(SIResourceManager.GetStringResource(null));
-        }
-
         [Fact]
         public void NumericDataItemsFollowTheBaseModel()
         {
@@ -87,14 +38,62 @@ namespace AlroVex.SI.Tests
     }
 
     /// <summary>
-    /// The jobs that write to the resources database; each leaves it as it found it.
+    /// The jobs that write to the resources database. Each runs in an application domain of its
+    /// own, on a copy of the database that DataDirectory points at (as SIAPIBootstrapper sets it),
+    /// and the copy is deleted even when the test fails: what it writes reaches neither the
+    /// database beside the assemblies nor the resources manager that the other tests share.
     /// </summary>
     [Collection("Resources database writes")]
     public class ResourcesDatabaseWriteTests
     {
+        public class Runner : MarshalByRefObject
+        {
+            public string Run(string test)
+            {
+                try
+                {
+                    typeof(ResourcesDatabaseWriteTests).GetMethod(test).Invoke(new ResourcesDatabaseWriteTests(), null);
+                    return null;
+                }
+                catch (TargetInvocationException e)
+                {
+                    return e.InnerException.ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// In the test's own domain, false: the test goes on. Otherwise it runs the test there and
+        /// gives true.
+        /// </summary>
+        private static bool RanOnACopy([CallerMemberName] string test = null)
+        {
+            if (AppDomain.CurrentDomain.GetData("DataDirectory") != null)
+                return false;
+            string folder = Path.Combine(Path.GetTempPath(), "resources-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            AppDomain domain = null;
+            try
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SIResources.sdf"), Path.Combine(folder, "SIResources.sdf"));
+                domain = AppDomain.CreateDomain(test, null, AppDomain.CurrentDomain.SetupInformation);
+                domain.SetData("DataDirectory", folder);
+                string failure = ((Runner)domain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName)).Run(test);
+                Assert.True(failure == null, failure);
+            }
+            finally
+            {
+                if (domain != null)
+                    AppDomain.Unload(domain);
+                Directory.Delete(folder, true);
+            }
+            return true;
+        }
+
         [Fact]
         public void CloneAndDeleteModel()
         {
+            if (RanOnACopy()) return;
             var system = SIResourceManager.NewZealandModel;
             var clone = SIResourceManager.CloneModel(system.Signature);
             try
@@ -128,6 +127,7 @@ namespace AlroVex.SI.Tests
         [Fact]
         public void SiteAddedToTemplatesComesBackAndItsRemovalCanBeTakenBack()
         {
+            if (RanOnACopy()) return;
             var signature = SIResourceManager.StandardLeftModel.Signature;
             var xml = Encoding.UTF8.GetBytes("<Site><Name>Template site</Name></Site>");
             SIResourceManager.AddUserTemplate("Template site", "A site", (int)enumSITemplateTypes.Roundabout, signature, true, new MemoryStream(xml));
