@@ -47,7 +47,10 @@ namespace AlroVex.SI.Tests
             Site site = Assert.Single(converter.Project.Sites);
             Assert.Equal("Old site", site.Name);
             Assert.Equal(2, site.Sitecontroltype);
-            Assert.Equal(new[] { "1 South 1", "3 North 1" }, site.Legs.OrderBy(l => l.Orientation).Select(l => l.Orientation + " " + l.Name + " " + l.Lanes.Count));
+            Assert.Equal(new[] { "1 South 7", "3 North 1" }, site.Legs.OrderBy(l => l.Orientation).Select(l => l.Orientation + " " + l.Name + " " + l.Lanes.Count));
+            // Each old lane carries the turns it had.
+            Assert.Equal(new[] { "T", "L", "R", "LT", "TR", "LR", "LTR" }, site.Legs.Single(l => l.Orientation == 1).Lanes.OrderBy(l => l.Laneno).Select(l =>
+                (l.LaneApproach.HasDisciplineLeft ? "L" : "") + (l.LaneApproach.HasDisciplineThrough ? "T" : "") + (l.LaneApproach.HasDisciplineRight ? "R" : "")));
             var south = site.Movement_vehicle_ods.Single(m => m.Origin == 1 && m.Destination == 3);
             Assert.Equal(new[] { 500f, 20f }, new[] { south.Volume_light, south.Volume_heavy });
             var north = site.Movement_vehicle_ods.Single(m => m.Origin == 3 && m.Destination == 1);
@@ -175,7 +178,15 @@ namespace AlroVex.SI.Tests
             Add(approach, "approachid", 1L, "approachname", "South");
             Add(approach, "approachid", 3L, "approachname", "North");
             var lane = Table(site, "lane", "approachid:l laneno:l grade:f length:f lanewidth:f shortlanetype:l approachlane:b lanetype:l disciplineleft:b disciplinethrough:b disciplineright:b basicsaturationflow:l laneutilisationuser:b laneutilisation:f");
-            Add(lane, "approachid", 1L, "laneno", 1L, "approachlane", true, "disciplinethrough", true, "lanewidth", 3.5f);
+            // The south approach has a lane of each discipline: T, L, R, LT, TR, LR, LTR.
+            var turns = new[] { "disciplinethrough", "disciplineleft", "disciplineright" };
+            foreach (int kind in new[] { 1, 2, 4, 3, 5, 6, 7 })
+            {
+                var values = new List<object> { "approachid", 1L, "laneno", (long)lane.Select("approachid = 1").Length + 1, "approachlane", true, "lanewidth", 3.5f };
+                for (int turn = 0; turn < 3; turn++)
+                    values.AddRange(new object[] { turns[turn], (kind & 1 << turn) != 0 });
+                Add(lane, values.ToArray());
+            }
             Add(lane, "approachid", 3L, "laneno", 1L, "approachlane", true, "disciplinethrough", true, "lanewidth", 3.5f);
             var stream = Table(site, "stream", "isped:b approach:l exit:l peakflowfactor:f approachcruisespeed:f exitcruisespeed:f vehicleoccupancy:f approachtraveldistance:f negotiationradiususer:b negotiationradiusoption:i negotiationradius:f negotiationspeed:f negotiationspeeduser:b negotiationdistance:f negotiationdistanceuser:b downstreamdistance:f downstreamdistanceuser:b banned:b designation:l lvsepvol:l hvsepvol:l parentmov:l internalpos:l issecondstage:b");
             Add(stream, "approach", 1L, "exit", 3L, "designation", 1L, "lvsepvol", 500L, "hvsepvol", 20L, "parentmov", 1L, "internalpos", 11L);

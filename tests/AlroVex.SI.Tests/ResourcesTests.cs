@@ -125,7 +125,7 @@ namespace AlroVex.SI.Tests
         }
 
         [Fact]
-        public void SiteAddedToTemplatesComesBackAndItsRemovalCanBeTakenBack()
+        public void SiteAddedToTemplatesComesBackAndItsRemovalAndRetitlingCanBeTakenBack()
         {
             if (RanOnACopy()) return;
             var signature = SIResourceManager.StandardLeftModel.Signature;
@@ -144,27 +144,12 @@ namespace AlroVex.SI.Tests
                 SIResourceManager.Context.SubmitChanges();
                 Assert.Contains(site, SIResourceManager.RepositorySites);
                 Assert.Equal(1, SIResourceManager.Context.Repository_sites.Count(i => i.Title == "Template site"));
-            }
-            finally
-            {
-                SIResourceManager.RepositorySites.Remove(site);
-                SIResourceManager.SubmitUserTemplateChanges(false);
-            }
-            Assert.Equal(0, SIResourceManager.Context.Repository_sites.Count(i => i.Title == "Template site"));
-        }
 
-        [Fact]
-        public void CancelInManageTemplatesTakesBackAnEditedTitle()
-        {
-            SIResourceManager.AddUserTemplate("Titled template", "A site", (int)enumSITemplateTypes.Signals, SIResourceManager.StandardLeftModel.Signature, true, new MemoryStream());
-            var site = SIResourceManager.RepositorySites.Single(i => i.Title == "Titled template");
-            try
-            {
-                // Cancel, then the next save of the resources database.
+                // Cancelling an edited title takes it back, in the database too.
                 site.Title = "Edited title";
                 SIResourceManager.SubmitUserTemplateChanges(true);
                 SIResourceManager.Context.SubmitChanges();
-                Assert.Equal("Titled template", site.Title);
+                Assert.Equal("Template site", site.Title);
                 Assert.Equal(0, SIResourceManager.Context.Repository_sites.Count(i => i.Title == "Edited title"));
             }
             finally
@@ -172,6 +157,7 @@ namespace AlroVex.SI.Tests
                 SIResourceManager.RepositorySites.Remove(site);
                 SIResourceManager.SubmitUserTemplateChanges(false);
             }
+            Assert.Equal(0, SIResourceManager.Context.Repository_sites.Count(i => i.Title == "Template site"));
         }
     }
 }
