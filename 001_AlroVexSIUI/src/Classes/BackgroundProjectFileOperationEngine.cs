@@ -85,7 +85,7 @@ namespace AlroVex.SI.UI.Classes
         }
 
         /// <summary>
-        /// There is no try/catch here, so an exception ends the thread without raising Completed.
+        /// Completed carries filename on success, and filename with the exception on failure.
         /// </summary>
         public void DoBackgroundOpenProjectAddToSystemTemplates(string filename)
         {
@@ -93,6 +93,8 @@ namespace AlroVex.SI.UI.Classes
             {
                 OnOperationStarted(new BackgroundProjectFileOperationEventArgs(enumSIBackgroundProjectFileOperations.OpenAddToSystemTemplates, filename, null));
 
+                try
+                {
                 using (var projDB = new SIProjectDB(new SqlCeConnection(string.Format("Data Source={0}", filename))))
                 {
                     foreach (var site in projDB.CurrentProject.Sites)
@@ -148,6 +150,11 @@ namespace AlroVex.SI.UI.Classes
                 }
 
                 OnOperationCompleted(new BackgroundProjectFileOperationEventArgs(enumSIBackgroundProjectFileOperations.OpenAddToSystemTemplates, filename, null));
+                }
+                catch (Exception e)
+                {
+                    OnOperationCompleted(new BackgroundProjectFileOperationEventArgs(enumSIBackgroundProjectFileOperations.OpenAddToSystemTemplates, filename, e));
+                }
             };
             Thread thread = new Thread(ts) { Priority = ThreadPriority.AboveNormal };
             thread.Start();
