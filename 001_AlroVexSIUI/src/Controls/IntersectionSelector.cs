@@ -229,7 +229,8 @@ namespace AlroVex.SI.UI.Controls
             ICollectionView view = CollectionViewSource.GetDefaultView(this.OutlinedLegs);
             // A handler is added to the new collection's view; the old view's handler is not
             // removed.
-            view.CollectionChanged += view_CollectionChanged;
+            if (view != null)
+                view.CollectionChanged += view_CollectionChanged;
         }
 
         /// <summary>
