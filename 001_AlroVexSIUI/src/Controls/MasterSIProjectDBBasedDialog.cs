@@ -120,13 +120,15 @@ namespace AlroVex.SI.UI.Controls
                         // submit sees no pending update for these objects.
                         ProjectContext.Refresh(RefreshMode.OverwriteCurrentValues, l);
                     }
-                    // Pending inserts and deletes are left as they are and go to the database with
-                    // the submit below.
+                    // Pending inserts are dropped and pending deletes are taken back, so the
+                    // submit below does not send them to the database.
                     foreach (object l in changes.Inserts)
                     {
+                        ProjectContext.GetTable(l.GetType()).DeleteOnSubmit(l);
                     }
                     foreach (object l in changes.Deletes)
                     {
+                        ProjectContext.GetTable(l.GetType()).InsertOnSubmit(l);
                     }
                     ProjectContext.SubmitChanges(ConflictMode.ContinueOnConflict);
                 }
