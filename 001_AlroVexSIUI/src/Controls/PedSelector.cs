@@ -42,7 +42,7 @@ namespace AlroVex.SI.UI.Controls
             var mvt = view.CurrentItem as Movement_ped;
             // The wheel changes the selection only while the current movement is first stage
             // without a sibling; a positive delta (wheel up) selects in one direction.
-            if (mvt.Stage == 1 && !mvt.SiblingMovement.Exists)
+            if (mvt != null && mvt.Stage == 1 && !mvt.SiblingMovement.Exists)
                 DoSelectionChange(view, SelectableItems.OfType<object>().Count(), (e.Delta > 0));
         }
     }
