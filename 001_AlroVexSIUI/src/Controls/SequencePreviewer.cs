@@ -69,7 +69,7 @@ namespace AlroVex.SI.UI.Controls
 
             _deletePhaseCommand = new RoutedCommand("DeletePhase", typeof(PhasePreviewer));
             CommandManager.RegisterClassCommandBinding(typeof(SequencePreviewer), new CommandBinding(DeletePhaseCommand, OnDeletePhaseExecuted, OnDeletePhaseCanExecute));
-            CommandManager.RegisterClassCommandBinding(typeof(MenuItem), new CommandBinding(DeletePhaseCommand, OnDeletePhaseExecuted));
+            CommandManager.RegisterClassCommandBinding(typeof(MenuItem), new CommandBinding(DeletePhaseCommand, OnDeletePhaseExecuted, OnDeletePhaseCanExecute));
 
             _editPhaseCommand = new RoutedCommand("EditPhase", typeof(PhasePreviewer));
             CommandManager.RegisterClassCommandBinding(typeof(SequencePreviewer), new CommandBinding(EditPhaseCommand, OnEditPhaseExecuted));
