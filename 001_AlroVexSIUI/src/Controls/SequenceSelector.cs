@@ -178,7 +178,7 @@ namespace AlroVex.SI.UI.Controls
             var owner = (sender as SequenceSelector).GetUIParentCore();
             // The owner is enabled again once a CanExecute query sees the sequence numbered 0,
             // which happens after a delete renumbers the list.
-            if ((owner != null) && (sequence.Sequenceno == 0))
+            if ((owner != null) && (sequence != null) && (sequence.Sequenceno == 0))
                 (owner as MasterSiteBasedDialog).IsEnabled = true;
         }
 
@@ -258,7 +258,8 @@ namespace AlroVex.SI.UI.Controls
                 // Only one sequence is flagged for analysis: the old flag is cleared before the
                 // new one is set.
                 var oldsequence=sequence.Site.Sequences.FirstOrDefault(i => i.Analyse);
-                oldsequence.Analyse = false;
+                if (oldsequence != null)
+                    oldsequence.Analyse = false;
                 sequence.Analyse = true;
                 var selector = sender as SequenceSelector;
                 selector.RaiseEvent(new RoutedEventArgs(SelectorElementClickedEvent));
