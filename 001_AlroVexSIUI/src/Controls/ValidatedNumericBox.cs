@@ -159,9 +159,10 @@ namespace AlroVex.SI.UI.Controls
         {
             base.OnPreviewLostKeyboardFocus(e);
             e.Handled = Validation.GetHasError(this);
-            if (!e.Handled)
+            BindingExpression bindingExpression = GetBindingExpression(TextProperty);
+            if (!e.Handled && bindingExpression != null)
             {
-                GetBindingExpression(TextProperty).UpdateTarget();
+                bindingExpression.UpdateTarget();
             }
         }
 
@@ -171,7 +172,11 @@ namespace AlroVex.SI.UI.Controls
             // Escape discards the typed text by reloading it from the bound source.
             if (e.Key == Key.Escape)
             {
-                GetBindingExpression(TextProperty).UpdateTarget();
+                BindingExpression bindingExpression = GetBindingExpression(TextProperty);
+                if (bindingExpression != null)
+                {
+                    bindingExpression.UpdateTarget();
+                }
                 e.Handled = true;
             }
         }
@@ -305,7 +310,7 @@ namespace AlroVex.SI.UI.Controls
 
             Binding binding = BindingOperations.GetBinding(this, TextProperty);
 
-            if (Site == null && IsEnabled)
+            if (Site == null)
             {
                 _validator.BaseModelID = BaseModelID.HasValue ? BaseModelID.Value : -1;
                 _validator.ControlType = SiteControlType.HasValue ? SiteControlType.Value : -1;
