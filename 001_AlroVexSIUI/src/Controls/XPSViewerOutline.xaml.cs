@@ -27,6 +27,8 @@ namespace AlroVex.SI.UI.Controls
 
         private bool _xpsLoaded = false;
 
+        private XpsDocument _xpsDocument;
+
         /// <summary>
         /// Runs each time the paginator produces a page, and wires link clicks on that page's
         /// elements. Cancelled or failed pages are skipped.
@@ -63,6 +65,8 @@ namespace AlroVex.SI.UI.Controls
         /// </summary>
         public void LoadXPS(string fileName)
         {
+            if (this._xpsDocument != null)
+                this._xpsDocument.Close();
             XpsDocument xpsDoc = new XpsDocument(fileName, FileAccess.Read);
             this.LoadOutline(fileName);
 
@@ -74,7 +78,7 @@ namespace AlroVex.SI.UI.Controls
                 new GetPageCompletedEventHandler(OnGetPageComplete);
 
             this.documentViewer1.Document = fixedDocSeq;
-            xpsDoc.Close();
+            this._xpsDocument = xpsDoc;
 
             this._xpsLoaded = true;
         }
