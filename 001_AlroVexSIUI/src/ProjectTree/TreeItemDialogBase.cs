@@ -27,11 +27,15 @@ namespace AlroVex.SI.UI.ProjectTree
         protected override void OnKeyDown(KeyEventArgs e)
         {
             // Return opens the dialog and marks the key handled so it does not bubble further;
-            // other keys are left unhandled.
+            // other keys go to the base key handling.
             if (e.Key == Key.Return)
             {
                 this.showDialog();
                 e.Handled = true;
+            }
+            else
+            {
+                base.OnKeyDown(e);
             }
         }
 
