@@ -84,7 +84,7 @@ namespace AlroVex.SI.UI.ProjectTree {
                     // The new site is found by Projectposition equal to the new index. If none
                     // matches, Site stays null. If several match, the last one wins.
                     newTreeItem.Site = (sender as Project).Sites.Where(i => i.Projectposition == e.NewIndex).LastOrDefault();
-                    this.Items.Add(newTreeItem);
+                    this.Items.Insert(e.NewIndex, newTreeItem);
                     break;
                 case System.ComponentModel.ListChangedType.ItemDeleted:
                     (this.Items[e.NewIndex] as TreeItemSite).Site = null; // Remove the reference
