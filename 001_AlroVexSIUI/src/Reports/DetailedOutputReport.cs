@@ -15,11 +15,25 @@ namespace AlroVex.SI.UI.Reports
         AlroVex.SI.UI.Controls.BaseSiteOutputFlowDocument
     {
 
+        private bool _unloaded;
+
         public DetailedOutputReport()
         {
-            // The handler is attached to a static event and never detached, so the manager keeps
-            // this report alive and every option change rebuilds its content.
-            UserSettingsManager.DetailedTableOptionsChanged += new EventHandler(UserSettingsManager_DetailedTableOptionsChanged);
+            // The handler is attached to the static event only while this report is loaded, so a
+            // closed report is not kept alive by the manager and is not rebuilt on option changes.
+            // A report loaded again is rebuilt, as the options may have changed meanwhile.
+            this.Loaded += (s, e) =>
+            {
+                UserSettingsManager.DetailedTableOptionsChanged -= UserSettingsManager_DetailedTableOptionsChanged;
+                UserSettingsManager.DetailedTableOptionsChanged += UserSettingsManager_DetailedTableOptionsChanged;
+                if (_unloaded)
+                    CreateDocumentContent();
+            };
+            this.Unloaded += (s, e) =>
+            {
+                UserSettingsManager.DetailedTableOptionsChanged -= UserSettingsManager_DetailedTableOptionsChanged;
+                _unloaded = true;
+            };
         }
 
         private void UserSettingsManager_DetailedTableOptionsChanged(object sender, EventArgs e)
