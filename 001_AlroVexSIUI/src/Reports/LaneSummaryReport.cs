@@ -411,6 +411,11 @@ namespace AlroVex.SI.UI.Reports
             }
             // Dispaly Intersection result in last row
             Output_site_vehicle outputVeh = Outputset.Output_site_vehicles.FirstOrDefault();
+            if (outputVeh == null)
+            {
+                applyRowLeftRightPadding(tablerowgroupLaneOutput);
+            }
+            else
             {
                 TableRow tablerowApproach = new TableRow();
                 tablerowApproach.Background = this.TryFindResource("outputReportBrushTableRowAlternBackground") as Brush;
