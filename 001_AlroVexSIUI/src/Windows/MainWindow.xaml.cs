@@ -1232,6 +1232,12 @@ namespace AlroVex.SI.UI.Windows
                 }
                 catch (System.Exception exc)
                 {
+                    if (Project != null)
+                    {
+                        Project.SitesChanged += new ListChangedEventHandler(Project_SitesChanged);
+                        Project.ProjectEvent += new Project.ProjectEventHandler(Project_ProjectEvent);
+                    }
+                    ApplicationStatus = (int)(AlroVex.SI.UI.Controls.enumApplicationStatus.Ready);
                     MessageBox.Show(exc.Message);
                 }
             }
@@ -1995,8 +2001,9 @@ namespace AlroVex.SI.UI.Windows
  
         private void ribbongalleryTemplates_SelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            // Picking a gallery item adds that repository site to the project. A null new value
-            // makes this cast throw.
+            // Picking a gallery item adds that repository site to the project. A cleared
+            // selection adds nothing.
+            if (e.NewValue == null) return;
             var item = ((RibbonGalleryItem)e.NewValue).Content as Repository_site;
             Project.AddSiteFromRepository(item);
         }
