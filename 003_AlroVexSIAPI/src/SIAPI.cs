@@ -53,8 +53,8 @@ namespace AlroVex.SI.API
 
         public void OpenProject(string filename)
         {
-            // A missing file or a failure while opening is shown in a message box and never
-            // thrown, so COM callers get no error back.
+            // A missing file or a failure while opening is thrown, so COM callers get an
+            // error back.
             if (File.Exists(filename))
             {
                 try
@@ -85,14 +85,15 @@ namespace AlroVex.SI.API
                     // handed to the project.
                     _project.InternalProject = _context.CurrentProject;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    MessageBox.Show(e.Message);
+                    CloseProject();
+                    throw;
                 }
             }
             else
             {
-                MessageBox.Show("Project file does not exist.");
+                throw new FileNotFoundException("Project file does not exist.", filename);
             }
         }
 
