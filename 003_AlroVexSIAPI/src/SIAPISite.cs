@@ -127,6 +127,7 @@ namespace AlroVex.SI.API
 		internal void _internalsite_SIDRUNWarning(object sender, AsyncCompletedEventArgs e)
 		{
 			_numWarnings++;
+			_processingWarnings.Add(e.Error != null ? e.Error.Message : string.Empty);
 		}
 
 		internal void _internalsite_SIDRUNSiteProcessingComplete(object sender, AsyncCompletedEventArgs e)
