@@ -69,7 +69,7 @@ namespace AlroVex.SI.Convert.SI3X
                 SIProjectDB.CreateEmptyDB(convertedfilename);
                 using (_dbProject = new SIProjectDB(new SqlCeConnection(string.Format("Data Source={0}", convertedfilename)), Path.GetFileNameWithoutExtension(filename)))
                 {
-                    using (FileStream fs = new FileStream(filename, FileMode.Open))
+                    using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
                     {
                         using (BZip2InputStream istr = new BZip2InputStream(fs))
                         {
