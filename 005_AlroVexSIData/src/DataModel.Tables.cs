@@ -125,10 +125,10 @@ namespace AlroVex.SI.Data
                 throw new Exception("Site is null, cannot set Detector");
             }
 
-            // Drive-on-right sites walk the anticlockwise order here and drive-on-left sites walk
+            // Drive-on-left sites walk the anticlockwise order here and drive-on-right sites walk
             // SortedLegs. First throws InvalidOperationException when no non-exit leg has an
             // orientation other than controllinglegorientation.
-            MeteredLeg = !Site.Driveonleft ? GetLegsSortedAntiClockwise().First((i => (i.Orientation != controllinglegorientation) && (i.IsOneWayExit == false))) : Site.SortedLegs.First((i => (i.Orientation != controllinglegorientation) && (i.IsOneWayExit == false)));
+            MeteredLeg = Site.Driveonleft ? GetLegsSortedAntiClockwise().First((i => (i.Orientation != controllinglegorientation) && (i.IsOneWayExit == false))) : Site.SortedLegs.First((i => (i.Orientation != controllinglegorientation) && (i.IsOneWayExit == false)));
         }
 
         /// <summary>
