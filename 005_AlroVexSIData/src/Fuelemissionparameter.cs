@@ -70,6 +70,9 @@ namespace AlroVex.SI.Data {
 				// Notifications fire only on a real change, so LINQ to SQL change tracking records
 				// no update when an equal value is assigned.
 				if ((this._Site_id != value)) {
+					if (this._Site.HasLoadedOrAssignedValue) {
+						throw new ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._Site_id = value;
 					this.SendPropertyChanged("Site_id");
