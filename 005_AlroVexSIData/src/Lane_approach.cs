@@ -165,7 +165,7 @@ namespace AlroVex.SI.Data {
                     }
                     if (HasDisciplineRight) 
                         if (!Lane.Leg.IsOneWayApproach) {
-                            return Discipline <= (int)enumSILaneDisciplines.R ? (int)enumSILaneDisplayTypes.AntiSlipLeft : (int)enumSILaneDisplayTypes.AntiExitLeft;
+                            return Discipline <= (int)enumSILaneDisciplines.R ? (int)enumSILaneDisplayTypes.AntiExitLeft : (int)enumSILaneDisplayTypes.AntiSlipLeft;
                         }
                         else {
                             return Discipline <= (int)enumSILaneDisciplines.R ? (int)enumSILaneDisplayTypes.ExitRight : (int)enumSILaneDisplayTypes.SlipRight;
