@@ -160,7 +160,7 @@ namespace AlroVex.SI.Data
                 // Both stages present gives the bidirectional type, labelled by this movement's
                 // own stage. Otherwise stage 0 reports A or None from its own flag, and stage 1
                 // always reports B.
-                if (Exists && SiblingMovement.Exists)
+                if (Exists && SiblingMovement != null && SiblingMovement.Exists)
                 {
                     if (Stage == 0) return (int)enumSIMovementDisplayTypes.BiDirectionalStageA;
                     else return (int)enumSIMovementDisplayTypes.BiDirectionalStageB;
