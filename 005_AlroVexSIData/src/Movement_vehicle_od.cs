@@ -227,6 +227,7 @@ namespace AlroVex.SI.Data
                 // The total is read once, before heavy changes, so the split uses the old total.
                 // For example, a total of 200 at 15% gives heavy 30 and light 170.
                 float volume = Volume_total;
+                if (volume < float.Epsilon) floatTempHVPercent = value;
                 Volume_heavy = value / 100f * volume;
                 Volume_light = volume - Volume_heavy;
                 SendPropertyChanged("Volume_heavyperc");
