@@ -140,10 +140,9 @@ namespace AlroVex.SI.Data {
 
 		public Movement_vehicle_ltr Movement_vehicle_ltr {
 			// This searches the site's movements on every access, matching on Origin and
-			// Turndesignation. It needs Outputset and its Site to be present. It returns null when
-			// nothing matches, and the colour properties below dereference the result without a
-			// check.
-			get => Outputset.Site.Movement_vehicle_ltrs.FirstOrDefault(i => i.Origin == Origin && i.Turn_designation == Turndesignation);
+			// Turndesignation. It returns null when Outputset or its Site is absent or nothing
+			// matches, and the colour properties below treat a null result as not Type 2.
+			get => Outputset?.Site?.Movement_vehicle_ltrs.FirstOrDefault(i => i.Origin == Origin && i.Turn_designation == Turndesignation);
 		}
 
 		public string LOS {
@@ -168,7 +167,7 @@ namespace AlroVex.SI.Data {
 			get {
 				// Delay is coloured by LOS only when the site's LOS method is delay-based. For
 				// every other method the delay column gets the not-applicable brush.
-				switch((enumSILOSMethods)Movement_vehicle_ltr.Site.ModelSettings.Level_of_service_method) {
+				switch((enumSILOSMethods?)Movement_vehicle_ltr?.Site.ModelSettings.Level_of_service_method) {
 					case enumSILOSMethods.Delay_HCM:
 					case enumSILOSMethods.Delay_HCM_DegSatn:
 					case enumSILOSMethods.Delay_RTA_NSW:
@@ -189,7 +188,7 @@ namespace AlroVex.SI.Data {
 			get {
 				// Movements of Type 2 all share one fixed brush. Degree of saturation is graded
 				// only for the other types.
-				if(Movement_vehicle_ltr.Type == 2) {
+				if(Movement_vehicle_ltr?.Type == 2) {
 					return System.Windows.Application.Current.TryFindResource("brushMovementDisplayColorClass_Continuous") as System.Windows.Media.SolidColorBrush;
 				}
 				else {
@@ -200,7 +199,7 @@ namespace AlroVex.SI.Data {
 
 		public SolidColorBrush LOSColorCode {
 			get {
-				if(Movement_vehicle_ltr.Type == 2) {
+				if(Movement_vehicle_ltr?.Type == 2) {
 					return System.Windows.Application.Current.TryFindResource("brushMovementDisplayColorClass_Continuous") as System.Windows.Media.SolidColorBrush;
 				}
 				else {
@@ -215,7 +214,7 @@ namespace AlroVex.SI.Data {
 		/// </summary>
 		public SolidColorBrush QueueStorageratioMaxbackPercentileColorCode {
 			get {
-				if(Movement_vehicle_ltr.Type == 2) {
+				if(Movement_vehicle_ltr?.Type == 2) {
 					return System.Windows.Application.Current.TryFindResource("brushMovementDisplayColorClass_Continuous") as System.Windows.Media.SolidColorBrush;
 				}
 				else {
@@ -226,7 +225,7 @@ namespace AlroVex.SI.Data {
 
 		public SolidColorBrush ProportionQueuedColorCode {
 			get {
-				if(Movement_vehicle_ltr.Type == 2) {
+				if(Movement_vehicle_ltr?.Type == 2) {
 					return System.Windows.Application.Current.TryFindResource("brushMovementDisplayColorClass_Continuous") as System.Windows.Media.SolidColorBrush;
 				}
 				else {
@@ -237,7 +236,7 @@ namespace AlroVex.SI.Data {
 
 		public SolidColorBrush StopRateColorCode {
 			get {
-				if(Movement_vehicle_ltr.Type == 2) {
+				if(Movement_vehicle_ltr?.Type == 2) {
 					return System.Windows.Application.Current.TryFindResource("brushMovementDisplayColorClass_Continuous") as System.Windows.Media.SolidColorBrush;
 				}
 				else {
@@ -248,7 +247,7 @@ namespace AlroVex.SI.Data {
 
 		public SolidColorBrush TravelSpeedColorCode {
 			get {
-				if(Movement_vehicle_ltr.Type == 2) {
+				if(Movement_vehicle_ltr?.Type == 2) {
 					return System.Windows.Application.Current.TryFindResource("brushMovementDisplayColorClass_Continuous") as System.Windows.Media.SolidColorBrush;
 				}
 				else {
