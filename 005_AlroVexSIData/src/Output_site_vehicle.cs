@@ -136,9 +136,9 @@ namespace AlroVex.SI.Data
         }
         
         /// <summary>
-        /// The foreign key to Outputset. This setter writes only the number, so after a change here
-        /// the Outputset reference and this value may name different rows until the association is
-        /// reloaded or set.
+        /// The foreign key to Outputset. This setter writes only the number, and it refuses a change
+        /// once the Outputset reference has been loaded or assigned, so the reference and this value
+        /// cannot be made to name different rows through it.
         /// </summary>
         [global::System.Data.Linq.Mapping.ColumnAttribute(Name="outputset_id", Storage="_Outputset_id", DbType="Int NOT NULL")]
         [DataMember(Order=1)]
@@ -156,6 +156,10 @@ namespace AlroVex.SI.Data
                 // field and the tracker untouched.
                 if ((this._Outputset_id != value))
                 {
+                    if (this._Outputset.HasLoadedOrAssignedValue)
+                    {
+                        throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+                    }
                     // Every setter calls this before writing the field. If the field were written
                     // first, the tracker's copy of the original row would already hold the new
                     // value, and the edit might not be submitted.
