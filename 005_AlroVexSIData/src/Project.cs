@@ -297,6 +297,8 @@ namespace AlroVex.SI.Data
             // Moving up lowers the position: a site at 2 swaps with the site at 1.
             int movedposition = moveup ? positionstart - 1 : positionstart + 1;
             var site2 = Sites.FirstOrDefault(i => i.Projectposition == movedposition);
+            if (site2 == null)
+                return;
 
             site2.Projectposition = positionstart;
             site.Projectposition = movedposition;
