@@ -93,6 +93,10 @@ namespace AlroVex.SI.Data.SIDRUN
 
                         break;
                 }
+                if (_arguments.Length > 0)
+                {
+                    _message = string.Format(_message, _arguments.Cast<object>().ToArray());
+                }
             }
             // Wraps the warning text with the site name and a completion-class label.
             _message = string.Format(SIResourceManager.GetStringResource("stringConsoleSIDRUNEventMessageInfoTemplate"), this.site.Name, SIResourceManager.GetStringResource("enumSIResourcesSIDRUNCompletionClass_1"), _message);
