@@ -372,9 +372,9 @@ namespace AlroVex.SI.Data
         {
             get
             {
-                // Returns the first element as the set enumerates, or null when there are no
+                // Returns the output set with the latest Generated time, or null when there are no
                 // output sets.
-                return Outputsets.FirstOrDefault();
+                return Outputsets.OrderByDescending(o => o.Generated).FirstOrDefault();
             }
         }
 
@@ -2318,8 +2318,8 @@ namespace AlroVex.SI.Data
             // legsOriginalRemapped is rewritten in place into the rotated frame, so the caller's
             // collection changes; legsSelectorTransformed is the wanted set in that frame.
             // Example: legs [0, 2, 4, 6] with rotation 90 become [2, 4, 6, 0]; with selector [0,
-            // 2, 4], leg 6 is deleted and none is added. Exceptions are caught and not rethrown,
-            // so a failure after the first SubmitChanges leaves the deletions saved.
+            // 2, 4], leg 6 is deleted and none is added. Exceptions are passed on to the caller,
+            // and a failure after the first SubmitChanges leaves the deletions saved.
             try
             {
                 //Remap origins of general leg data to match rotation; 
@@ -2351,6 +2351,7 @@ namespace AlroVex.SI.Data
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
