@@ -47,8 +47,9 @@ namespace AlroVex.SI.Graphics.Layout.New
 
             if (site.IsRoundaboutVariant)
             {
-                // The roundabout picture is not reset here, unlike in GetLayoutImageSource.
+                // The roundabout picture is reset here, as in GetLayoutImageSource.
                 control = new RoundaboutPicture(includeMargin) { Site = site };
+                (control as RoundaboutPicture).Reset();
             }
             else
             {
