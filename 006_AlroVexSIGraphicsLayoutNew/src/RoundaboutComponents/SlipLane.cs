@@ -151,9 +151,9 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
 
             // Take account of the angle between the roundabout entry slip start and lane start to ensure the splitter line can't join up with the continuous part
             var startLenMultiplier = (1 / Math.Cos(entryAngleAreaDelta * Consts._DEG_TO_RAD));
-            // Both multipliers use the entry delta. At the default 12 degrees the factor is 1/cos
+            // Each multiplier uses its own side's delta. At the default 12 degrees the factor is 1/cos
             // 12 ≈ 1.022; at 45 degrees it is ≈ 1.414.
-            var endLenMultiplier = (1 / Math.Cos(entryAngleAreaDelta * Consts._DEG_TO_RAD));
+            var endLenMultiplier = (1 / Math.Cos(exitAngleAreaDelta * Consts._DEG_TO_RAD));
 
 
             var startLen = DistanceFromFirstNonSlipLane * startLenMultiplier;
