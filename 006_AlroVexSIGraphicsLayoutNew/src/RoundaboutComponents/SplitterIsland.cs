@@ -46,9 +46,9 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
                     SplitterExitEnd += 15 * Leg.UnitVectors.TowardsEntry;
             }
 
-            // With either side one-way the outline is already broken into figures, so the closing
-            // line to the entry start is skipped.
-            var isOneWay = Leg.IsOneWayApproach || Leg.IsOneWayExit;
+            // With the approach side one-way a new figure already starts at the entry start, so the
+            // closing line to the entry start is skipped.
+            var isOneWay = Leg.IsOneWayApproach;
 
             if (Leg.IsOneWayExit)
                 s.StartNewFigure(origin, SplitterEntryEnd);
