@@ -94,9 +94,8 @@ namespace AlroVex.SI.Graphics.Layout.New
       endPoint = endPoint + (Vector) centre;
 
       double radius1, angle1;
-      // The large-arc flag is chosen from the angle of EndPoint measured from the coordinate
-      // origin, not from the centre, so it only matches the arc when the centre is the origin.
-      VectorUtils.ComputePolarCoordinate(EndPoint, out angle1, out radius1);
+      // The large-arc flag is chosen from the angle of EndPoint measured from the centre.
+      VectorUtils.ComputePolarCoordinate(EndPoint - (Vector) centre, out angle1, out radius1);
 
       var arc = new ArcSegment
                   (endPoint, new Size(radius, radius)
