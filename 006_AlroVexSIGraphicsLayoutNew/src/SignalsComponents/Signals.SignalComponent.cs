@@ -210,7 +210,7 @@ namespace AlroVex.SI.Graphics.Layout.New.SignalsComponents
                     }
                     else
                     {
-                        l.EntryKerbCurveStart = l.NextLeg.LegExitEnd;
+                        l.EntryKerbCurveStart = l.NextLeg.LegExitEnd + 14 * l.NextLeg.UnitVectors.Inwards;
 
                         kb.AddLine(
                             origin,
