@@ -1187,12 +1187,12 @@ namespace AlroVex.SI.Import.DAT
                             mov.Type = (int)Data.Movement.Types.Uncontrolled;
                         }
                     }
-                    // A period in the sequence data ends the whole line, including any remaining
-                    // LTR movements for this movement number, not only the current one.
+                    // A period in the sequence data skips the sequence data for the current
+                    // movement only. Remaining LTR movements for this movement number still run.
                     if (items[2] == CHAR_PERIOD)
                     {
                         // There is no sequence movement data
-                        return;
+                        continue;
                     }
 
                     foreach (Data.Sequence thisSequence in _siteInternal.Sequences)
@@ -2087,7 +2087,7 @@ namespace AlroVex.SI.Import.DAT
 
                     // Short codes are padded with one leading space so that the sign control
                     // character stays at index 2. Example: "2G" becomes " 2G".
-                    if (items[9].Length < 4)
+                    if (items[9].Length < 3)
                         items[9] = " " + items[9];
                     text = items[9].Trim();
                     signcontrolcode = string.Empty;
