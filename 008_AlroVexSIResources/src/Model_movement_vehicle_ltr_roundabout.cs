@@ -73,8 +73,8 @@ namespace AlroVex.SI.Resources
         }
         
         /// <summary>
-        /// Changing this key directly leaves the parent reference as it is. The association setter
-        /// is the path that keeps both in step.
+        /// Changing this key directly is refused once the parent reference is loaded or assigned.
+        /// The association setter is the path that keeps both in step.
         /// </summary>
         [Column(Name="model_movement_vehicle_ltr_id", Storage="_Model_movement_vehicle_ltr_id", DbType="Int NOT NULL")]
         [DataMember(Order=2)]
@@ -88,6 +88,10 @@ namespace AlroVex.SI.Resources
             {
                 if ((this._Model_movement_vehicle_ltr_id != value))
                 {
+                    if (this._Model_movement_vehicle_ltr.HasLoadedOrAssignedValue)
+                    {
+                        throw new ForeignKeyReferenceAlreadyHasValueException();
+                    }
                     this.SendPropertyChanging();
                     this._Model_movement_vehicle_ltr_id = value;
                     this.SendPropertyChanged("Model_movement_vehicle_ltr_id");
