@@ -147,7 +147,7 @@ namespace AlroVex.SI.Resources
 		}
 
 		/// <summary>
-		/// Setting this key directly leaves an already loaded parent reference as it is. The
+		/// Setting this key directly is refused once the parent reference is loaded or assigned. The
 		/// Model_movement_vehicle_ltr setter is the path that updates the key, the reference and
 		/// the parent's collection together.
 		/// </summary>
@@ -163,6 +163,10 @@ namespace AlroVex.SI.Resources
 			{
 				if ((this._Model_movement_vehicle_ltr_id != value))
 				{
+					if (this._Model_movement_vehicle_ltr.HasLoadedOrAssignedValue)
+					{
+						throw new global::System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._Model_movement_vehicle_ltr_id = value;
 					this.SendPropertyChanged("Model_movement_vehicle_ltr_id");
