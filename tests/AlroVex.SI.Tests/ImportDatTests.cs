@@ -134,6 +134,12 @@ namespace AlroVex.SI.Tests
             Assert.Equal(190f, northToSouth.Volume_light, 3);
             Assert.Equal(10f, northToSouth.Volume_heavy, 3);
             Assert.Equal(9f, site.Movement_vehicle_ods.Single(m => m.Origin == 4 && m.Destination == 2).Volume_heavy, 3);
+
+            // A movement without flows keeps the heavy share given to it for the total given next.
+            Movement_vehicle_od eastToNorth = site.Movement_vehicle_ods.Single(m => m.Origin == 2 && m.Destination == 4);
+            eastToNorth.Volume_heavyperc = 10;
+            eastToNorth.Volume_totalveh_HVPercent = 200;
+            Assert.Equal(20f, eastToNorth.Volume_heavy, 3);
         }
 
         [Fact]
@@ -176,6 +182,8 @@ namespace AlroVex.SI.Tests
                 Line("A16", "1"),
                 // Movement 2: start loss 3, end gain 2, minimum green 8, no maximum green.
                 Line("4", "2", "1", ".", ".", "3", "2", "8", "N", ".", ".", ".", ".", ".", ".", "."),
+                // Movement 2: 40 % of its vehicles arrive during green, written before the sign letter.
+                Line("15", "2", "60", "500", ".", ".", "600", ".", ".", "95", "40G"),
                 // Cycle time optimised up to 150 in steps of 5.
                 Line("21", "P", ".", "150", "5", ".", ".", ".", ".", ".", ".", ".", ".", ".", ".", "."),
             });
@@ -212,6 +220,10 @@ namespace AlroVex.SI.Tests
             Assert.True(timed.Minimum_green_time_user);
             Assert.Equal(0, timed.Maximum_green_time);
             Assert.False(sequence.Sequencemovement_vehicles.Single(m => m.Movement_vehicle_ltr.Movement_id == north).Minimum_green_time_user);
+
+            Movement_vehicle_ltr_signalised arrivals = site.Movement_vehicle_ltrs.Single(m => m.Movement_id == south).MovementVehicleLTRSignalised;
+            Assert.Equal((int)Movement_vehicle_ltr_signalised.Coordination_types.Percentage, arrivals.Coordination_type);
+            Assert.Equal(40, arrivals.Arrival_percentage);
         }
 
         [Fact]

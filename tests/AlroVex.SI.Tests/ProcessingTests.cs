@@ -98,6 +98,7 @@ namespace AlroVex.SI.Tests
             Assert.Equal(enumSIResourcesSIDRUNCompletionClass.Success, Completion(e).CompletionClass);
             Outputset second = site.Outputsets.Last();
             Assert.NotSame(first, second);
+            Assert.Same(second, site.Outputset_Mostrecent);
             Output_movement_vehicle_ltr doubled = Movement(second, South, enumSITurnDesignations.T);
             Assert.Equal(2 * through.Demand_flow_total, doubled.Demand_flow_total, 2);
             Assert.Equal(through.Capacity_mov, doubled.Capacity_mov, 2);
