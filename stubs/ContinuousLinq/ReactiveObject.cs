@@ -1,5 +1,5 @@
 // Stand-in for ContinuousLinq's ReactiveObject (the real library is not served by any registry).
-// Own code written from the callers in 006 (RoundaboutComponents): an object that raises
+// Own code written from the callers in AlroVex.SI.Graphics.Layout.New (RoundaboutComponents): an object that raises
 // PropertyChanging/PropertyChanged, and static registrations of the form
 //   ReactiveObject.Register<T>().Call(me => me.Method()).OnChanged(me => me.A.B)...
 // that call the method on an instance whenever the value at the end of one of the listed property

@@ -1,8 +1,8 @@
 /*
  * SIDRUN5.c: a STAND-IN for the native analysis engine SIDRUN5.dll, which is not rebuilt here.
  *
- * The program calls the engine through Site.Process (005 Site.cs) with the custom marshalers of
- * 005_AlroVexSIData/src/SIDRUN. On Windows the real engine does the analysis. Elsewhere the build
+ * The program calls the engine through Site.Process (AlroVex.SI.Data Site.cs) with the custom marshalers of
+ * AlroVex.SI.Data/src/SIDRUN. On Windows the real engine does the analysis. Elsewhere the build
  * compiles this file with gcc into libSIDRUN5.so next to the assemblies (stubs/SIDRUN5/
  * SIDRUN5.targets), where Mono finds it for DllImport "SIDRUN5.dll". It is not the real traffic
  * model: it reads the input block as the marshalers lay it out, computes plain results from the

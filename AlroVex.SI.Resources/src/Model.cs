@@ -651,7 +651,7 @@ namespace AlroVex.SI.Resources
 
         /// <summary>
         /// The name a new leg gets: the compass name of its orientation (enumSICompassPointType),
-        /// the same for both drive sides. It is the rule of Leg.GetLegName in 005, which this
+        /// the same for both drive sides. It is the rule of Leg.GetLegName in AlroVex.SI.Data, which this
         /// assembly cannot reach.
         /// </summary>
         public string GetLegName(int orientation)
