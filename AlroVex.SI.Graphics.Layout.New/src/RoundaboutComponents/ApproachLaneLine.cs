@@ -147,11 +147,11 @@ namespace AlroVex.SI.Graphics.Layout.New.RoundaboutComponents
                         RoundaboutHelper.SplitterArcDirection.Entry, 0, false);
                     a = (Point)((Vector)(a) * 10);
 
-                    double aPolarR1, aPolarAngle;
+                    double aPolarAngle, aPolarR1;
                     VectorUtils.ComputePolarCoordinate(a, default(Point),
-                        out aPolarR1, out aPolarAngle);
+                        out aPolarAngle, out aPolarR1);
                     // Angle of ellipse
-                    this.IslandArcStartAngle = VectorUtils.GetEllipseDirection(aPolarR1, outerR / outerR2, this.Leg.Roundabout.Rotation);
+                    this.IslandArcStartAngle = VectorUtils.GetEllipseDirection(aPolarAngle, outerR / outerR2, this.Leg.Roundabout.Rotation);
                 }
 
                 catch
