@@ -840,7 +840,7 @@ namespace AlroVex.SI.Data
                 // In left-hand driving, template approach numbers are used as they are and exits
                 // are offset by the approach count. Otherwise the approach numbers are offset.
                 Lanes.Add(new Lane(modelLane, t, 
-                    modelLeg.Model.ModelSite.Driveonleft ? t.Laneno : t.Laneno + templateLeg.Template_lane_exits.Count()));
+                    modelLeg.Model.ModelSite.Driveonleft ? t.Laneno : t.Laneno + templateLeg.numTemplateExitLanes));
             }
 
             foreach (Template_lane_exit t in templateLeg.Template_lane_exits)
