@@ -704,7 +704,7 @@ namespace AlroVex.SI.UI.Windows
 
             try
             {
-                SolidColorBrush shioBrush = Brushes.PeachPuff;
+                SolidColorBrush servedMovementBrush = Brushes.PeachPuff;
 
                 foreach (Movement_vehicle_od i in listboxMovDef.Items)
                 {
@@ -727,7 +727,7 @@ namespace AlroVex.SI.UI.Windows
                             {
                                 if (i.Turndesignation == 1 && i.Exists)
                                 {
-                                    border.Background = shioBrush;
+                                    border.Background = servedMovementBrush;
                                 }
                                 else
                                 {
@@ -740,7 +740,7 @@ namespace AlroVex.SI.UI.Windows
                             {
                                 if (i.Turndesignation == 0 && i.Exists)
                                 {
-                                    border.Background = shioBrush;
+                                    border.Background = servedMovementBrush;
                                 }
                                 else
                                 {
@@ -753,7 +753,7 @@ namespace AlroVex.SI.UI.Windows
                             {
                                 if (i.Turndesignation == 2 && i.Exists)
                                 {
-                                    border.Background = shioBrush;
+                                    border.Background = servedMovementBrush;
                                 }
                                 else
                                 {
@@ -767,7 +767,7 @@ namespace AlroVex.SI.UI.Windows
                             {
                                 if (i.Exists && (i.Turndesignation == 1 || i.Turndesignation == 0))
                                 {
-                                    border.Background = shioBrush;
+                                    border.Background = servedMovementBrush;
                                 }
                                 else
                                 {
@@ -780,7 +780,7 @@ namespace AlroVex.SI.UI.Windows
                             {
                                 if (i.Exists && (i.Turndesignation == 1 || i.Turndesignation == 2))
                                 {
-                                    border.Background = shioBrush;
+                                    border.Background = servedMovementBrush;
                                 }
                                 else
                                 {
@@ -793,7 +793,7 @@ namespace AlroVex.SI.UI.Windows
                             {
                                 if (i.Exists && (i.Turndesignation == 0 || i.Turndesignation == 2))
                                 {
-                                    border.Background = shioBrush;
+                                    border.Background = servedMovementBrush;
                                 }
                                 else
                                 {
@@ -806,7 +806,7 @@ namespace AlroVex.SI.UI.Windows
                             {
                                 if (i.Exists && (i.Turndesignation == 1 || i.Turndesignation == 2 || i.Turndesignation == 0))
                                 {
-                                    border.Background = shioBrush;
+                                    border.Background = servedMovementBrush;
                                 }
                                 else
                                 {
