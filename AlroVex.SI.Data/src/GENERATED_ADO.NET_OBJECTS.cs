@@ -838,7 +838,8 @@ namespace AlroVex.SI.Data
             foreach (Template_lane_approach t in templateLeg.Template_lane_approaches)
             {
                 // In left-hand driving, template approach numbers are used as they are and exits
-                // are offset by the approach count. Otherwise the approach numbers are offset.
+                // are offset by the approach count. Otherwise the approach numbers are offset by the
+                // exit count.
                 Lanes.Add(new Lane(modelLane, t, 
                     modelLeg.Model.ModelSite.Driveonleft ? t.Laneno : t.Laneno + templateLeg.numTemplateExitLanes));
             }

@@ -100,8 +100,8 @@ namespace AlroVex.SI.UI.Controls
         }
 
         /// <summary>
-        /// Undoes edits by reloading updated entities from the database, then submits whatever
-        /// remains in the change set.
+        /// Undoes edits: updated entities are reloaded from the database, pending inserts dropped and
+        /// pending deletes taken back before the submit.
         /// </summary>
         protected override void DoRejectChanges()
         {
