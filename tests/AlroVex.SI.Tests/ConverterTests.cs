@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -32,7 +33,7 @@ namespace AlroVex.SI.Tests
         [Fact]
         public void OldProjectIsReadIntoSitesWithItsLegsAndVolumes()
         {
-            string aap = WriteOldProject(new SiteContainer { SiteName = "Old site", dsSite = OldSite(), dsModel = OldModel() });
+            string aap = WriteOldProject(null, new SiteContainer { SiteName = "Old site", dsSite = OldSite(), dsModel = OldModel() });
             var converter = new Converter { filename = aap, convertedfilename = Path.Combine(_dir, "converted.sip") };
 
             converter.StartConversion();
@@ -55,6 +56,19 @@ namespace AlroVex.SI.Tests
             Assert.Equal(new[] { 500f, 20f }, new[] { south.Volume_light, south.Volume_heavy });
             var north = site.Movement_vehicle_ods.Single(m => m.Origin == 3 && m.Destination == 1);
             Assert.Equal(new[] { 400f, 10f }, new[] { north.Volume_light, north.Volume_heavy });
+        }
+
+        [Fact]
+        public void FileHoldingATypeNoOldProjectHeldIsRefused()
+        {
+            string aap = WriteOldProject(new Hashtable { { "Old site", 1 } }, new SiteContainer { SiteName = "Old site", dsSite = OldSite(), dsModel = OldModel() });
+            var converter = new Converter { filename = aap, convertedfilename = Path.Combine(_dir, "converted.sip") };
+
+            converter.StartConversion();
+
+            Assert.True(converter.Complete.Wait(TimeSpan.FromSeconds(60)));
+            Assert.IsType<SerializationException>(converter.Error);
+            Assert.Empty(converter.Progress);
         }
 
         /// <summary>
@@ -89,6 +103,7 @@ namespace AlroVex.SI.Tests
         private class OldProjectSurrogate : ISerializationSurrogate
         {
             public BindingList<SiteContainer> Sites;
+            public object Extra;
 
             public void GetObjectData(object obj, SerializationInfo info, StreamingContext context)
             {
@@ -97,6 +112,8 @@ namespace AlroVex.SI.Tests
                 for (int i = 0; i < members.Length; i++)
                     info.AddValue(members[i].Name, values[i], ((FieldInfo)members[i]).FieldType);
                 info.AddValue("_sitecontainers", Sites);
+                if (Extra != null)
+                    info.AddValue("_extra", Extra);
             }
 
             public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
@@ -123,17 +140,19 @@ namespace AlroVex.SI.Tests
                 }
                 else if (type == typeof(BindingList<SiteContainer>))
                     typeName = "System.ComponentModel.BindingList`1[[" + typeof(SiteContainer).FullName + ", " + OldAssembly + "]]";
+                else if (type == typeof(List<SiteContainer>))
+                    typeName = "System.Collections.Generic.List`1[[" + typeof(SiteContainer).FullName + ", " + OldAssembly + "]]";
                 else if (type.Assembly == typeof(SiteContainer).Assembly)
                     assemblyName = OldAssembly;
             }
         }
 
-        private string WriteOldProject(params SiteContainer[] sites)
+        private string WriteOldProject(object extra, params SiteContainer[] sites)
         {
             string path = Path.Combine(_dir, "old.aap");
             var selector = new SurrogateSelector();
             var all = new StreamingContext(StreamingContextStates.All);
-            selector.AddSurrogate(typeof(MIMEVIAProjectClass), all, new OldProjectSurrogate { Sites = new BindingList<SiteContainer>(sites.ToList()) });
+            selector.AddSurrogate(typeof(MIMEVIAProjectClass), all, new OldProjectSurrogate { Sites = new BindingList<SiteContainer>(sites.ToList()), Extra = extra });
             using (var file = File.Create(path))
             using (var bzip = new BZip2OutputStream(file))
                 new BinaryFormatter(selector, all) { Binder = new OldNames() }.Serialize(bzip, new MIMEVIAProjectClass { ProjectTitle = "Old project" });
