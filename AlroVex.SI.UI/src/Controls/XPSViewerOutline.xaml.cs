@@ -115,7 +115,7 @@ namespace AlroVex.SI.UI.Controls
 
                 var match = Regex.Match(url, /*PG_?*_LNK_?*/ "PG_(.*?)_LNK_(.*?)");
 
-                if (match.Groups.Count > 2)
+                if (match.Success)
                 {
                     var pageNumber = System.Convert.ToInt32(match.Groups[1].Value) - 1;
 
