@@ -49,9 +49,9 @@ namespace AlroVex.SI.UI.Windows
                             comboboxTemplateType.SelectedValue = enumTemplateTypes.PriorityIntersections;
                             break;
                         case enumSIIntersectionTypes.RoundaboutIntersection:
-                        case enumSIIntersectionTypes.SignalisedIntersection:
                             comboboxTemplateType.SelectedValue = enumTemplateTypes.RoundaboutIntersections;
                             break;
+                        case enumSIIntersectionTypes.SignalisedIntersection:
                         case enumSIIntersectionTypes.DesignIntersection:
                         case enumSIIntersectionTypes.DesignRoundaboutIntersection:
                         case enumSIIntersectionTypes.DesignTurboIntersection:
