@@ -153,6 +153,58 @@ namespace AlroVex.SI.Tests
             Assert.DoesNotContain(site.SiteMeteredRoundabout.Metered_leg_orientation, origins);
         }
 
+        /// <summary>Engine records as the marshalers walk them: fields back to back, arrays as descriptors.</summary>
+        public class EngineRecord
+        {
+            public float[] Values;
+            public int Count;
+        }
+
+        public class NamedEngineRecord
+        {
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 8)]
+            public string Name;
+            public float[] Values;
+            public int Count;
+        }
+
+        [Fact]
+        public void EngineRecordsWithTextAndArraysAreWrittenAndReadBack()
+        {
+            // Laid out as SIDRUNInputMarshaler lays out the input: the fields, then the array data.
+            var named = new NamedEngineRecord { Name = "AB", Values = new[] { 1.5f, 2.5f }, Count = 7 };
+            int size = IntelFortranMarshaling.GetNativeObjectSize(named);
+            Assert.Equal(8, IntelFortranMarshaling.GetNativeArrayDataSize(named));
+            IntPtr pointer = Marshal.AllocHGlobal(size + 8);
+            try
+            {
+                IntPtr arrays = new IntPtr(pointer.ToInt64() + size);
+                IntelFortranMarshaling.MarshalManagedObjectToFortran(pointer, ref arrays, named, false);
+                Assert.Equal(new byte[] { 65, 66, 0, 0, 0, 0, 0, 0 }, Enumerable.Range(0, 8).Select(i => Marshal.ReadByte(pointer, i)));
+                var values = new float[2];
+                Marshal.Copy(new IntPtr(pointer.ToInt64() + size), values, 0, 2);
+                Assert.Equal(new[] { 1.5f, 2.5f }, values);
+
+                // Read back as the output marshaler reads the engine's record, after the text.
+                IntPtr record = new IntPtr(pointer.ToInt64() + 8);
+                var read = new EngineRecord();
+                IntelFortranMarshaling.MarshalFortranToManagedObject(record, read, false);
+                Assert.Equal(new[] { 1.5f, 2.5f }, read.Values);
+                Assert.Equal(7, read.Count);
+
+                // An array the engine leaves unallocated comes back null, and the next field intact.
+                Marshal.WriteInt32(record, (int)Marshal.OffsetOf(typeof(FortranArrayDescriptor), "flags"), 0);
+                read = new EngineRecord();
+                IntelFortranMarshaling.MarshalFortranToManagedObject(record, read, false);
+                Assert.Null(read.Values);
+                Assert.Equal(7, read.Count);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(pointer);
+            }
+        }
+
         [Fact]
         public void MarkedFieldsOfTheEngineInputAreConvertedInPlace()
         {

@@ -36,8 +36,13 @@ namespace AlroVex.SI.Data.SIDRUN
         /// <returns>The size of the array data store in bytes.</returns>
         public static int GetNativeArrayDataSize(object ob)
         {
-            // Value types add nothing here because their bytes sit inline and are counted by
-            // GetNativeObjectSize. Only array contents go to the separate data store.
+            // Value types and strings add nothing here because their bytes sit inline and are
+            // counted by GetNativeObjectSize, and a null object holds no array. Only array
+            // contents go to the separate data store.
+            if (ob == null || ob is string)
+            {
+                return 0;
+            }
             Type type = ob.GetType();
             if (type.IsValueType)
             {
@@ -157,10 +162,15 @@ namespace AlroVex.SI.Data.SIDRUN
             // Enumerating a multidimensional array runs with the last index fastest. Element i
             // lands at pArrayMem + i × element size, so with 4-byte elements the third goes at
             // byte 8.
+            // Primitive elements are stored as primitive fields are, since the object marshaler
+            // rejects a bare primitive.
             foreach (Object ob in a)
             {
-                MarshalManagedObjectToFortran(new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(type) * counter++), 
-                                              ref pElementMem, ob, doconversions);
+                if (type.IsPrimitive)
+                    MarshalManagedPrimitiveFieldToFortran(new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(type) * counter++), ob, null, doconversions);
+                else
+                    MarshalManagedObjectToFortran(new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(type) * counter++), 
+                                                  ref pElementMem, ob, doconversions);
             }
             // Leaves pArrayMem just past this array's data, so the next array in the graph is
             // packed directly behind it.
@@ -523,14 +533,11 @@ namespace AlroVex.SI.Data.SIDRUN
             {
                 // Bit 0 of flags marks an allocated array, and MarshalManagedArrayToFortran sets
                 // it through the value 5. Here the returned address lies right after the
-                // descriptor.
+                // descriptor and its dimension descriptor.
                 arrayNew = null;
-                // HACK since the graph output structure always has a single dimension array that is unallocated
-                // always, the data pointer will be at the wrong position.  Hence special case here.
-                if (typeElement == typeof(SIDRUNGraphOutput))
-                {
-                    pArrayMem = new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(typeof(FortranArrayDimensionDescriptor)));
-                }
+                // Every output array has a single dimension, whose descriptor is there even when the
+                // array is unallocated (as the graph always is when there is none), so it is skipped.
+                pArrayMem = new IntPtr(pArrayMem.ToInt64() + Marshal.SizeOf(typeof(FortranArrayDimensionDescriptor)));
                 return pArrayMem;
             }
             // else get the array size
