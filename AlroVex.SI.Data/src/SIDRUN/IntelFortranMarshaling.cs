@@ -326,7 +326,7 @@ namespace AlroVex.SI.Data.SIDRUN
             }
             else if (type.IsPrimitive)
             {
-                // Primitives are written only as fields, through
+                // Primitives are written only as fields or array elements, through
                 // MarshalManagedPrimitiveFieldToFortran, so a bare primitive is rejected here.
                 throw new NotSupportedException();
             }
