@@ -14,8 +14,6 @@ namespace AlroVex.SI.Convert.SI3X
         public override Type BindToType(string assemblyName, string typeName)
         {
             Type typeToDeserialize = null;
-            // The resources name the types with their assemblies.
-            string assemblyQualifiedName = typeName + ", " + assemblyName;
 
             // Create a new Version 2.3 MIMEVIAProject
             if (typeName.IndexOf(Properties.Resources.FullClassNameMIMEVIAProject) >= 0)
@@ -30,19 +28,19 @@ namespace AlroVex.SI.Convert.SI3X
             }
 
             // In Versions 3.1, 3.2 and 3.4, Site DataSet
-            if (assemblyQualifiedName.IndexOf(Properties.Resources.FullClassNameDataSetSite) == 0)
+            if (typeName.IndexOf(Properties.Resources.FullClassNameDataSetSite) == 0)
             {
                 return typeof(DataSet);
             }
 
             // In Versions 3.1, 3.2 and 3.4, Model DataSet
-            if (assemblyQualifiedName.IndexOf(Properties.Resources.FullClassNameModelData) == 0)
+            if (typeName.IndexOf(Properties.Resources.FullClassNameModelData) == 0)
             {
                 return typeof(DataSet);
             }
 
-            // Create a new List of SIContainers
-            if (assemblyQualifiedName.IndexOf(Properties.Resources.FullClassNameSiteContainerList) >= 0)
+            // Create a new List of SIContainers (the resource names the type with its assembly)
+            if ((typeName + ", " + assemblyName).IndexOf(Properties.Resources.FullClassNameSiteContainerList) >= 0)
             {
                 return typeof(System.ComponentModel.BindingList<SiteContainer>);
             }
